@@ -1,0 +1,792 @@
+using System;
+using System.Runtime.InteropServices;
+using System.IO;
+using System.Text;
+using System.Management;
+using System.Web;
+using System.Web.Services;
+using System.Diagnostics;
+using System.Security.Principal;
+using System.Security.Cryptography.X509Certificates;
+using System.Xml;
+using System.Security.Cryptography;
+using System.ComponentModel;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Security;
+using System.Web.Services.Protocols;
+using System.Resources;
+using System.Threading;
+using Microsoft.Win32;
+
+namespace Licensing
+{
+    #region Licenser
+
+    partial class KeyMaterialLicenseProvider : LicenseProvider
+    {
+        #region IV
+
+        [LicenseProvider(typeof(KeyMaterialLicenseProvider))]
+        private class LicenseValidator
+        {
+            #region LICX
+
+            private void ValidateLicense()
+            {
+                // LicenseManager.Validate throws LicenseException when the provider grants no
+                // valid licence.
+                LicenseManager.Validate(Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(33554804)));
+            }
+            #endregion
+        }
+        #endregion
+
+        /// <summary>
+        /// License returned by the provider. LicenseKey gives back the key exactly as passed in,
+        /// and Dispose has nothing to free.
+        /// </summary>
+        class TrialLicense : License
+        {
+            private object owner;
+            private string licenseKey;
+
+            public TrialLicense(object owner, string licenseKey)
+            {
+                this.owner = owner;
+                this.licenseKey = licenseKey;
+            }
+
+            public override string LicenseKey
+            {
+                get
+                {
+                    return licenseKey;
+                }
+            }
+            public override void Dispose()
+            {
+            }
+        }
+
+        #region Protection
+
+        internal partial class XmlRsaKey : RSA
+        {
+            private int KeySizeBytes;
+            private const int KeyFormatOne = 1;
+            private const int KeyFormatTwo = 2;
+            private RsaComponent Modulus;
+            private RsaComponent Exponent;
+            private RsaComponent PrimeP;
+            private RsaComponent PrimeQ;
+            private RsaComponent ExponentP;
+            private RsaComponent ExponentQ;
+            private RsaComponent Coefficient;
+            private RsaComponent PrivateExponent;
+
+
+            public XmlRsaKey()
+                : base()
+            {
+                // The default is 256 bytes, which is a 2048-bit key.
+                KeySizeBytes = 256;
+            }
+            public XmlRsaKey(int keySize)
+            {
+                // Converts bits to bytes. For example, 1024 becomes 128.
+                KeySizeBytes = keySize / 8;
+            }
+            #region Methods
+
+            public override void FromXmlString(string xml)
+            {
+                System.IO.StringReader stringReader = new System.IO.StringReader(xml);
+                System.Xml.XmlTextReader reader = new System.Xml.XmlTextReader(stringReader);
+                // With no resolver, the reader does not fetch external entities or DTDs named in
+                // the input.
+                reader.XmlResolver = null;
+
+                // All components are cleared first, so values from an earlier load never survive.
+                // Any component missing from the new XML stays null.
+                PrivateExponent = null;
+                Modulus = Exponent = PrimeP = PrimeQ = ExponentP = ExponentQ = Coefficient = null;
+
+                while (true)
+                {
+                    System.Xml.XmlNodeType nodeType = reader.MoveToContent();
+
+                    switch (nodeType)
+                    {
+                        // MoveToContent returns None only at the end of input, so this is the
+                        // normal way out of the loop.
+                        case System.Xml.XmlNodeType.None:
+                            return;
+
+                        case System.Xml.XmlNodeType.Element:
+                            {
+                                string name = reader.Name;
+
+                                if (SapajYpZy(reader, name, StringTable.StringTable.re(144306), ref Modulus)) continue;
+                                if (SapajYpZy(reader, name, StringTable.StringTable.re(144324), ref Exponent)) continue;
+                                if (SapajYpZy(reader, name, StringTable.StringTable.re(144344), ref PrimeP)) continue;
+                                if (SapajYpZy(reader, name, StringTable.StringTable.re(144350), ref PrimeQ)) continue;
+                                if (SapajYpZy(reader, name, StringTable.StringTable.re(144356), ref ExponentP)) continue;
+                                if (SapajYpZy(reader, name, StringTable.StringTable.re(144364), ref ExponentQ)) continue;
+                                if (SapajYpZy(reader, name, StringTable.StringTable.re(144372), ref Coefficient)) continue;
+                                if (SapajYpZy(reader, name, StringTable.StringTable.re(144392), ref PrivateExponent)) continue;
+
+                                // An element that matches no known component name has its text
+                                // read and thrown away.
+                                reader.ReadString();
+                            }
+                            continue;
+
+                        case System.Xml.XmlNodeType.EndElement:
+                            reader.ReadEndElement();
+                            continue;
+                    }
+
+                    // Any other node type, such as text outside an element, makes the input
+                    // invalid.
+                    throw new System.ArgumentException();
+                }
+            }
+            #endregion
+
+
+            #region Static members
+
+            private static byte[] StaticBlockA;
+            private static byte[] StaticBlockB;
+
+            #endregion
+        }
+        #endregion
+
+        /// <summary>
+        /// Pairs an object with a native handle. Both conversions return only the handle.
+        /// </summary>
+        [ComVisible(true)]
+        internal struct ComHandle
+        {
+            internal object Target;
+            internal IntPtr Handle;
+
+            #region Constructor
+
+            public ComHandle(object target, IntPtr handle)
+            {
+                Target = target;
+                Handle = handle;
+            }
+
+            #endregion
+
+            #region Properties
+
+            public object GetTarget()
+            {
+                return Target;
+            }
+
+            public IntPtr GetHandle()
+            {
+                return Handle;
+            }
+
+            #endregion
+
+            #region Conversion
+
+            static public explicit operator IntPtr(ComHandle value)
+            {
+                return value.Handle;
+            }
+            #endregion
+
+            #region Methods
+
+            static public IntPtr ToIntPtr(ComHandle value)
+            {
+                return value.Handle;
+            }
+            #endregion
+        }
+
+        #region Tools
+
+        class DaysElapsedState
+        {
+            readonly private LicenseData Settings;
+            readonly private LicenseData2 Record;
+            public int Threshold;
+            public int RunCount;
+            public System.Threading.Timer Timer;
+            public ActivationContext Parent;
+            readonly private Type HostType;
+            readonly private byte[] KeyMaterial;
+            readonly private byte[] Seed;
+
+            #region Constructor
+
+            /// <summary>
+            /// The record and key material are held as given, so changes to the record during a
+            /// tick are seen by whoever else holds it.
+            /// </summary>
+            public DaysElapsedState(LicenseData settings, LicenseData2 record, System.Type hostType, byte[] keyMaterial, byte[] seed)
+            {
+                // These empty arrays are replaced straight away by the arguments below.
+                this.KeyMaterial = new byte[] { };
+                this.Seed = new byte[] { };
+                this.Settings = settings;
+                this.Record = record;
+                this.HostType = hostType;
+                this.KeyMaterial = keyMaterial;
+                this.Seed = seed;
+            }
+            #endregion
+
+            #region Methods
+
+            public void Tick(object state)
+            {
+                try
+                {
+                    // All checkers share SyncRoot, so only one tick at a time reads or changes the
+                    // licence record and writes the stored copies.
+                    System.Threading.Monitor.Enter(KeyMaterialLicenseProvider.SyncRoot);
+
+                    int previousDays = this.Record.FormatVersion;
+
+                    // The test holds whenever the whole-day gap between now and ExpiryDate is
+                    // non-zero, since previousDays was just read from FormatVersion. Math.Abs
+                    // makes a clock set backwards add days just as a clock moving forward does.
+                    if (previousDays != this.Record.FormatVersion + Math.Abs(DateTime.Now.Subtract(this.Record.ExpiryDate).Days))
+                    {
+                        // Adds the gap to the running day total. For example, a total of 3 with
+                        // ExpiryDate two days ago becomes 5.
+                        this.Record.FormatVersion += Math.Abs(DateTime.Now.Subtract(this.Record.ExpiryDate).Days);
+
+                        // Resets the reference point to midnight today, so later ticks on the same
+                        // day find a zero gap and neither add days nor save again.
+                        this.Record.ExpiryDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
+
+                        LicenseRuntime.ServiceLocator.AfY5AKWtZ().qHkZYkaXW(this.Record.FormatVersion);
+
+
+                        #region Save Data
+
+                        // The record is written to three places: the registry, a file next to the
+                        // host assembly, and a file under the common application data folder. Each
+                        // write has its own catch, so one failing store does not stop the others.
+                        try
+                        {
+                            string keyRoot = LicenseKeys.SettingKey01;
+                            string keyPath = KeyMaterialLicenseProvider.ProviderKey + StringTable.StringTable.re(144282);
+                            Microsoft.Win32.RegistryKey hive = Microsoft.Win32.Registry.CurrentUser;
+                            // LocalMachine is used instead of CurrentUser whenever QmJgOTNQR
+                            // returns true. The hive is chosen again before each open, so all
+                            // three steps agree.
+                            if (KeyMaterialLicenseProvider.QmJgOTNQR())
+                            {
+                                hive = Microsoft.Win32.Registry.LocalMachine;
+                            }
+                            // Opened read-only first only to find out whether the key exists. It
+                            // is created if missing and then reopened writable for the save.
+                            RegistryKey key = hive.OpenSubKey(keyRoot + keyPath, false);
+
+                            if (key == null)
+                            {
+                                hive = Microsoft.Win32.Registry.CurrentUser;
+                                if (KeyMaterialLicenseProvider.QmJgOTNQR())
+                                {
+                                    hive = Microsoft.Win32.Registry.LocalMachine;
+                                }
+                                key = hive.CreateSubKey(keyRoot + keyPath);
+                            }
+
+                            hive = Microsoft.Win32.Registry.CurrentUser;
+                            if (KeyMaterialLicenseProvider.QmJgOTNQR())
+                            {
+                                hive = Microsoft.Win32.Registry.LocalMachine;
+                            }
+                            key = hive.OpenSubKey(keyRoot + keyPath, true);
+
+                            if (key != null)
+                            {
+                                key.SetValue(StringTable.StringTable.re(144288), this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
+
+                                key.Close();
+                            }
+
+                        }
+                        catch
+                        {
+                        }
+
+                        try
+                        {
+                            // Written only when the path from sBuVHrlQr is non-empty and names an
+                            // existing file. The record goes into that file's directory.
+                            if (StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString().Length > 0 && File.Exists(StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString()))
+                            {
+                                KeyMaterialLicenseProvider.QOnYk4YSH(System.IO.Path.GetDirectoryName(StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString()), KeyMaterialLicenseProvider.LicenseeName, this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
+                            }
+                        }
+                        catch
+                        {
+                        }
+
+                        try
+                        {
+                            // FileMode.Create replaces any earlier file, so the file holds only
+                            // the latest record.
+                            System.IO.FileStream stream = new System.IO.FileStream(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + LicenseKeys.SettingKey03 + KeyMaterialLicenseProvider.LicenseeName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
+                            // Saved as UTF-16 little-endian text, the same encrypted string that
+                            // goes into the registry.
+                            byte[] data = Encoding.Unicode.GetBytes(this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
+                            stream.Write(data, 0, data.Length);
+                            stream.Close();
+                        }
+                        catch
+                        {
+                        }
+
+                        #endregion
+                    }
+
+                    // The grace period runs out only once the day total is strictly greater than
+                    // GraceDays, so the last allowed day still passes.
+                    if (this.Record.FormatVersion > this.Settings.GraceDays)
+                    {
+                        this.Parent.AttemptCount++;
+                        this.RunCount++;
+
+                        // When Lupm4lUTU is set, the action fires only on the tick where RunCount
+                        // equals Threshold exactly. Otherwise it fires on the first tick over the
+                        // limit, as long as RunCount started at zero or more.
+                        if (this.Settings.Lupm4lUTU && this.Threshold == this.RunCount || !this.Settings.Lupm4lUTU && this.RunCount > 0)
+                        {
+                            try
+                            {
+                                LicenseRuntime.ServiceLocator.AfY5AKWtZ().krepuDrTH(LicenseCommand.IHandler.Expired);
+                                if (LicenseRuntime.ServiceLocator.AfY5AKWtZ().x5xgAsPLv() == LicenseStatus.MessageEnvelope.Activated)
+                                {
+                                    LicenseRuntime.ServiceLocator.AfY5AKWtZ().ttFSkPuLE(LicenseRuntime.ServiceLocator.AfY5AKWtZ().AfY5AKWtZ());
+                                }
+                                if (LicenseRuntime.ServiceLocator.AfY5AKWtZ().x5xgAsPLv() == LicenseStatus.MessageEnvelope.Trial)
+                                {
+                                    LicenseRuntime.ServiceLocator.AfY5AKWtZ().WETOOvYKM(LicenseRuntime.ServiceLocator.AfY5AKWtZ().AfY5AKWtZ());
+                                }
+
+                                // Stops further ticks from this checker, so the expiry action runs
+                                // only once per timer.
+                                this.Timer.Dispose();
+
+                                if (this.Settings.IsOnlineCheck)
+                                {
+                                    // Clamped so the message never shows a negative figure. A
+                                    // limit of 30 with 32 days used shows 0.
+                                    int remaining = this.Settings.GraceDays - this.Record.FormatVersion;
+                                    if (remaining < 0)
+                                    {
+                                        remaining = 0;
+                                    }
+
+                                    string message = this.Settings.LicenseKey2;
+                                    // Each placeholder is replaced everywhere it occurs in the
+                                    // message text. A placeholder the text lacks is left as is.
+                                    message = message.Replace(LicenseKeys.SettingKey12, this.Record.FormatVersion.ToString());
+                                    message = message.Replace(LicenseKeys.SettingKey15, this.Settings.GraceDays.ToString());
+                                    message = message.Replace(LicenseKeys.SettingKey13, remaining.ToString());
+
+                                    if (this.Settings.MinimizeOnStart)
+                                    {
+                                        // The first reminder comes after 90 seconds and then every
+                                        // 30 seconds. The timer is kept in a static field so a
+                                        // later expiry replaces it.
+                                        ExpiryTimerHost.ReminderTimer = new System.Threading.Timer(new TimerCallback(new ExpiryTimerHost().ShowReminder), null, 90000, 30000);
+
+                                        try
+                                        {
+                                            // Disables input to the main window. It runs before
+                                            // the message is shown, and failures are ignored
+                                            // because the process may have no main window yet.
+                                            EnableWindow(Process.GetCurrentProcess().MainWindowHandle, false);
+                                        }
+                                        catch
+                                        {
+                                        }
+                                    }
+
+                                    KeyMaterialLicenseProvider.ShowMessage(message);
+                                }
+                                if (this.Settings.MinimizeOnStart)
+                                {
+                                    try
+                                    {
+                                        KeyMaterialLicenseProvider.y41Wpiob9(KeyMaterialLicenseProvider.GetCurrentProcess(), 1);
+                                    }
+                                    catch
+                                    {
+                                    }
+                                    // Leaving here still runs the finally block, so the lock is
+                                    // released.
+                                    return;
+                                }
+
+                            }
+                            catch
+                            {
+                            }
+                        }
+
+                    }
+
+                }
+                finally
+                {
+                    // Released in finally so that an exception or early return cannot leave the
+                    // other checkers blocked.
+                    System.Threading.Monitor.Exit(KeyMaterialLicenseProvider.SyncRoot);
+                }
+            }
+            #endregion
+        }
+
+        partial class ActivationContext
+        {
+            #region Methods
+
+            public void Tick(object state)
+            {
+                try
+                {
+                    System.Threading.Monitor.Enter(KeyMaterialLicenseProvider.SyncRoot);
+
+                    // IssueDate only ever moves forward. If the clock is set earlier than the
+                    // stored time, the stored value is kept, and the expiry test below still uses
+                    // the later time.
+                    if (System.DateTime.Compare(System.DateTime.Now, this.Record.IssueDate) >= 0)
+                    {
+                        this.Record.IssueDate = System.DateTime.Now;
+
+                        #region Save Data
+
+                        try
+                        {
+                            string keyRoot = LicenseKeys.SettingKey01;
+                            string keyPath = KeyMaterialLicenseProvider.ProviderKey + StringTable.StringTable.re(144270);
+                            Microsoft.Win32.RegistryKey hive = Microsoft.Win32.Registry.CurrentUser;
+                            if (KeyMaterialLicenseProvider.QmJgOTNQR())
+                            {
+                                hive = Microsoft.Win32.Registry.LocalMachine;
+                            }
+                            RegistryKey key = hive.OpenSubKey(keyRoot + keyPath, false);
+
+                            if (key == null)
+                            {
+                                hive = Microsoft.Win32.Registry.CurrentUser;
+                                if (KeyMaterialLicenseProvider.QmJgOTNQR())
+                                {
+                                    hive = Microsoft.Win32.Registry.LocalMachine;
+                                }
+                                key = hive.CreateSubKey(keyRoot + keyPath);
+                            }
+
+                            hive = Microsoft.Win32.Registry.CurrentUser;
+                            if (KeyMaterialLicenseProvider.QmJgOTNQR())
+                            {
+                                hive = Microsoft.Win32.Registry.LocalMachine;
+                            }
+                            key = hive.OpenSubKey(keyRoot + keyPath, true);
+
+                            // Same registry steps as the days checker, but written under its own
+                            // subkey and value name.
+                            if (key != null) { key.SetValue(StringTable.StringTable.re(144276), this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed)); key.Close(); }
+                        }
+                        catch
+                        {
+                        }
+
+                        try
+                        {
+                            if (StringTable.StringTable.sBuVHrlQr(this.MKMbrognl.Assembly).ToString().Length > 0 && File.Exists(StringTable.StringTable.sBuVHrlQr(this.MKMbrognl.Assembly).ToString()))
+                            {
+                                KeyMaterialLicenseProvider.QOnYk4YSH(System.IO.Path.GetDirectoryName(StringTable.StringTable.sBuVHrlQr(this.MKMbrognl.Assembly).ToString()), KeyMaterialLicenseProvider.LicenseeName, this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
+                            }
+                        }
+                        catch
+                        {
+                        }
+
+                        try
+                        {
+                            System.IO.FileStream stream = new System.IO.FileStream(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + LicenseKeys.SettingKey03 + KeyMaterialLicenseProvider.LicenseeName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
+                            byte[] data = Encoding.Unicode.GetBytes(this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
+                            stream.Write(data, 0, data.Length);
+                            stream.Close();
+                        }
+                        catch
+                        {
+                        }
+
+                        #endregion
+                    }
+
+                    // Compares against the stored IssueDate, not DateTime.Now, so putting the
+                    // clock back does not undo an expiry already reached.
+                    if (this.Record.IssueDate >= this.Settings.ExpirationDate)
+                    {
+                        // Both counters are shared with the days checker, which also increments
+                        // Parent.AttemptCount. Either checker therefore moves the other's count
+                        // towards its trigger.
+                        this.DaysChecker.RunCount++;
+                        this.AttemptCount++;
+
+                        // Same trigger rule as the days checker, here using RetryCount and
+                        // AttemptCount.
+                        if (this.Settings.Lupm4lUTU && this.RetryCount == this.AttemptCount || !this.Settings.Lupm4lUTU && this.AttemptCount > 0)
+                        {
+                            try
+                            {
+                                LicenseRuntime.ServiceLocator.AfY5AKWtZ().krepuDrTH(LicenseCommand.IHandler.Expired);
+                                if (LicenseRuntime.ServiceLocator.AfY5AKWtZ().x5xgAsPLv() == LicenseStatus.MessageEnvelope.Activated)
+                                {
+                                    LicenseRuntime.ServiceLocator.AfY5AKWtZ().ttFSkPuLE(LicenseRuntime.ServiceLocator.AfY5AKWtZ().AfY5AKWtZ());
+                                }
+                                if (LicenseRuntime.ServiceLocator.AfY5AKWtZ().x5xgAsPLv() == LicenseStatus.MessageEnvelope.Trial)
+                                {
+                                    LicenseRuntime.ServiceLocator.AfY5AKWtZ().WETOOvYKM(LicenseRuntime.ServiceLocator.AfY5AKWtZ().AfY5AKWtZ());
+                                }
+
+                                // Disposes the timer held by this context, so the expiry action is
+                                // not repeated on later ticks.
+                                this.ReminderTimer.Dispose();
+
+                                if (this.Settings.IsPrepaid)
+                                {
+                                    string message = this.Settings.LicenseeEmail;
+                                    message = message.Replace(LicenseKeys.SettingKey16, this.Settings.ExpirationDate.ToString());
+                                    message = message.Replace(LicenseKeys.SettingKey17, System.DateTime.Now.ToString());
+
+                                    if (this.Settings.MinimizeOnStart)
+                                    {
+                                        ExpiryTimerHost.ReminderTimer = new System.Threading.Timer(new TimerCallback(new ExpiryTimerHost().ShowReminder), null, 90000, 30000);
+
+                                        try
+                                        {
+                                            EnableWindow(Process.GetCurrentProcess().MainWindowHandle, false);
+                                        }
+                                        catch
+                                        {
+                                        }
+                                    }
+
+                                    KeyMaterialLicenseProvider.ShowMessage(message);
+                                }
+                                if (this.Settings.MinimizeOnStart)
+                                {
+                                    try
+                                    {
+                                        KeyMaterialLicenseProvider.y41Wpiob9(KeyMaterialLicenseProvider.GetCurrentProcess(), 1);
+                                    }
+                                    catch
+                                    {
+                                    }
+                                    return;
+                                }
+
+                            }
+                            catch
+                            {
+                            }
+                        }
+                    }
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(KeyMaterialLicenseProvider.SyncRoot);
+                }
+            }
+            #endregion
+        }
+
+        class UsageCountState
+        {
+            public System.Threading.Timer Timer;
+            readonly private LicenseData Settings;
+            readonly private LicenseData2 Record;
+            readonly private Type HostType;
+            readonly private byte[] KeyMaterial;
+            readonly private byte[] Seed;
+
+            #region Constructor
+
+            public UsageCountState(LicenseData settings, LicenseData2 record, Type hostType, byte[] keyMaterial, byte[] seed)
+            {
+                this.KeyMaterial = new byte[] { };
+                this.Seed = new byte[] { };
+                this.Settings = settings;
+                this.Record = record;
+                this.HostType = hostType;
+                this.KeyMaterial = keyMaterial;
+                this.Seed = seed;
+            }
+            #endregion
+
+            #region Methods
+
+            public void Tick(object state)
+            {
+                try
+                {
+                    System.Threading.Monitor.Enter(KeyMaterialLicenseProvider.SyncRoot);
+
+                    // The count is raised and saved on every tick before the limit is checked, so
+                    // the tick that reaches the limit is also stored.
+                    this.Record.LicenseCount++;
+
+                    LicenseRuntime.ServiceLocator.AfY5AKWtZ().mv3hmntLG(this.Record.LicenseCount);
+
+                    #region Save Data
+
+                    try
+                    {
+                        string keyRoot = LicenseKeys.SettingKey01;
+                        // The usage count is stored under a different subkey from the day and date
+                        // records.
+                        string keyPath = KeyMaterialLicenseProvider.ProviderKey + StringTable.StringTable.re(144294);
+                        Microsoft.Win32.RegistryKey hive = Microsoft.Win32.Registry.CurrentUser;
+                        if (KeyMaterialLicenseProvider.QmJgOTNQR())
+                        {
+                            hive = Microsoft.Win32.Registry.LocalMachine;
+                        }
+                        RegistryKey key = hive.OpenSubKey(keyRoot + keyPath, false);
+
+                        if (key == null)
+                        {
+                            hive = Microsoft.Win32.Registry.CurrentUser;
+                            if (KeyMaterialLicenseProvider.QmJgOTNQR())
+                            {
+                                hive = Microsoft.Win32.Registry.LocalMachine;
+                            }
+                            key = hive.CreateSubKey(keyRoot + keyPath);
+                        }
+
+                        hive = Microsoft.Win32.Registry.CurrentUser;
+                        if (KeyMaterialLicenseProvider.QmJgOTNQR())
+                        {
+                            hive = Microsoft.Win32.Registry.LocalMachine;
+                        }
+                        key = hive.OpenSubKey(keyRoot + keyPath, true);
+
+                        if (key != null) { key.SetValue(StringTable.StringTable.re(144300), this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed)); key.Close(); }
+
+                    }
+                    catch
+                    {
+                    }
+
+                    try
+                    {
+                        if (StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString().Length > 0 && File.Exists(StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString()))
+                        {
+                            KeyMaterialLicenseProvider.QOnYk4YSH(System.IO.Path.GetDirectoryName(StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString()), KeyMaterialLicenseProvider.LicenseeName, this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
+                        }
+                    }
+                    catch
+                    {
+                    }
+
+                    try
+                    {
+                        System.IO.FileStream stream = new System.IO.FileStream(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + LicenseKeys.SettingKey03 + KeyMaterialLicenseProvider.LicenseeName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
+                        byte[] data = Encoding.Unicode.GetBytes(this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
+                        stream.Write(data, 0, data.Length);
+                        stream.Close();
+                    }
+                    catch
+                    {
+                    }
+
+                    #endregion
+
+                    // Reaching the limit counts, not only passing it. With a limit of 10, the tick
+                    // that takes the count to 10 expires the licence.
+                    if (this.Record.LicenseCount >= this.Settings.qpNorc7n3)
+                    {
+                        LicenseRuntime.ServiceLocator.AfY5AKWtZ().krepuDrTH(LicenseCommand.IHandler.Expired);
+                        if (LicenseRuntime.ServiceLocator.AfY5AKWtZ().x5xgAsPLv() == LicenseStatus.MessageEnvelope.Activated)
+                        {
+                            LicenseRuntime.ServiceLocator.AfY5AKWtZ().ttFSkPuLE(LicenseRuntime.ServiceLocator.AfY5AKWtZ().AfY5AKWtZ());
+                        }
+                        if (LicenseRuntime.ServiceLocator.AfY5AKWtZ().x5xgAsPLv() == LicenseStatus.MessageEnvelope.Trial)
+                        {
+                            LicenseRuntime.ServiceLocator.AfY5AKWtZ().WETOOvYKM(LicenseRuntime.ServiceLocator.AfY5AKWtZ().AfY5AKWtZ());
+                        }
+
+                        this.Timer.Dispose();
+
+                        // The usage-limit message is shown only when IsEducational is set.
+                        // Minimising still depends only on MinimizeOnStart.
+                        if (this.Settings.IsEducational)
+                        {
+                            // Clamped at zero because the count can already be past the limit. A
+                            // limit of 10 with a count of 12 shows 0.
+                            int remaining = this.Settings.qpNorc7n3 - this.Record.LicenseCount;
+                            if (remaining < 0)
+                            {
+                                remaining = 0;
+                            }
+
+                            string message = this.Settings.ResellerId;
+                            message = message.Replace(LicenseKeys.SettingKey22, this.Record.LicenseCount.ToString());
+                            message = message.Replace(LicenseKeys.SettingKey23, this.Settings.qpNorc7n3.ToString());
+                            message = message.Replace(LicenseKeys.SettingKey14, remaining.ToString());
+
+                            if (this.Settings.MinimizeOnStart)
+                            {
+                                // Same 90-second first reminder and 30-second repeat as the other
+                                // checkers.
+                                ExpiryTimerHost.ReminderTimer = new System.Threading.Timer(new TimerCallback(new ExpiryTimerHost().ShowReminder), null, 90000, 30000);
+
+                                try
+                                {
+                                    EnableWindow(Process.GetCurrentProcess().MainWindowHandle, false);
+                                }
+                                catch
+                                {
+                                }
+                            }
+
+                            KeyMaterialLicenseProvider.ShowMessage(message);
+                        }
+                        if (this.Settings.MinimizeOnStart)
+                        {
+                            try
+                            {
+                                // Runs whenever MinimizeOnStart is set, whether or not the message
+                                // was shown.
+                                KeyMaterialLicenseProvider.y41Wpiob9(KeyMaterialLicenseProvider.GetCurrentProcess(), 1);
+                            }
+                            catch
+                            {
+                            }
+                        }
+                    }
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(KeyMaterialLicenseProvider.SyncRoot);
+                }
+            }
+            #endregion
+        }
+
+        #endregion
+    }
+
+    #endregion
+}

@@ -1,0 +1,550 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+
+namespace MoveFiles
+{
+    public partial class frmMain : Form
+    {
+        private void btn_lRemove_Click(object sender, EventArgs e)
+        {
+            if (StringTable.StringTable.CheckFlag(280))
+            {
+                string[] aux;
+                System.Collections.ArrayList arrl_files;
+                string[] aux2;
+                int d;
+                int i;
+                int i0;
+
+                int d0 = SendMessage(txt_lpaths.Handle.ToInt32(), EM_LINEFROMCHAR, -1, 0);
+                aux = txt_lpaths.Lines;
+                arrl_files = new System.Collections.ArrayList();
+                txt_lpaths.Clear();
+                {
+                    i = 0;
+                    int to = aux.Length - 1;
+                    for (i0 = i; i0 <= to; i0++)
+                    {
+                        i = i0;
+                        if (i != d0)
+                            arrl_files.Add(aux[i]);
+                    }
+                }
+                aux2 = new string[(arrl_files.Count - 1) + 1];
+                {
+                    d = 0;
+                    int to2 = arrl_files.Count - 1;
+                    for (d = d; d <= to2; d++)
+                        aux2[d] = Conversions.ToString(arrl_files[d]);
+                }
+                txt_lpaths.Lines = aux2;
+                txt_lpaths.SelectionStart = txt_lpaths.Text.Length;
+            }
+        }
+        private void btn_ClearALL_Click(object sender, EventArgs e)
+        {
+            txt_lpaths.Text = "";
+        }
+        private void btn_lPaste_Click(object sender, EventArgs e)
+        {
+            if (StringTable.StringTable.CheckFlag(284))
+            {
+                string strText = Interaction.InputBox(StringTable.StringTable.GetString(41388), StringTable.StringTable.GetString(41486), "", -1, -1);
+                if (Operators.CompareString(Strings.Trim(strText), "", false) == 0)
+                    return;
+                try
+                {
+                    System.IO.DirectoryInfo directory = new System.IO.DirectoryInfo(strText);
+                    if (!directory.Exists)
+                    {
+                        Interaction.MsgBox(StringTable.StringTable.GetString(41506), MsgBoxStyle.Information, StringTable.StringTable.GetString(41616));
+                        return;
+                    }
+                    if (System.Linq.Enumerable.Count<string>(txt_lpaths.Lines) == 0)
+                    {
+                        txt_lpaths.AppendText(strText);
+                    }
+                    else if (Operators.CompareString(Strings.Trim(System.Linq.Enumerable.ElementAt<string>(txt_lpaths.Lines, System.Linq.Enumerable.Count<string>(txt_lpaths.Lines) - 1)), "", false) == 0)
+                    {
+                        txt_lpaths.AppendText(strText);
+                    }
+                    else
+                    {
+                        txt_lpaths.AppendText(StringTable.StringTable.GetString(41630) + strText);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    ProjectData.SetProjectError(ex);
+                    Exception ex2 = ex;
+                    ProjectData.ClearProjectError();
+                }
+            }
+        }
+        private void btn_ExAdd_Click(object sender, EventArgs e)
+        {
+            exMenu.Show(btn_ExAdd, 0, 25);
+        }
+        private void btn_ExRemove_Click(object sender, EventArgs e)
+        {
+            foreach (object item in lst_Exclude.SelectedItems)
+            {
+                NewLateBinding.LateCall(item, null, StringTable.StringTable.GetString(41638), new object[0], null, null, null, true);
+            }
+        }
+        private void bAddFolder_Click(object sender, EventArgs e)
+        {
+            if (fb.ShowDialog() == DialogResult.OK)
+            {
+                ListViewItem item = lst_Exclude.Items.Add(fb.SelectedPath + StringTable.StringTable.GetString(41654));
+                item.SubItems.Add(StringTable.StringTable.GetString(41666));
+            }
+        }
+        private void bAddFiles_Click(object sender, EventArgs e)
+        {
+            ListViewItem item;
+            string strText = Interaction.InputBox(StringTable.StringTable.GetString(41682), StringTable.StringTable.GetString(41820), "", -1, -1);
+            if (Operators.CompareString(Strings.Trim(strText), "", false) == 0)
+                return;
+            item = lst_Exclude.Items.Add(strText);
+            item.SubItems.Add(StringTable.StringTable.GetString(41842));
+        }
+        private void bAddExt_Click(object sender, EventArgs e)
+        {
+            ListViewItem item;
+            string strText = Interaction.InputBox(StringTable.StringTable.GetString(41864), StringTable.StringTable.GetString(42000), "", -1, -1);
+            if (Operators.CompareString(Strings.Trim(strText), "", false) == 0)
+                return;
+            item = lst_Exclude.Items.Add(strText);
+            item.SubItems.Add(StringTable.StringTable.GetString(42032));
+        }
+        private void btn_AddPDir_Click(object sender, EventArgs e)
+        {
+            if (IsFree)
+            {
+                MyProject.MyProject2.Forms.GetRegisterForm().TopMost = TopMost;
+                MyProject.MyProject2.Forms.GetRegisterForm().ShowDialog();
+            }
+            else
+            {
+                fb.ShowNewFolderButton = false;
+                if (fb.ShowDialog() == DialogResult.OK)
+                    lst_pDir.Items.Add(fb.SelectedPath);
+            }
+        }
+        private void btn_RemovePDir_Click(object sender, EventArgs e)
+        {
+            int d;
+            try
+            {
+                int to = lst_pDir.SelectedIndices.Count - 1;
+                for (d = 0; d <= to; d++)
+                    lst_pDir.Items.RemoveAt(lst_pDir.SelectedIndex);
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                var projectError = ex;
+                ProjectData.ClearProjectError();
+            }
+        }
+        private void tDelete_Click(object sender, EventArgs e)
+        {
+            if (StringTable.StringTable.CheckFlag(288))
+            {
+                ImageList1.Tag = 0;
+                ImageList1.Images.Clear();
+                lst_preview.Items.Clear();
+                int d;
+                int rcm = 0;
+                int groupcnt = 0;
+                int pp = 0;
+                foreach (DataRow row in DupesDb.Select("", StringTable.StringTable.GetString(42064)))
+                {
+                    if (pp == 0)
+                        pp = Conversions.ToInteger(row[StringTable.StringTable.GetString(42088)]);
+                    if (Operators.ConditionalCompareObjectEqual(pp, row[StringTable.StringTable.GetString(42104)], false))
+                    {
+                        groupcnt = groupcnt + 1;
+                        if (Operators.ConditionalCompareObjectEqual(row[StringTable.StringTable.GetString(42120)], true, false))
+                            rcm = rcm + 1;
+                    }
+                    else
+                    {
+                        if (groupcnt == rcm)
+                        {
+                            frmWarning frm = new frmWarning();
+                            frm.DataGridView1.Rows.Clear();
+                            d = 0;
+                            foreach (DataRow row2 in DupesDb.Select(StringTable.StringTable.GetString(42134) + pp.ToString()))
+                            {
+                                frm.DataGridView1.Rows.Add();
+                                frm.DataGridView1[0, d].Value = true;
+                                frm.DataGridView1[0, d].Tag = row2[StringTable.StringTable.GetString(42152)];
+                                frm.DataGridView1[1, d].Value = row2[StringTable.StringTable.GetString(42174)];
+                                frm.DataGridView1[2, d].Value = row2[StringTable.StringTable.GetString(42196)];
+                                d = frm.DataGridView1.Rows.Count;
+                            }
+                            frm.ShowDialog();
+                            if (frm.CheckBox1.Checked)
+                            {
+                                groupcnt = 0;
+                                rcm = groupcnt + 1;
+                                break;
+                            }
+                            frm.Dispose();
+                        }
+                        pp = Conversions.ToInteger(row[StringTable.StringTable.GetString(42218)]);
+                        groupcnt = 1;
+                        rcm = 0;
+                        if (Operators.ConditionalCompareObjectEqual(row[StringTable.StringTable.GetString(42234)], true, false))
+                            rcm = rcm + 1;
+                    }
+                }
+                if (groupcnt > 0 && groupcnt == rcm)
+                {
+                    frmWarning frm = new frmWarning();
+                    frm.DataGridView1.Rows.Clear();
+                    d = 0;
+                    foreach (DataRow row2 in DupesDb.Select(StringTable.StringTable.GetString(42248) + pp.ToString()))
+                    {
+                        frm.DataGridView1.Rows.Add();
+                        frm.DataGridView1[0, d].Value = true;
+                        frm.DataGridView1[0, d].Tag = row2[StringTable.StringTable.GetString(42266)];
+                        frm.DataGridView1[1, d].Value = row2[StringTable.StringTable.GetString(42288)];
+                        frm.DataGridView1[2, d].Value = row2[StringTable.StringTable.GetString(42310)];
+                        d = frm.DataGridView1.Rows.Count;
+                    }
+                    frm.ShowDialog();
+                    frm.Dispose();
+                }
+
+                var f = new frmDelete();
+                f.TopMost = TopMost;
+                f.ShowDialog();
+                f.Dispose();
+            }
+        }
+        private void tMove_Click(object sender, EventArgs e)
+        {
+            if (StringTable.StringTable.CheckFlag(292))
+            {
+                return;
+            }
+            ImageList1.Tag = 0;
+            ImageList1.Images.Clear();
+            lst_preview.Items.Clear();
+            if (fb.ShowDialog() == DialogResult.OK)
+            {
+                var f = new frmMove();
+                f.Text = StringTable.StringTable.GetString(42332);
+                f.Panel1.BackColor = System.Drawing.Color.SteelBlue;
+                f.lbl_folder.Text = StringTable.StringTable.GetString(42356) + fb.SelectedPath;
+                f.vPath = fb.SelectedPath;
+                f.TopMost = TopMost;
+                f.ShowDialog();
+                f.Dispose();
+            }
+        }
+        private void mCopyFiles_Click(object sender, EventArgs e)
+        {
+            if (StringTable.StringTable.CheckFlag(296))
+            {
+                return;
+            }
+            ImageList1.Tag = 0;
+            ImageList1.Images.Clear();
+            lst_preview.Items.Clear();
+            if (fb.ShowDialog() == DialogResult.OK)
+            {
+                var f = new frmMove();
+                f.Text = StringTable.StringTable.GetString(42382);
+                f.Panel1.BackColor = System.Drawing.Color.Green;
+                f.lbl_folder.Text = StringTable.StringTable.GetString(42406) + fb.SelectedPath;
+                f.vPath = fb.SelectedPath;
+                f.Tag = StringTable.StringTable.GetString(42432);
+                f.TopMost = TopMost;
+                f.ShowDialog();
+                f.Dispose();
+            }
+        }
+        private void tRename_Click(object sender, EventArgs e)
+        {
+            ImageList1.Tag = 0;
+            ImageList1.Images.Clear();
+            lst_preview.Items.Clear();
+            var f = new frmRename();
+            f.TopMost = TopMost;
+            f.ShowDialog();
+            f.Dispose();
+        }
+
+        private void btn_tNone_Click(object sender, EventArgs e)
+        {
+            int i;
+            {
+                int to = DupesDb.Rows.Count - 1;
+                for (i = 0; i <= to; i++)
+                    DupesDb.Rows[i][StringTable.StringTable.GetString(42444)] = false;
+            }
+            CalcMarked();
+        }
+        private void btn_tInvertMarking_Click(object sender, EventArgs e)
+        {
+            if (StringTable.StringTable.CheckFlag(300))
+            {
+                if (FreeActionMsg())
+                    return;
+                int i;
+                {
+                    int to = DupesDb.Rows.Count - 1;
+                    for (i = 0; i <= to; i++)
+                        if (Operators.ConditionalCompareObjectNotEqual(DupesDb.Rows[i][StringTable.StringTable.GetString(42458)], 3, false))
+                            DupesDb.Rows[i][StringTable.StringTable.GetString(42480)] = !Conversions.ToBoolean(DupesDb.Rows[i][StringTable.StringTable.GetString(42494)]);
+                }
+                CalcMarked();
+            }
+        }
+        private void mMarkAllDupes_Click(object sender, EventArgs e)
+        {
+            if (StringTable.StringTable.CheckFlag(304))
+            {
+                return;
+            }
+            if (DupesDb.Rows.Count == 0)
+                return;
+            if (FreeActionMsg())
+                return;
+            DataRow[] foundRows;
+            DataTable dt;
+            int i, ci_id_o, CntDupes, GroupId_o;
+            double MarkedSize;
+            ci_id_o = 0;
+            CntDupes = 0;
+            GroupId_o = 0;
+            MarkedSize = 0.0d;
+            dt = new DataTable();
+            dt.Columns.Add(StringTable.StringTable.GetString(42508), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.ResolveTypeHandle(16777380)));
+            dt.Columns.Add(StringTable.StringTable.GetString(42530), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.ResolveTypeHandle(16777233)));
+            do
+            {
+                if (GroupId_o != Conversions.ToInteger(DupesDb.Rows[ci_id_o][StringTable.StringTable.GetString(42546)]))
+                {
+                    if (dt.Rows.Count > 0)
+                    {
+                        foundRows = dt.Select("", StringTable.StringTable.GetString(42562));
+                        i = Conversions.ToInteger(foundRows[0][StringTable.StringTable.GetString(42594)]);
+                        DupesDb.Rows[i][StringTable.StringTable.GetString(42610)] = false;
+                        CntDupes = CntDupes - 1;
+                        MarkedSize = Conversions.ToDouble(Operators.SubtractObject(MarkedSize, DupesDb.Rows[i][StringTable.StringTable.GetString(42624)]));
+                    }
+                    GroupId_o = Conversions.ToInteger(DupesDb.Rows[ci_id_o][StringTable.StringTable.GetString(42648)]);
+                    dt.Clear();
+                }
+                dtrRow = dt.NewRow();
+                dtrRow[StringTable.StringTable.GetString(42664)] = DupesDb.Rows[ci_id_o][StringTable.StringTable.GetString(42686)];
+                dtrRow[StringTable.StringTable.GetString(42708)] = ci_id_o;
+                dt.Rows.Add(dtrRow);
+                if (Operators.ConditionalCompareObjectNotEqual(DupesDb.Rows[ci_id_o][StringTable.StringTable.GetString(42724)], 3, false))
+                {
+                    DupesDb.Rows[ci_id_o][StringTable.StringTable.GetString(42746)] = true;
+                    CntDupes = CntDupes + 1;
+                    MarkedSize = Conversions.ToDouble(Operators.AddObject(MarkedSize, DupesDb.Rows[ci_id_o][StringTable.StringTable.GetString(42760)]));
+                }
+                ci_id_o = ci_id_o + 1;
+            }
+            while (!(ci_id_o == dgv_result.Rows.Count));
+
+            if (dt.Rows.Count > 0)
+            {
+                foundRows = dt.Select("", StringTable.StringTable.GetString(42784));
+                i = Conversions.ToInteger(foundRows[0][StringTable.StringTable.GetString(42816)]);
+                DupesDb.Rows[i][StringTable.StringTable.GetString(42832)] = false;
+                CntDupes = CntDupes - 1;
+                MarkedSize = Conversions.ToDouble(Operators.SubtractObject(MarkedSize, DupesDb.Rows[i][StringTable.StringTable.GetString(42846)]));
+            }
+            dt.Dispose();
+            lbl_tsStatus1.Text = StringTable.StringTable.GetString(42870) + Conversions.ToString(CntDupes) + StringTable.StringTable.GetString(42916) + ConvertSize(MarkedSize);
+            dgv_result.Refresh();
+        }
+        private void mMarkSelected_Click(object sender, EventArgs e)
+        {
+            if (StringTable.StringTable.CheckFlag(308))
+            {
+                if (FreeActionMsg())
+                    return;
+                foreach (object item in dgv_result.SelectedRows)
+                {
+                    int ci_id = Conversions.ToInteger(dgv_result.Rows[Conversions.ToInteger(NewLateBinding.LateGet(item, null, StringTable.StringTable.GetString(42980), new object[0], null, null, null))].Cells[StringTable.StringTable.GetString(42994)].Value);
+                    if (Operators.ConditionalCompareObjectNotEqual(DupesDb.Rows[ci_id][StringTable.StringTable.GetString(43016)], 3, false))
+                        DupesDb.Rows[ci_id][StringTable.StringTable.GetString(43038)] = true;
+                }
+                CalcMarked();
+            }
+        }
+        private void mUnMarkSelected_Click(object sender, EventArgs e)
+        {
+            if (StringTable.StringTable.CheckFlag(312))
+            {
+                if (FreeActionMsg())
+                    return;
+                foreach (object item in dgv_result.SelectedRows)
+                {
+                    int ci_id = Conversions.ToInteger(dgv_result.Rows[Conversions.ToInteger(NewLateBinding.LateGet(item, null, StringTable.StringTable.GetString(43052), new object[0], null, null, null))].Cells[StringTable.StringTable.GetString(43066)].Value);
+                    if (Operators.ConditionalCompareObjectNotEqual(DupesDb.Rows[ci_id][StringTable.StringTable.GetString(43088)], 3, false))
+                        DupesDb.Rows[ci_id][StringTable.StringTable.GetString(43110)] = false;
+                }
+                CalcMarked();
+            }
+        }
+        private void mMarkSelFolder1_Click(object sender, EventArgs e)
+        {
+            if (StringTable.StringTable.CheckFlag(316))
+            {
+                return;
+            }
+            if (IsFree)
+            {
+                MyProject.MyProject2.Forms.GetRegisterForm().TopMost = TopMost;
+                MyProject.MyProject2.Forms.GetRegisterForm().ShowDialog();
+                return;
+            }
+            if (DupesDb.Rows.Count == 0)
+                return;
+            int i;
+            int ci_id;
+            int end;
+            var selFolder = dgv_result[StringTable.StringTable.GetString(43124), dgv_result.SelectedRows[0].Index].Value.ToString();
+            {
+                i = 0;
+                end = dgv_result.Rows.Count - 1;
+                for (i = i; i <= end; i++)
+                {
+                    if (Operators.ConditionalCompareObjectEqual(dgv_result[StringTable.StringTable.GetString(43146), i].Value, selFolder, false))
+                    {
+                        ci_id = Conversions.ToInteger(dgv_result[StringTable.StringTable.GetString(43168), i].Value);
+                        if (Operators.ConditionalCompareObjectNotEqual(DupesDb.Rows[ci_id][StringTable.StringTable.GetString(43190)], 3, false))
+                            DupesDb.Rows[ci_id][StringTable.StringTable.GetString(43212)] = true;
+                    }
+                }
+            }
+            CalcMarked();
+        }
+        private void mMarkSelFolder2_Click(object sender, EventArgs e)
+        {
+            if (StringTable.StringTable.CheckFlag(320))
+            {
+                return;
+            }
+            if (IsFree)
+            {
+                MyProject.MyProject2.Forms.GetRegisterForm().TopMost = TopMost;
+                MyProject.MyProject2.Forms.GetRegisterForm().ShowDialog();
+                return;
+            }
+            if (DupesDb.Rows.Count == 0)
+                return;
+            int i;
+            int ci_id;
+            int end;
+            var selFolder = dgv_result[StringTable.StringTable.GetString(43226), dgv_result.SelectedRows[0].Index].Value.ToString();
+            {
+                i = 0;
+                end = dgv_result.Rows.Count - 1;
+                for (i = i; i <= end; i++)
+                {
+                    if (Operators.CompareString(Strings.Mid(Conversions.ToString(dgv_result[StringTable.StringTable.GetString(43248), i].Value), 1, selFolder.Length), selFolder, false) == 0)
+                    {
+                        ci_id = Conversions.ToInteger(dgv_result[StringTable.StringTable.GetString(43270), i].Value);
+                        if (Operators.ConditionalCompareObjectNotEqual(DupesDb.Rows[ci_id][StringTable.StringTable.GetString(43292)], 3, false))
+                            DupesDb.Rows[ci_id][StringTable.StringTable.GetString(43314)] = true;
+                    }
+                }
+            }
+            CalcMarked();
+        }
+        private void dgv_result_CellMouseDoubleClick(object sender, System.Windows.Forms.DataGridViewCellMouseEventArgs e)
+        {
+            if (e.RowIndex >= 0)
+                btn_OpenFile.PerformClick();
+        }
+        private void btn_Rename_Click(object sender, EventArgs e)
+        {
+            tRename.PerformClick();
+        }
+        private void btn_Move_Click(object sender, EventArgs e)
+        {
+            tMove.PerformClick();
+        }
+        private void btn_CopyFiles_Click(object sender, EventArgs e)
+        {
+            tCopyFiles.PerformClick();
+        }
+        private void btn_Delete_Click(object sender, EventArgs e)
+        {
+            tDelete.PerformClick();
+        }
+        private void m_scan_Click(object sender, EventArgs e)
+        {
+            tScan.PerformClick();
+        }
+        private void m_preview_Click(object sender, EventArgs e)
+        {
+            if (StringTable.StringTable.CheckFlag(336))
+            {
+                m_preview.Checked = !m_preview.Checked;
+                lnk_preview.Visible = !m_preview.Checked;
+                if (!m_preview.Checked)
+                {
+                    ImageList1.Tag = 0;
+                    ImageList1.Images.Clear();
+                    lst_preview.Items.Clear();
+                }
+                else
+                {
+                    if (dgv_result.Rows.Count > 0)
+                    {
+                        int tmp = Conversions.ToInteger(dgv_result.SelectedRows[0].Cells[StringTable.StringTable.GetString(43454)].Value);
+                        if (Operators.ConditionalCompareObjectEqual(ImageList1.Tag, tmp, false))
+                            return;
+                        ImageList1.Tag = tmp;
+                        ImageList1.Images.Clear();
+                        lst_preview.Items.Clear();
+                        var t = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(ShowPicturesForIndex));
+                        t.Start(tmp);
+                    }
+                }
+            }
+        }
+        private void m_AlwaysOnTop_Click(object sender, EventArgs e)
+        {
+            m_AlwaysOnTop.Checked = !m_AlwaysOnTop.Checked;
+            TopMost = m_AlwaysOnTop.Checked;
+        }
+        private void mAdvance_Click(object sender, EventArgs e)
+        {
+            var f = new FrmMarking();
+            f.TopMost = TopMost;
+            f.ShowDialog();
+        }
+        private void AdvanceMarkingToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            mAdvance.PerformClick();
+        }
+        private void m_export_Click(object sender, EventArgs e)
+        {
+            var f = new FrmExport();
+            f.TopMost = TopMost;
+            f.ShowDialog();
+        }
+        private void mEnglish_Click(object sender, EventArgs e)
+        {
+            LangOff();
+            mEnglish.Checked = true;
+            Translate(StringTable.StringTable.GetString(43470));
+        }
+    }
+}

@@ -1,0 +1,32 @@
+namespace Settings
+{
+    using Microsoft.VisualBasic.CompilerServices;
+
+    [StandardModule]
+    internal sealed class SettingsHolder
+    {
+        public static IniFiles.IniFile Settings;
+        /// <summary>
+        /// Value-type field: strings and arrays start null until assigned.
+        /// </summary>
+        public static SettingsHolder.SettingsRecord Config;
+
+        static SettingsHolder()
+        {
+            // Built in the static constructor, so Settings is non-null before any member here is
+            // first used.
+            Settings = new IniFiles.IniFile();
+        }
+
+        public struct SettingsRecord
+        {
+            public string Name;
+            public int Count;
+            public string[] Labels;
+            public short Mode;
+            public string[] Tags;
+            public int[] Ids;
+            public short[] Codes;
+        }
+    }
+}
