@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 using ICSharpCode.SharpZipLib.Zip;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-namespace IniFiles2
+namespace IniFiles
 {
     /// <summary>
     /// The record is 1-based and slot 0 is unused. Labels[1..Count] are the lines. Section s
@@ -74,6 +74,83 @@ namespace IniFiles2
             }
 
             return Value_Renamed;
+        }
+
+        /// <summary>
+        /// Reads the file named by Ini.Name into the record; a missing file gives an empty record.
+        /// A section's items are the lines after its header up to the next header, less trailing
+        /// blank lines.
+        /// </summary>
+        internal void LoadIniFile(ref Settings.SettingsHolder.SettingsRecord Ini)
+        {
+            ClearIni(ref Ini);
+            if (!System.IO.File.Exists(Ini.Name))
+            {
+                return;
+            }
+            string[] lines = System.IO.File.ReadAllLines(Ini.Name);
+            Ini.Labels = new string[checked(lines.Length + 1)];
+            foreach (string line in lines)
+            {
+                string IniLine = line.Trim();
+                Ini.Count = checked(Ini.Count + 1);
+                Ini.Labels[Ini.Count] = IniLine;
+                if (IsSectionHeader(ref IniLine))
+                {
+                    Ini.Mode = checked((short)(Ini.Mode + 1));
+                    Ini.Codes = (short[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(Ini.Codes, new short[checked(Ini.Mode + 1)]);
+                    Ini.Ids = (int[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(Ini.Ids, new int[checked(Ini.Mode + 1)]);
+                    Ini.Tags = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(Ini.Tags, new string[checked(Ini.Mode + 1)]);
+                    Ini.Tags[Ini.Mode] = IniLine;
+                    Ini.Ids[Ini.Mode] = Ini.Count;
+                }
+                else if (Ini.Mode > 0 && IniLine.Length > 0)
+                {
+                    Ini.Codes[Ini.Mode] = checked((short)(Ini.Count - Ini.Ids[Ini.Mode]));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Sets the item, creating the section and the item when they are missing. A new item goes
+        /// after the section's last item, and every later header moves down one line.
+        /// </summary>
+        internal void WriteTo(ref Settings.SettingsHolder.SettingsRecord Ini, string Section, ref string ItemKey, ref string Value)
+        {
+            Bracketize(ref Section);
+            int SectionNdx = SectionExists(ref Ini, ref Section);
+            if (SectionNdx == -1)
+            {
+                CreateNewSection(ref Ini, ref Section);
+                SectionNdx = Ini.Mode;
+            }
+            int ItemNdx = ItemExists(ref Ini, ref SectionNdx, ref ItemKey);
+            if (ItemNdx == -1)
+            {
+                ItemNdx = checked(Ini.Ids[SectionNdx] + Ini.Codes[SectionNdx] + 1);
+                Ini.Count = checked(Ini.Count + 1);
+                Ini.Labels = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(Ini.Labels, new string[checked(Ini.Count + 1)]);
+                for (int ct = Ini.Count; ct > ItemNdx; ct = checked(ct - 1))
+                {
+                    Ini.Labels[ct] = Ini.Labels[checked(ct - 1)];
+                }
+                Ini.Codes[SectionNdx] = checked((short)(Ini.Codes[SectionNdx] + 1));
+                for (int ct = checked(SectionNdx + 1); ct <= Ini.Mode; ct = checked(ct + 1))
+                {
+                    Ini.Ids[ct] = checked(Ini.Ids[ct] + 1);
+                }
+            }
+            Ini.Labels[ItemNdx] = ItemKey + StringTable.StringTable.re(2136) + Value;
+        }
+
+        /// <summary>
+        /// Writes the record's lines to the file named by Ini.Name.
+        /// </summary>
+        internal void WriteIniFile(ref Settings.SettingsHolder.SettingsRecord Ini)
+        {
+            string[] lines = new string[Ini.Count];
+            System.Array.Copy(Ini.Labels, 1, lines, 0, Ini.Count);
+            System.IO.File.WriteAllLines(Ini.Name, lines);
         }
 
         internal void ClearIni(ref Settings.SettingsHolder.SettingsRecord Ini)

@@ -120,7 +120,6 @@ namespace MELRANEX
 		}
 		
 		//Thread-safe
-		private delegate void bkColorCallBack(int vRow, System.Drawing.Color vColor);
 		private void SetbkColor(int vRow, System.Drawing.Color vColor)
 		{
 			try{

@@ -10,7 +10,6 @@ using SettingsRecord = Settings.SettingsHolder.SettingsRecord;
 
 namespace MELRANEX
 {
-    [DesignerGenerated()]
 	public partial class frmMain : Form
 	{
 		/// <summary>

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using ICSharpCode.SharpZipLib;
 using ICSharpCode.SharpZipLib.Zip;
   
-namespace MoveFiles
+namespace MELRANEX
 {
 	public partial class frmMain
 	{

@@ -9,7 +9,7 @@ using Microsoft.VisualBasic.CompilerServices;
 using O7slMqXJ4mICwoCbM3;
 using MyProject;
 
-namespace MoveFiles
+namespace MELRANEX
 {
     public partial class frmMain : Form
     {

@@ -5,7 +5,7 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using SettingsHolder = Settings.SettingsHolder;
 
-namespace MoveFiles
+namespace MELRANEX
 {
     public partial class frmMain : System.Windows.Forms.Form
     {
@@ -48,8 +48,8 @@ namespace MoveFiles
                 this.tbl_filters.Enabled = false;
                 this.tbl_Exclusion.Enabled = false;
                 this.tbl_protect.Enabled = false;
-                MoveFiles.My.MySettingsProperty.Settings.Run = checked(MoveFiles.My.MySettingsProperty.Settings.Run + 1);
-                if (MoveFiles.My.MySettingsProperty.Settings.Run >= 0xa && Operators.CompareString(MoveFiles.My.MySettingsProperty.Settings.rKey, StringTable.StringTable.Get(30070), false) != 0)
+                MELRANEX.My.MySettingsProperty.Settings.Run = checked(MELRANEX.My.MySettingsProperty.Settings.Run + 1);
+                if (MELRANEX.My.MySettingsProperty.Settings.Run >= 0xa && Operators.CompareString(MELRANEX.My.MySettingsProperty.Settings.rKey, StringTable.StringTable.Get(30070), false) != 0)
                 {
                     this.FreeExpired = true;
                 }

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using System.Drawing;
 
-namespace MoveFiles
+namespace MELRANEX
 {
     public partial class frmMain : global::System.Windows.Forms.Form
     {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 
-namespace MoveFiles
+namespace MELRANEX
 {
     public partial class frmMain : Form
     {

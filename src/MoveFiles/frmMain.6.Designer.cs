@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-namespace MoveFiles
+namespace MELRANEX
 {
 	public partial class frmMain : Form
 	{

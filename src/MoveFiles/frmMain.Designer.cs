@@ -7,10 +7,10 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using MoveFiles.My.Resources;
+using MELRANEX.My.Resources;
 
 
-namespace MoveFiles
+namespace MELRANEX
 {
     public partial class frmMain : System.Windows.Forms.Form
     {

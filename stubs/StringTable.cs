@@ -1,0 +1,403 @@
+// Stand-in for StringTable.StringTable, the missing store of the program's hidden strings.
+// It decodes nothing: every id returns an opaque placeholder made from the id ("S" + id), ids that
+// the program's own code needs to agree share one placeholder (../shared/string-groups.tsv), and
+// only values that visible code, a .NET API or a file format fixes are given as such, each with why.
+// Flags are the obfuscator's constant conditions. An id missing from the tables throws, naming it.
+namespace StringTable
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Reflection;
+
+    internal static class StringTable
+    {
+        // Every string id that the code uses.
+        private static readonly HashSet<int> Ids = new HashSet<int>
+        {
+            0, 74, 148, 222, 296, 370, 444, 518, 592, 666, 740, 814, 888, 962, 1036, 1110, 1300, 1306, 1322,
+            1330, 1470, 1518, 1548, 2100, 2106, 2112, 2118, 2124, 2130, 2136, 2142, 2196, 2696, 2712, 2730,
+            2742, 2758, 2862, 2886, 2924, 2940, 2966, 2982, 3008, 3036, 3068, 3134, 3152, 3162, 3178, 3198,
+            3204, 3228, 3260, 3268, 3296, 3304, 3346, 3364, 3392, 3408, 3452, 3468, 3496, 3514, 3534, 3560,
+            3574, 3590, 3616, 3622, 3672, 3690, 3706, 3722, 3744, 3766, 3784, 3796, 3862, 3880, 3892, 3960,
+            3978, 3990, 4094, 4110, 4126, 4150, 4170, 4186, 4202, 4252, 4272, 4298, 4326, 4342, 4380, 4406,
+            4434, 4450, 4482, 4510, 4526, 4552, 4558, 4586, 4612, 4660, 4688, 4856, 4954, 4960, 4978, 5042,
+            5076, 5280, 5348, 5396, 5608, 5690, 5732, 5752, 5840, 5866, 6098, 6130, 6260, 6348, 6372, 6386,
+            6392, 6398, 6418, 6432, 6452, 6466, 6486, 6500, 6564, 6724, 6800, 6826, 6890, 7104, 7310, 7388,
+            7422, 7438, 7472, 7488, 7522, 7538, 7554, 7562, 7610, 7712, 7718, 7730, 7916, 7930, 7962, 7982,
+            8070, 8096, 8328, 8360, 8466, 8478, 8566, 8590, 8604, 8610, 8616, 8636, 8650, 8670, 8684, 8704,
+            8718, 8782, 8968, 8982, 9014, 9082, 27708, 27732, 27754, 27768, 27776, 27782, 27804, 27828,
+            27846, 27858, 27876, 27888, 27906, 27920, 27938, 27952, 27970, 27984, 28002, 28016, 28034, 28048,
+            28066, 28082, 28100, 28126, 28144, 28170, 28198, 28218, 28228, 28256, 28276, 28286, 28314, 28334,
+            28344, 28372, 28392, 28402, 28430, 28450, 28460, 28488, 28500, 28528, 28540, 28568, 28580, 28608,
+            28620, 28648, 28660, 28688, 28700, 28728, 28740, 28768, 28780, 28808, 28820, 28848, 28860, 28888,
+            28900, 28928, 28940, 28968, 28980, 29008, 29020, 29048, 29060, 29066, 29072, 29096, 29114, 29120,
+            29144, 29166, 29186, 29206, 29224, 29244, 29264, 29280, 29300, 29320, 29334, 29354, 29374, 29392,
+            29410, 29428, 29446, 29468, 29486, 29510, 29528, 29552, 29570, 29594, 29612, 29636, 29654, 29678,
+            29700, 29722, 29778, 29834, 29916, 29940, 30004, 30070, 30132, 30152, 30184, 30192, 30212, 30228,
+            30242, 30264, 30278, 30284, 30292, 30314, 30338, 30356, 30368, 30400, 30418, 30430, 30436, 30454,
+            30468, 30486, 30500, 30518, 30532, 30550, 30564, 30582, 30596, 30602, 30620, 30636, 30654, 30680,
+            30698, 30724, 30752, 30772, 30782, 30792, 30802, 30812, 30822, 30832, 30860, 30872, 30900, 30912,
+            30920, 30948, 30960, 30988, 31000, 31028, 31040, 31068, 31080, 31088, 31116, 31128, 31156, 31168,
+            31196, 31208, 31236, 31248, 31276, 31288, 31296, 31324, 31336, 31364, 31376, 31384, 31412, 31424,
+            31452, 31464, 31472, 31496, 31514, 31520, 31526, 31550, 31572, 31592, 31612, 31630, 31648, 31654,
+            31670, 31676, 31690, 31696, 31714, 31720, 31738, 31756, 31774, 31796, 31814, 31838, 31844, 31850,
+            31856, 31862, 31868, 31874, 31892, 31908, 31926, 31944, 31960, 31980, 31996, 32058, 32202, 32212,
+            32220, 32226, 32232, 32264, 32376, 32382, 32388, 32396, 32404, 32412, 32428, 32440, 32446, 32478,
+            32484, 32490, 32510, 32530, 32548, 32566, 32614, 32624, 32642, 32664, 32686, 32706, 32724, 32730,
+            32846, 32868, 32890, 32910, 32928, 32934, 32946, 32966, 32986, 32996, 33008, 33028, 33050, 33056,
+            33068, 33090, 33102, 33124, 33144, 33150, 33160, 33166, 33178, 33184, 33204, 33250, 33374, 33392,
+            33408, 33426, 33446, 33876, 34342, 34510, 37312, 37332, 37352, 37362, 37374, 37394, 37410, 37424,
+            37438, 37452, 37468, 37486, 37508, 37524, 37542, 37558, 37578, 37598, 37608, 37620, 37640, 37654,
+            37676, 37688, 37702, 37724, 37740, 37756, 37774, 37790, 37806, 37824, 37844, 37870, 37892, 37914,
+            37936, 37958, 37982, 38004, 38026, 38044, 38052, 38072, 38086, 38100, 38122, 38144, 38156, 38166,
+            38180, 38192, 38206, 38228, 38258, 38280, 38308, 38330, 38360, 38376, 38386, 38412, 38436, 38458,
+            38480, 38496, 38510, 38528, 38544, 38560, 38574, 38590, 38604, 38622, 38638, 38658, 38678, 38694,
+            38712, 38728, 38744, 38762, 38782, 38798, 38816, 38832, 38848, 38866, 38886, 38912, 38938, 38964,
+            38986, 39008, 39030, 39054, 39076, 39098, 39120, 39142, 39174, 39196, 39214, 39244, 39262, 39286,
+            39310, 39356, 39420, 39492, 39498, 39512, 39522, 39536, 39546, 39560, 39570, 39586, 39604, 41388,
+            41486, 41506, 41616, 41630, 41638, 41654, 41666, 41682, 41820, 41842, 41864, 42000, 42032, 42064,
+            42088, 42104, 42120, 42134, 42152, 42174, 42196, 42218, 42234, 42248, 42266, 42288, 42310, 42332,
+            42356, 42382, 42406, 42432, 42444, 42458, 42480, 42494, 42508, 42530, 42546, 42562, 42594, 42610,
+            42624, 42648, 42664, 42686, 42708, 42724, 42746, 42760, 42784, 42816, 42832, 42846, 42870, 42916,
+            42980, 42994, 43016, 43038, 43052, 43066, 43088, 43110, 43124, 43146, 43168, 43190, 43212, 43226,
+            43248, 43270, 43292, 43314, 43454, 43470, 43476, 43482, 43488, 43494, 43520, 43568, 43614, 43658,
+            43706, 43822, 47534, 47788, 47842, 47892, 47942, 51968, 51986, 52002, 52020, 52036, 52144, 52254,
+            52260, 52282, 52310, 52428, 52446, 52466, 52554, 52580, 52812, 52844, 52950, 53048, 53066, 53150,
+            53164, 53254, 53278, 53298, 53476, 53482, 53500, 53510, 53860, 53866, 53884, 53894, 53906, 53962,
+            53974, 54030, 54046, 54062, 54084, 54100, 54122, 54144, 54180, 54202, 54214, 54348, 54360, 54494,
+            54512, 54540, 54556, 54584, 54600, 54650, 54668, 54678, 54694, 54712, 54776, 54792, 54816, 54850,
+            54898, 54946, 54998, 55048, 55112, 55174, 55228, 55290, 55300, 55306, 55324, 55346, 55362, 55378,
+            55410, 55426, 55440, 55464, 55480, 55502, 55524, 55540, 55562, 55576, 55600, 55632, 55648, 55662,
+            55686, 55732, 55796, 55818, 55834, 55850, 55880, 55896, 55910, 55934, 55950, 55972, 55994, 56010,
+            56032, 56046, 56070, 56100, 56116, 56130, 56154, 56200, 56264, 56278, 56294, 56310, 56334, 56350,
+            56364, 56388, 56404, 56418, 56442, 56458, 56480, 56494, 56518, 56542, 56558, 56572, 56596, 56642,
+            56706, 56720, 56736, 56752, 56774, 56790, 56804, 56828, 56844, 56858, 56882, 56898, 56920, 56934,
+            56958, 56980, 56996, 57010, 57034, 57080, 57144, 57164, 57180, 57196, 57226, 57242, 57256, 57280,
+            57296, 57316, 57338, 57354, 57376, 57390, 57414, 57444, 57460, 57474, 57498, 57544, 57608, 57628,
+            57644, 57660, 57688, 57704, 57718, 57742, 57758, 57778, 57800, 57816, 57838, 57852, 57876, 57904,
+            57920, 57934, 57958, 58004, 63242, 63274, 63288, 63304, 63320, 63342, 63358, 63370, 63386, 63408,
+            63428, 63450, 63462, 63472, 63484, 63504, 63516, 63532, 63544, 63558, 63582, 63606, 63622, 63636,
+            63648, 63660, 63670, 63680, 63692, 65120, 65140, 65154, 65174, 65188, 65208, 65222, 65236, 65242,
+            65248, 65316, 65384, 142402, 142446, 142480, 142502, 142524, 142552, 142562, 142572, 142584,
+            142592, 142616, 142642, 142652, 142674, 142702, 142722, 142752, 142776, 142820, 142852, 142890,
+            142922, 142966, 142998, 143042, 143066, 143102, 143120, 143150, 143174, 143210, 143232, 143266,
+            143282, 143330, 143384, 143410, 143444, 143492, 143518, 143544, 143582, 143628, 143664, 143694,
+            143718, 143750, 143788, 143826, 143876, 143934, 143982, 144024, 144060, 144104, 144148, 144174,
+            144204, 144230, 144250, 144270, 144276, 144282, 144288, 144294, 144300, 144306, 144324, 144344,
+            144350, 144356, 144364, 144372, 144392,
+        };
+
+        // Ids that must agree share the placeholder of the group's first id.
+        private static readonly int[][] Shared =
+        {
+            new[] { 27732, 30242 }, // INI.lpaths.section
+            new[] { 27754, 30264 }, // INI.lpaths.key
+            new[] { 27782, 30292 }, // INI.SubFolders.section
+            new[] { 27804, 30314 }, // INI.SubFolders.key
+            new[] { 27828, 30338 }, // INI.fmask.section
+            new[] { 27846, 30356 }, // INI.fmask.key
+            new[] { 27858, 30400 }, // INI.dt.section
+            new[] { 27876, 30418 }, // INI.dt.key
+            new[] { 27888, 30436 }, // INI.date1.section
+            new[] { 27906, 30454 }, // INI.date1.key
+            new[] { 27920, 30468 }, // INI.date2.section
+            new[] { 27938, 30486 }, // INI.date2.key
+            new[] { 27952, 30500 }, // INI.size1.section
+            new[] { 27970, 30518 }, // INI.size1.key
+            new[] { 27984, 30532 }, // INI.size2.section
+            new[] { 28002, 30550 }, // INI.size2.key
+            new[] { 28016, 30564 }, // INI.fs.section
+            new[] { 28034, 30582 }, // INI.fs.key
+            new[] { 28048, 30602 }, // INI.hidden.section
+            new[] { 28066, 30620 }, // INI.hidden.key
+            new[] { 28082, 30636 }, // INI.sysfolders.section
+            new[] { 28100, 30654 }, // INI.sysfolders.key
+            new[] { 28126, 30680 }, // INI.sysfiles.section
+            new[] { 28144, 30698 }, // INI.sysfiles.key
+            new[] { 28170, 28228, 28286, 28344, 28402, 30724 }, // INI.searchmode.section
+            new[] { 28198, 28256, 28314, 28372, 28430, 30752 }, // INI.searchmode.key
+            new[] { 28460, 30832 }, // INI.chk_bfn.section
+            new[] { 28488, 30860 }, // INI.chk_bfn.key
+            new[] { 28500, 30872 }, // INI.txt_bfn.section
+            new[] { 28528, 30900 }, // INI.txt_bfn.key
+            new[] { 28540, 30920 }, // INI.chk_bExt.section
+            new[] { 28568, 30948 }, // INI.chk_bExt.key
+            new[] { 28580, 30960 }, // INI.chk_bdt.section
+            new[] { 28608, 30988 }, // INI.chk_bdt.key
+            new[] { 28620, 31000 }, // INI.chk_sfn.section
+            new[] { 28648, 31028 }, // INI.chk_sfn.key
+            new[] { 28660, 31040 }, // INI.txt_sfn.section
+            new[] { 28688, 31068 }, // INI.txt_sfn.key
+            new[] { 28700, 31088 }, // INI.chk_sExt.section
+            new[] { 28728, 31116 }, // INI.chk_sExt.key
+            new[] { 28740, 31128 }, // INI.chk_sfs.section
+            new[] { 28768, 31156 }, // INI.chk_sfs.key
+            new[] { 28780, 31168 }, // INI.chk_sdt.section
+            new[] { 28808, 31196 }, // INI.chk_sdt.key
+            new[] { 28820, 31208 }, // INI.chk_title.section
+            new[] { 28848, 31236 }, // INI.chk_title.key
+            new[] { 28860, 31248 }, // INI.txt_title.section
+            new[] { 28888, 31276 }, // INI.txt_title.key
+            new[] { 28900, 31296 }, // INI.chk_artist.section
+            new[] { 28928, 31324 }, // INI.chk_artist.key
+            new[] { 28940, 31336 }, // INI.txt_artist.section
+            new[] { 28968, 31364 }, // INI.txt_artist.key
+            new[] { 28980, 31384 }, // INI.chk_album.section
+            new[] { 29008, 31412 }, // INI.chk_album.key
+            new[] { 29020, 31424 }, // INI.txt_album.section
+            new[] { 29048, 31452 }, // INI.txt_album.key
+            new[] { 29072, 31472 }, // INI.exclusions.section
+            new[] { 29096, 31496 }, // INI.exclusions.key
+            new[] { 29120, 31526 }, // INI.protected.section
+            new[] { 29144, 31550 }, // INI.protected.key
+            new[] { 29166, 29224, 29280, 29334, 31572 }, // INI.lang.section
+            new[] { 29186, 29244, 29300, 29354, 31592 }, // INI.lang.key
+            new[] { 29392, 31720 }, // INI.preview.section
+            new[] { 29410, 31738 }, // INI.preview.key
+            new[] { 29428, 31756 }, // INI.AlwaysOnTop.section
+            new[] { 29446, 31774 }, // INI.AlwaysOnTop.key
+            new[] { 29468, 29510, 29552, 29594, 29636, 31796 }, // INI.sizefmt.section
+            new[] { 29486, 29528, 29570, 29612, 29654, 31814 }, // INI.sizefmt.key
+            new[] { 31874, 51968 }, // INI.grp_color1.section
+            new[] { 31892, 51986 }, // INI.grp_color1.key
+            new[] { 31926, 52002 }, // INI.grp_color2.section
+            new[] { 31944, 52020 }, // INI.grp_color2.key
+            new[] { 27776, 30278 }, // INI.lpaths.storedSep
+            new[] { 27768, 30284, 32212, 41630 }, // TXT.newline
+            new[] { 29060, 31520 }, // INI.exclusions.fieldSep
+            new[] { 29066, 31514 }, // INI.exclusions.recordSep
+            new[] { 29114 }, // INI.protected.sep
+            new[] { 28218, 30782 }, // INI.searchmode.value.opt_b
+            new[] { 28276, 30792 }, // INI.searchmode.value.opt_sfn
+            new[] { 28334, 30802 }, // INI.searchmode.value.opt_music
+            new[] { 28392, 30812 }, // INI.searchmode.value.opt_matching
+            new[] { 28450, 30822 }, // INI.searchmode.value.opt_nondup
+            new[] { 30772 }, // INI.searchmode.default
+            new[] { 29206, 31630 }, // INI.lang.value.English
+            new[] { 29264, 31654 }, // INI.lang.value.French
+            new[] { 29320, 31676 }, // INI.lang.value.Dutch
+            new[] { 29374, 31696 }, // INI.lang.value.Spanish
+            new[] { 31612 }, // INI.lang.default
+            new[] { 31844 }, // INI.sizefmt.value.1
+            new[] { 31850 }, // INI.sizefmt.value.2
+            new[] { 31856 }, // INI.sizefmt.value.3
+            new[] { 31862 }, // INI.sizefmt.value.4
+            new[] { 31868 }, // INI.sizefmt.value.5
+            new[] { 31838 }, // INI.sizefmt.default
+            new[] { 30368, 32232 }, // INI.defaults.mask
+            new[] { 65120, 6398, 8616 }, // LIC.hash.section
+            new[] { 65140, 6418, 8636 }, // LIC.hash.key
+            new[] { 65154, 6432, 8650 }, // LIC.refid.section
+            new[] { 65174, 6452, 8670 }, // LIC.refid.key
+            new[] { 65188, 6466, 8684 }, // LIC.date.section
+            new[] { 65208, 6486, 8704 }, // LIC.date.key
+            new[] { 65222, 6372, 8590 }, // LIC.hash.prefix
+            new[] { 65236, 6386, 8604 }, // LIC.hash.sep1
+            new[] { 65242, 6392, 8610 }, // LIC.hash.sep2
+            new[] { 65384 }, // LIC.zeroPad
+            new[] { 7712 }, // LIC.file.sep
+            new[] { 7718, 8466 }, // LIC.file.product
+            new[] { 5732, 7962 }, // LIC.buildDate
+            new[] { 4406, 4558, 4660 }, // ACT.btnText.activate
+            new[] { 4586, 6800 }, // ACT.btnText.email
+            new[] { 4612, 7562 }, // ACT.btnText.file
+            new[] { 4954 }, // ACT.reply.sep
+            new[] { 7422, 7472, 7522, 7538 }, // ACT.mail.linebreak
+            new[] { 7554 }, // ACT.mail.crlf
+            new[] { 32530, 33374, 33408, 47788 }, // TAB.tResult
+            new[] { 30192, 32490, 32510, 47892 }, // TAB.tScanLog
+            new[] { 30212, 33392, 47942 }, // TAB.tError
+            new[] { 30228, 47842 }, // TAB.tNews
+            new[] { 30132, 33426, 33446, 38052, 53278 }, // TAB.tpreview
+            new[] { 53254 }, // TAB.tlocations
+            new[] { 32388 }, // UI.sizeUnit.KB
+            new[] { 32396 }, // UI.sizeUnit.MB
+            new[] { 32404 }, // UI.sizeUnit.GB
+            new[] { 30184 }, // UI.fsInitial
+            new[] { 41666, 32412 }, // EXCL.type.folder
+            new[] { 42032, 32446 }, // EXCL.type.ext
+            new[] { 41842 }, // EXCL.type.files
+            new[] { 41654, 32428 }, // EXCL.folderSuffix
+            new[] { 32440 }, // EXCL.folderListSep
+            new[] { 32478, 32484 }, // EXCL.fileListSep
+            new[] { 32220, 32226 }, // PATH.sep
+            new[] { 32376, 32382 }, // MASK.sep
+            new[] { 32264, 39604 }, // MASK.music
+            new[] { 39492 }, // EXT.dot
+            new[] { 42980, 43052 }, // LATE.Index
+            new[] { 41638 }, // LATE.Remove
+            new[] { 42432 }, // MOVE.copyTag
+            new[] { 27708 }, // SHELL.verb
+            new[] { 144230, 144250 }, // SOAP.method
+            new[] { 63660, 63670 }, // SETTINGS.Run
+            new[] { 63680, 63692 }, // SETTINGS.rKey
+            new[] { 30070, 31996 }, // FREE.rKeyMagic
+            new[] { 29678, 29700 }, // DATA.paths
+            new[] { 29722, 29778 }, // DATA.paths2
+            new[] { 29834 }, // DATA.settingsFile
+            new[] { 43494 }, // LANG.section
+            new[] { 2100, 2112, 2118 }, // INI.file.markers
+            new[] { 2106, 2124, 2130 }, // INI.file.markers2
+            new[] { 1300, 2136 }, // INI.file.eq
+            new[] { 37982, 32642, 32846, 39054, 39098 }, // ErrorDb.c1
+            new[] { 38004, 32664, 32868, 39120, 39174 }, // ErrorDb.c2
+            new[] { 38026, 32706, 32910, 39196, 39244 }, // ErrorDb.c3
+            new[] { 37312, 32946 }, // FilesDb.fullpath
+            new[] { 37332, 32966, 33124 }, // FilesDb.name
+            new[] { 37352, 32986, 33150 }, // FilesDb.ext
+            new[] { 37362, 32996, 33056, 33166, 34342 }, // FilesDb.size
+            new[] { 37374, 33008, 33184 }, // FilesDb.date
+            new[] { 37486, 33028 }, // FilesDb.cleanName
+            new[] { 37640, 38072, 38086, 42120, 42234, 42444, 42480, 42494, 42610, 42746, 42832, 43038, 43110, 43212, 43314, 55426, 55562, 55648, 55896, 56032, 56116, 56350, 56480, 56558, 56790, 56920, 56996, 57242, 57376, 57460, 57704, 57838, 57920 }, // DupesDb.mark
+            new[] { 39262 }, // DupesDb.markFilter
+            new[] { 37724, 38360, 42088, 42104, 42218, 42546, 42648, 43454, 55362, 55464, 55834, 55934, 56294, 56388, 56736, 56828, 57180, 57280, 57644, 57742 }, // DupesDb.group
+            new[] { 42064 }, // DupesDb.groupSort
+            new[] { 42134, 42248 }, // DupesDb.groupFilter
+            new[] { 37702, 38206, 38258, 38308, 42686, 55502, 55972 }, // DupesDb.date
+            new[] { 37958, 39030, 39286, 42624, 42760, 42846, 55440, 55576, 55662, 55910, 56046, 56130, 56364, 56418, 56494, 56572, 56804, 56858, 56934, 57010, 57256, 57390, 57474, 57718, 57852, 57934 }, // DupesDb.size
+            new[] { 42458, 42724, 43016, 43088, 43190, 43292, 55540, 56010, 56458, 56898, 57354, 57816 }, // DupesDb.type
+            new[] { 42994, 43066, 43168, 43270 }, // DupesDb.rowIndex
+            new[] { 43124, 43146, 43226, 43248 }, // DupesDb.folder
+            new[] { 57316, 57778 }, // DupesDb.nameForLen
+            new[] { 37844, 38386, 38886, 38912, 38938 }, // DupesDb.similarity
+            new[] { 37740, 38480, 38678, 38782 }, // DupesDb.tag1
+            new[] { 37756, 38510, 38694, 38798 }, // DupesDb.tag2
+            new[] { 37774, 38544, 38712, 38816 }, // DupesDb.tag3
+            new[] { 37790, 38574, 38728, 38832 }, // DupesDb.tag4
+            new[] { 37806, 38604, 38744, 38848 }, // DupesDb.tag5
+            new[] { 37824, 38638, 38762, 38866 }, // DupesDb.tag6
+            new[] { 37654, 38100 }, // DupesDb.c2
+            new[] { 37676, 38144 }, // DupesDb.c3
+            new[] { 37688, 38166, 38192 }, // DupesDb.c4
+            new[] { 38436 }, // DupesDb.shownPath
+            new[] { 42152, 42266 }, // Warning.grid.tag
+            new[] { 42174, 42288 }, // Warning.grid.col1
+            new[] { 42196, 42310 }, // Warning.grid.col2
+            new[] { 42508, 42664 }, // dt.mMarkAllDupes.value
+            new[] { 42530, 42594, 42708, 42816 }, // dt.mMarkAllDupes.index
+            new[] { 42562, 42784 }, // dt.mMarkAllDupes.sort
+            new[] { 55324, 55480 }, // dt.MarkOlder.value
+            new[] { 55346, 55410, 55524, 55632 }, // dt.MarkOlder.index
+            new[] { 55378, 55600 }, // dt.MarkOlder.sort
+            new[] { 55796, 55950 }, // dt.MarkNewer.value
+            new[] { 55818, 55880, 55994, 56100 }, // dt.MarkNewer.index
+            new[] { 55850, 56070 }, // dt.MarkNewer.sort
+            new[] { 56264, 56404 }, // dt.MarkSmaller.value
+            new[] { 56278, 56334, 56442, 56542 }, // dt.MarkSmaller.index
+            new[] { 56310, 56518 }, // dt.MarkSmaller.sort
+            new[] { 56706, 56844 }, // dt.MarkBigger.value
+            new[] { 56720, 56774, 56882, 56980 }, // dt.MarkBigger.index
+            new[] { 56752, 56958 }, // dt.MarkBigger.sort
+            new[] { 57144, 57296 }, // dt.MarkShortest.value
+            new[] { 57164, 57226, 57338, 57444 }, // dt.MarkShortest.index
+            new[] { 57196, 57414 }, // dt.MarkShortest.sort
+            new[] { 57608, 57758 }, // dt.MarkLongest.value
+            new[] { 57628, 57688, 57800, 57904 }, // dt.MarkLongest.index
+            new[] { 57660, 57876 }, // dt.MarkLongest.sort
+            new[] { 63274 }, // RES.63274
+            new[] { 63288 }, // RES.63288
+            new[] { 63304 }, // RES.63304
+            new[] { 63320 }, // RES.63320
+            new[] { 63342 }, // RES.63342
+            new[] { 63358 }, // RES.63358
+            new[] { 63370 }, // RES.63370
+            new[] { 63386 }, // RES.63386
+            new[] { 63408 }, // RES.63408
+            new[] { 63428 }, // RES.63428
+            new[] { 63450 }, // RES.63450
+            new[] { 63462 }, // RES.63462
+            new[] { 63472 }, // RES.63472
+            new[] { 63484 }, // RES.63484
+            new[] { 63504 }, // RES.63504
+            new[] { 63516 }, // RES.63516
+            new[] { 63532 }, // RES.63532
+            new[] { 63544 }, // RES.63544
+            new[] { 63558 }, // RES.63558
+            new[] { 63582 }, // RES.63582
+            new[] { 63606 }, // RES.63606
+            new[] { 63622 }, // RES.63622
+            new[] { 63636 }, // RES.63636
+            new[] { 63648 }, // RES.63648
+            new[] { 63242 }, // RES.baseName
+            new[] { 38122 }, // EXPORT.fileNameHeader
+            new[] { 2940 }, // RES.formKey
+        };
+
+        // Values fixed by visible code, a .NET API or a file format.
+        private static readonly Dictionary<int, string> Fixed = new Dictionary<int, string>
+        {
+            // IniFile: the INI format's section markers and key/value separator.
+            { 1300, "=" }, { 2136, "=" },
+            { 2100, "[" }, { 2112, "[" }, { 2118, "[" },
+            { 2106, "]" }, { 2124, "]" }, { 2130, "]" },
+        };
+
+        private static readonly Dictionary<int, bool> Flags = new Dictionary<int, bool>
+        {
+            { 280, true }, { 284, true }, { 288, true }, { 300, true }, { 308, true }, { 312, true }, { 336, true }, // CheckFlag
+            { 348, true }, // GetFlag
+            { 144, true }, { 148, true }, { 152, true }, // iJGjEcc1W
+            { 132, false }, { 292, false }, { 296, false }, { 304, false }, { 316, false }, { 320, false }, // CheckFlag
+            { 344, false }, { 352, false }, // GetFlag
+            { 156, false }, { 160, false }, { 340, false }, // iJGjEcc1W
+        };
+
+        private static readonly Dictionary<int, string> Values = Build();
+
+        private static Dictionary<int, string> Build()
+        {
+            Dictionary<int, string> values = new Dictionary<int, string>();
+            foreach (int id in Ids)
+            {
+                values[id] = "S" + id;
+            }
+            foreach (int[] group in Shared)
+            {
+                foreach (int id in group)
+                {
+                    values[id] = "S" + group[0];
+                }
+            }
+            foreach (KeyValuePair<int, string> pair in Fixed)
+            {
+                values[pair.Key] = pair.Value;
+            }
+            return values;
+        }
+
+        public static string re(int id) => Lookup(id);
+
+        public static string Get(int id) => Lookup(id);
+
+        public static string GetString(int id) => Lookup(id);
+
+        public static bool CheckFlag(int id) => Flag(id);
+
+        public static bool GetFlag(int id) => Flag(id);
+
+        public static bool iJGjEcc1W(int id) => Flag(id);
+
+        // The assembly's file path, "" when it has none.
+        public static string sBuVHrlQr(Assembly assembly) => assembly.Location ?? "";
+
+        private static string Lookup(int id)
+        {
+            string value;
+            if (!Values.TryGetValue(id, out value))
+            {
+                throw new KeyNotFoundException("StringTable has no string id " + id);
+            }
+            return value;
+        }
+
+        private static bool Flag(int id)
+        {
+            bool value;
+            if (!Flags.TryGetValue(id, out value))
+            {
+                throw new KeyNotFoundException("StringTable has no flag id " + id);
+            }
+            return value;
+        }
+    }
+}
