@@ -330,6 +330,13 @@ namespace StringTable
             { 1300, "=" }, { 2136, "=" },
             { 2100, "[" }, { 2112, "[" }, { 2118, "[" },
             { 2106, "]" }, { 2124, "]" }, { 2130, "]" },
+
+            // Licensing runtime (src/Licensing).
+
+            // Product activation and its windows (src/Licensing2, frmActivate, frmActEmail, AboutFrm).
+
+            // Main window, its tables and the other windows.
+
         };
 
         private static readonly Dictionary<int, bool> Flags = new Dictionary<int, bool>
