@@ -85,6 +85,8 @@ namespace StringTable
             143718, 143750, 143788, 143826, 143876, 143934, 143982, 144024, 144060, 144104, 144148, 144174,
             144204, 144230, 144250, 144270, 144276, 144282, 144288, 144294, 144300, 144306, 144324, 144344,
             144350, 144356, 144364, 144372, 144392,
+            // Ids of the code written for the missing parts of the program.
+            2, 4, 6, 8, 10, 12, 14, 16, 18,
         };
 
         // Ids that must agree share the placeholder of the group's first id.

@@ -19,7 +19,7 @@ namespace MELRANEX
 		{
 			Timer2.Enabled = false;
 			FlushMemory();
-			if (ZdLU0Mumn4)
+			if (stopRequested)
 			{
 				lblProgress.Text = "Cancellato.";
 			}
@@ -279,7 +279,7 @@ namespace MELRANEX
 			ArrayList arrayList3 = new ArrayList();
 			while (num3 < checked(vTable.Length - 1))
 			{
-				if (ZdLU0Mumn4)
+				if (stopRequested)
 				{
 					break;
 				}
@@ -325,7 +325,7 @@ namespace MELRANEX
 						long num11 = checked(num7 + 1L);
 						while (num11 <= checked((long)arrayList2.Count - 1L))
 						{
-							if (ZdLU0Mumn4)
+							if (stopRequested)
 							{
 								break;
 							}

@@ -123,7 +123,7 @@ namespace MELRANEX
 
 		internal virtual global::System.Windows.Forms.TableLayoutPanel tbl_Main { get { return this.mainLayoutPanel; } [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { this.mainLayoutPanel = value; } }
 
-		internal virtual global::System.Windows.Forms.Panel Panel2 { get { return this.panel2; } [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { this.panel2 = value; } }
+		internal virtual global::System.Windows.Forms.Panel Panel2 { get { return this.resultPanel; } [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { this.resultPanel = value; } }
 
 		private global::System.Windows.Forms.CustomTabControl cTab1 { get { return this.resultTabControl; } [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { this.resultTabControl = value; } }
 
@@ -467,7 +467,7 @@ namespace MELRANEX
 
 		internal virtual global::System.Windows.Forms.Label lblTotDiskSpace { get { return this.totalDiskSpaceLabel; } [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { this.totalDiskSpaceLabel = value; } }
 
-		internal virtual global::System.Windows.Forms.GroupBox GroupBox1 { get { return this.groupBox1; } [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { this.groupBox1 = value; } }
+		internal virtual global::System.Windows.Forms.GroupBox GroupBox1 { get { return this.previewGroupBox; } [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { this.previewGroupBox = value; } }
 
         internal virtual global::System.Windows.Forms.ListView lst_preview {
             get {
@@ -492,7 +492,7 @@ namespace MELRANEX
             }
         }
 
-        internal virtual global::System.Windows.Forms.ImageList ImageList1 { get { return this.imageList1; } [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { this.imageList1 = value; } }
+        internal virtual global::System.Windows.Forms.ImageList ImageList1 { get { return this.imageList; } [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { this.imageList = value; } }
 
 		private global::System.Windows.Forms.TabPage tfilters { get { return this.filtersTab; } [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set { this.filtersTab = value; } }
 

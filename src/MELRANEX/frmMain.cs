@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using Microsoft.VisualBasic.CompilerServices;
@@ -16,6 +17,35 @@ namespace MELRANEX
 		/// them.
 		/// </summary>
 		private IContainer components;
+
+		public frmMain()
+		{
+			// Translate fills the language texts 0..36.
+			vLangMsg = new string[37];
+			Load += Form1_Load;
+			FormClosing += Form1_FormClosing;
+			FormClosed += MainFrm_FormClosed;
+			Resize += Form1_Resize;
+			DragDrop += Form2_DragDrop;
+			DragEnter += Form2_DragEnter;
+			InitializeComponent();
+		}
+
+		[DebuggerNonUserCode]
+		protected override void Dispose(bool disposing)
+		{
+			try
+			{
+				if (disposing && components != null)
+				{
+					components.Dispose();
+				}
+			}
+			finally
+			{
+				base.Dispose(disposing);
+			}
+		}
 
 		/// <summary>
 		/// The string in each AccessedThroughProperty attribute names the property that wraps this
@@ -662,6 +692,11 @@ namespace MELRANEX
 		/// write it.
 		/// </summary>
 		private bool isScanning;
+
+		/// <summary>
+		/// Set by Cancel; the scan and the grouping stop at their next check.
+		/// </summary>
+		private bool stopRequested;
 
 		/// <summary>
 		/// The scan start and end times bracket one run. Elapsed time is scanEndTime -

@@ -137,7 +137,7 @@ namespace MELRANEX
                     fileMasks = Strings.Split(cmb_fmask.Text, StringTable.StringTable.re(32382), -1, CompareMethod.Binary);
                 }
                 dateFilterMode = checked((byte)cmb_dt.SelectedIndex);
-                d5VUSVipWh = cmb_date1.Value;
+                dateFrom = cmb_date1.Value;
                 dateTo = cmb_date2.Value;
                 // An upper size that is not above the lower size is cleared, which turns the upper
                 // bound off (maxSize stays 0). For example, 5 and 5 gives a minimum only.
@@ -196,7 +196,7 @@ namespace MELRANEX
                         str = str + lst_Exclude.Items[i].Text.Replace(StringTable.StringTable.re(32428), "") + StringTable.StringTable.re(32440);
                     }
                 }
-                lrfUuVal4L = str;
+                excludedFolders = str;
                 str = string.Empty;
                 int argidx2 = 0;
                 int num3 = lst_Exclude.Items.Count - 1;
@@ -239,7 +239,7 @@ namespace MELRANEX
         }
 
         /// <summary>
-        /// Cancel does not stop the worker directly. It only sets ZdLU0Mumn4 once the user
+        /// Cancel does not stop the worker directly. It only sets stopRequested once the user
         /// confirms, and sp_FileMatchEx checks that flag on the next match it reports.
         /// </summary>
         private void tCancel_Click(object sender, EventArgs e)
@@ -261,7 +261,7 @@ namespace MELRANEX
                 frmMsg.TopMost = this.TopMost;
                 if (frmMsg.ShowDialog() == DialogResult.OK)
                 {
-                    ZdLU0Mumn4 = true;
+                    stopRequested = true;
                 }
                 frmMsg.Dispose();
             }
@@ -279,7 +279,7 @@ namespace MELRANEX
                 // Only the last element of fileMasks is passed to the engine.
                 ActiveEngine.fh(fileMasks[Information.UBound(fileMasks, 1)]);
                 ActiveEngine.BODpw9P4q(Conversions.ToString(dateFilterMode));
-                ActiveEngine.fg(d5VUSVipWh);
+                ActiveEngine.fg(dateFrom);
                 ActiveEngine.b3ZO7KdsD(dateTo);
                 // minSize is rounded to an int in a checked context. A limit of 2 GiB or more
                 // throws OverflowException here. maxSize is passed as a double and has no such
@@ -289,7 +289,7 @@ namespace MELRANEX
                 ActiveEngine.fj(chk_sysfiles.Checked);
                 ActiveEngine.gPseOiDqs(chk_sysfolders.Checked);
                 ActiveEngine.fi(chk_hidden.Checked);
-                ActiveEngine.imDm2b2Qg(lrfUuVal4L);
+                ActiveEngine.imDm2b2Qg(excludedFolders);
                 ActiveEngine.DLilVMt20(excludedFiles);
                 foreach (var p in (System.Collections.IEnumerable)e.Argument)
                 {
@@ -337,7 +337,7 @@ namespace MELRANEX
             if (StringTable.StringTable.iJGjEcc1W(156)) return;
             // The stop request is passed to the engine, but the current file is still added to
             // FilesDb.
-            if (ZdLU0Mumn4)
+            if (stopRequested)
             {
                 ActiveEngine.StopScan();
             }

@@ -25,65 +25,65 @@ namespace MELRANEX
 				FilesDb.Dispose();
 			}
 			FilesDb = new DataTable();
-			FilesDb.Columns.Add(StringTable.StringTable.re(37312), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219))).Unique = true;
-			FilesDb.Columns.Add(StringTable.StringTable.re(37332), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
-			FilesDb.Columns.Add(StringTable.StringTable.re(37352), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
-			FilesDb.Columns.Add(StringTable.StringTable.re(37362), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777452)));
-			FilesDb.Columns.Add(StringTable.StringTable.re(37374), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
-			FilesDb.Columns.Add(StringTable.StringTable.re(37394), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
-			FilesDb.Columns.Add(StringTable.StringTable.re(37410), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
-			FilesDb.Columns.Add(StringTable.StringTable.re(37424), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
-			FilesDb.Columns.Add(StringTable.StringTable.re(37438), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
-			FilesDb.Columns.Add(StringTable.StringTable.re(37452), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
-			FilesDb.Columns.Add(StringTable.StringTable.re(37468), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
-			FilesDb.Columns.Add(StringTable.StringTable.re(37486), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
-			FilesDb.Columns.Add(StringTable.StringTable.re(37508), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
-			FilesDb.Columns.Add(StringTable.StringTable.re(37524), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
-			FilesDb.Columns.Add(StringTable.StringTable.re(37542), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
+			FilesDb.Columns.Add(StringTable.StringTable.re(37312), typeof(string)).Unique = true;
+			FilesDb.Columns.Add(StringTable.StringTable.re(37332), typeof(string));
+			FilesDb.Columns.Add(StringTable.StringTable.re(37352), typeof(string));
+			FilesDb.Columns.Add(StringTable.StringTable.re(37362), typeof(double));
+			FilesDb.Columns.Add(StringTable.StringTable.re(37374), typeof(string));
+			FilesDb.Columns.Add(StringTable.StringTable.re(37394), typeof(string));
+			FilesDb.Columns.Add(StringTable.StringTable.re(37410), typeof(string));
+			FilesDb.Columns.Add(StringTable.StringTable.re(37424), typeof(string));
+			FilesDb.Columns.Add(StringTable.StringTable.re(37438), typeof(string));
+			FilesDb.Columns.Add(StringTable.StringTable.re(37452), typeof(string));
+			FilesDb.Columns.Add(StringTable.StringTable.re(37468), typeof(string));
+			FilesDb.Columns.Add(StringTable.StringTable.re(37486), typeof(string));
+			FilesDb.Columns.Add(StringTable.StringTable.re(37508), typeof(string));
+			FilesDb.Columns.Add(StringTable.StringTable.re(37524), typeof(string));
+			FilesDb.Columns.Add(StringTable.StringTable.re(37542), typeof(string));
 
 			if (pendingTable != null)
 			{
 				pendingTable.Dispose();
 			}
 			pendingTable = new DataTable();
-			pendingTable.Columns.Add(StringTable.StringTable.re(37558), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
-			pendingTable.Columns.Add(StringTable.StringTable.re(37578), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
-			pendingTable.Columns.Add(StringTable.StringTable.re(37598), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
-			pendingTable.Columns.Add(StringTable.StringTable.re(37608), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777452)));
-			pendingTable.Columns.Add(StringTable.StringTable.re(37620), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
+			pendingTable.Columns.Add(StringTable.StringTable.re(37558), typeof(string));
+			pendingTable.Columns.Add(StringTable.StringTable.re(37578), typeof(string));
+			pendingTable.Columns.Add(StringTable.StringTable.re(37598), typeof(string));
+			pendingTable.Columns.Add(StringTable.StringTable.re(37608), typeof(double));
+			pendingTable.Columns.Add(StringTable.StringTable.re(37620), typeof(string));
 
 			if (DupesDb != null)
 			{
 				DupesDb.Dispose();
 			}
 			DupesDb = new DataTable();
-			DupesDb.Columns.Add(StringTable.StringTable.re(37640), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777223)));
-			DupesDb.Columns.Add(StringTable.StringTable.re(37654), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
-			DupesDb.Columns.Add(StringTable.StringTable.re(37676), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
-			DupesDb.Columns.Add(StringTable.StringTable.re(37688), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
-			DupesDb.Columns.Add(StringTable.StringTable.re(37702), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777380)));
-			DupesDb.Columns.Add(StringTable.StringTable.re(37724), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777452)));
-			DupesDb.Columns.Add(StringTable.StringTable.re(37740), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
-			DupesDb.Columns.Add(StringTable.StringTable.re(37756), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
-			DupesDb.Columns.Add(StringTable.StringTable.re(37774), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
-			DupesDb.Columns.Add(StringTable.StringTable.re(37790), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
-			DupesDb.Columns.Add(StringTable.StringTable.re(37806), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
-			DupesDb.Columns.Add(StringTable.StringTable.re(37824), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
-			DupesDb.Columns.Add(StringTable.StringTable.re(37844), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
-			DupesDb.Columns.Add(StringTable.StringTable.re(37870), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
-			DupesDb.Columns.Add(StringTable.StringTable.re(37892), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
-			DupesDb.Columns.Add(StringTable.StringTable.re(37914), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777233)));
-			DupesDb.Columns.Add(StringTable.StringTable.re(37936), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777233)));
-			DupesDb.Columns.Add(StringTable.StringTable.re(37958), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777452)));
+			DupesDb.Columns.Add(StringTable.StringTable.re(37640), typeof(bool));
+			DupesDb.Columns.Add(StringTable.StringTable.re(37654), typeof(string));
+			DupesDb.Columns.Add(StringTable.StringTable.re(37676), typeof(string));
+			DupesDb.Columns.Add(StringTable.StringTable.re(37688), typeof(string));
+			DupesDb.Columns.Add(StringTable.StringTable.re(37702), typeof(DateTime));
+			DupesDb.Columns.Add(StringTable.StringTable.re(37724), typeof(double));
+			DupesDb.Columns.Add(StringTable.StringTable.re(37740), typeof(string));
+			DupesDb.Columns.Add(StringTable.StringTable.re(37756), typeof(string));
+			DupesDb.Columns.Add(StringTable.StringTable.re(37774), typeof(string));
+			DupesDb.Columns.Add(StringTable.StringTable.re(37790), typeof(string));
+			DupesDb.Columns.Add(StringTable.StringTable.re(37806), typeof(string));
+			DupesDb.Columns.Add(StringTable.StringTable.re(37824), typeof(string));
+			DupesDb.Columns.Add(StringTable.StringTable.re(37844), typeof(string));
+			DupesDb.Columns.Add(StringTable.StringTable.re(37870), typeof(string));
+			DupesDb.Columns.Add(StringTable.StringTable.re(37892), typeof(string));
+			DupesDb.Columns.Add(StringTable.StringTable.re(37914), typeof(int));
+			DupesDb.Columns.Add(StringTable.StringTable.re(37936), typeof(int));
+			DupesDb.Columns.Add(StringTable.StringTable.re(37958), typeof(double));
 
 			if (ErrorDb != null)
 			{
 				ErrorDb.Dispose();
 			}
 			ErrorDb = new DataTable();
-			ErrorDb.Columns.Add(StringTable.StringTable.re(37982), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
-			ErrorDb.Columns.Add(StringTable.StringTable.re(38004), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
-			ErrorDb.Columns.Add(StringTable.StringTable.re(38026), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(16777219)));
+			ErrorDb.Columns.Add(StringTable.StringTable.re(37982), typeof(string));
+			ErrorDb.Columns.Add(StringTable.StringTable.re(38004), typeof(string));
+			ErrorDb.Columns.Add(StringTable.StringTable.re(38026), typeof(string));
 
 			pbar.Style = ProgressBarStyle.Marquee;
 			lblProgress.Text = string.Empty;
@@ -202,7 +202,7 @@ namespace MELRANEX
 			}
 		}
 
-		private void CalcMarked()
+		internal void CalcMarked()
 		{
 			double total = 0d;
 			DataRow[] marked = DupesDb.Select(StringTable.StringTable.re(39262));

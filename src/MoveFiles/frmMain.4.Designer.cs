@@ -103,7 +103,7 @@ namespace MELRANEX
 
         private void m_SaveSession_Click(object sender, EventArgs e)
         {
-            if (nagme())
+            if (FreeActionMsg())
                 return;
 
             string hlString;
@@ -235,7 +235,7 @@ namespace MELRANEX
 
         private void m_OpenSession_Click(object sender, EventArgs e)
         {
-            if (nagme())
+            if (FreeActionMsg())
                 return;
 
             string[] list = null;
@@ -417,7 +417,7 @@ namespace MELRANEX
 
         private void btn_lAddPath_Click(object sender, EventArgs e)
         {
-            if (nagme())
+            if (FreeActionMsg())
                 return;
 
             if (fb.ShowDialog() != DialogResult.OK)

@@ -327,8 +327,8 @@ namespace MELRANEX
             GroupId_o = 0;
             MarkedSize = 0.0d;
             dt = new DataTable();
-            dt.Columns.Add(StringTable.StringTable.GetString(42508), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.ResolveTypeHandle(16777380)));
-            dt.Columns.Add(StringTable.StringTable.GetString(42530), Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.ResolveTypeHandle(16777233)));
+            dt.Columns.Add(StringTable.StringTable.GetString(42508), typeof(DateTime));
+            dt.Columns.Add(StringTable.StringTable.GetString(42530), typeof(int));
             do
             {
                 if (GroupId_o != Conversions.ToInteger(DupesDb.Rows[ci_id_o][StringTable.StringTable.GetString(42546)]))

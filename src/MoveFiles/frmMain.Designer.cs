@@ -389,7 +389,7 @@ namespace MELRANEX
             // 
             // tMove
             // 
-            tMove.Image = Resources.move;
+            tMove.Image = Resources.Move;
             tMove.ImageScaling = ToolStripItemImageScaling.None;
             tMove.Name = "tMove";
             tMove.Size = new System.Drawing.Size(85, 27);
@@ -397,7 +397,7 @@ namespace MELRANEX
             // 
             // tCopyFiles
             // 
-            tCopyFiles.Image = Resources.copy;
+            tCopyFiles.Image = Resources.Copy;
             tCopyFiles.ImageScaling = ToolStripItemImageScaling.None;
             tCopyFiles.Name = "tCopyFiles";
             tCopyFiles.Size = new System.Drawing.Size(84, 27);
@@ -912,7 +912,7 @@ namespace MELRANEX
             // 
             // btn_CopyFiles
             // 
-            btn_CopyFiles.Image = Resources.copy;
+            btn_CopyFiles.Image = Resources.Copy;
             btn_CopyFiles.Name = "btn_CopyFiles";
             btn_CopyFiles.ShortcutKeys = (Keys)(Keys.Control | Keys.C);
             btn_CopyFiles.Size = new System.Drawing.Size(225, 22);
@@ -940,7 +940,7 @@ namespace MELRANEX
             // 
             // btn_OpenFolder
             // 
-            btn_OpenFolder.Image = Resources.open;
+            btn_OpenFolder.Image = Resources.Open;
             btn_OpenFolder.Name = "btn_OpenFolder";
             btn_OpenFolder.ShortcutKeys = (Keys)(Keys.Control | Keys.F);
             btn_OpenFolder.Size = new System.Drawing.Size(225, 22);
@@ -1766,7 +1766,7 @@ namespace MELRANEX
             // 
             // m_OpenSession
             // 
-            m_OpenSession.Image = Resources.open;
+            m_OpenSession.Image = Resources.Open;
             m_OpenSession.Name = "m_OpenSession";
             m_OpenSession.ShortcutKeys = (Keys)(Keys.Control | Keys.L);
             m_OpenSession.Size = new System.Drawing.Size(175, 22);

@@ -61,6 +61,15 @@ namespace MELRANEX.My.Resources
             }
         }
 
+        internal static global::System.Drawing.Bitmap kl5
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject(StringTable.StringTable.Get(18), resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
         internal static global::System.Drawing.Bitmap Alert1
         {
             get
