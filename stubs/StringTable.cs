@@ -336,6 +336,8 @@ namespace StringTable
             // Product activation and its windows (src/Licensing2, frmActivate, frmActEmail, AboutFrm).
 
             // Main window, its tables and the other windows.
+            // The mask box's items join masks with a literal '|' ("*.exe|*.dll"); tScan splits on it and the engine too.
+            { 32376, "|" }, { 32382, "|" },
 
         };
 

@@ -276,8 +276,8 @@ namespace MELRANEX
             if (StringTable.StringTable.iJGjEcc1W(152))
             {
                 ActiveEngine = new EjH2ZNcakiluri34TN();
-                // Only the last element of fileMasks is passed to the engine.
-                ActiveEngine.fh(fileMasks[Information.UBound(fileMasks, 1)]);
+                // The masks go to the engine joined again with the separator it splits on.
+                ActiveEngine.fh(Strings.Join(fileMasks, StringTable.StringTable.re(32382)));
                 ActiveEngine.BODpw9P4q(Conversions.ToString(dateFilterMode));
                 ActiveEngine.fg(d5VUSVipWh);
                 ActiveEngine.b3ZO7KdsD(dateTo);
