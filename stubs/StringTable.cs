@@ -85,6 +85,8 @@ namespace StringTable
             143718, 143750, 143788, 143826, 143876, 143934, 143982, 144024, 144060, 144104, 144148, 144174,
             144204, 144230, 144250, 144270, 144276, 144282, 144288, 144294, 144300, 144306, 144324, 144344,
             144350, 144356, 144364, 144372, 144392,
+            // Product activation, its pages and windows (new ids).
+            146000, 146010, 146020, 146030, 146040, 146050, 146060, 146070, 146080, 146090, 146100,
         };
 
         // Ids that must agree share the placeholder of the group's first id.
@@ -334,6 +336,8 @@ namespace StringTable
             // Licensing runtime (src/Licensing).
 
             // Product activation and its windows (src/Licensing2, frmActivate, frmActEmail, AboutFrm).
+            // WMI query of Activation.GetMachineKey: the class and property names are WMI's.
+            { 146020, "SELECT UUID FROM Win32_ComputerSystemProduct" },
 
             // Main window, its tables and the other windows.
 
