@@ -1,5 +1,6 @@
 namespace Utilities
 {
+    using System.Diagnostics;
     using Microsoft.VisualBasic.CompilerServices;
 
     [StandardModule]
@@ -11,6 +12,22 @@ namespace Utilities
         public static string RemoveNull(string text)
         {
             return text.Replace("\0", "");
+        }
+
+        /// <summary>
+        /// Opens the purchase page in the browser.
+        /// </summary>
+        public static void BuyNowPage()
+        {
+            Process.Start(StringTable.StringTable.GetString(146000).ToString());
+        }
+
+        /// <summary>
+        /// Opens the FAQ page in the browser.
+        /// </summary>
+        public static void FAQPage()
+        {
+            Process.Start(StringTable.StringTable.GetString(146010).ToString());
         }
     }
 }
