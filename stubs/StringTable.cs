@@ -87,6 +87,8 @@ namespace StringTable
             144350, 144356, 144364, 144372, 144392,
             // Ids of the code written for the missing parts of the program.
             2, 4, 6, 8, 10, 12, 14, 16, 18,
+            // Product activation, its pages and windows (new ids).
+            146000, 146010, 146020, 146030, 146040, 146050, 146060, 146070, 146080, 146090, 146100,
         };
 
         // Ids that must agree share the placeholder of the group's first id.
@@ -336,6 +338,8 @@ namespace StringTable
             // Licensing runtime (src/Licensing).
 
             // Product activation and its windows (src/Licensing2, frmActivate, frmActEmail, AboutFrm).
+            // WMI query of Activation.GetMachineKey: the class and property names are WMI's.
+            { 146020, "SELECT UUID FROM Win32_ComputerSystemProduct" },
 
             // Main window, its tables and the other windows.
             // The mask box's items join masks with a literal '|' ("*.exe|*.dll"); tScan splits on it and the engine too.

@@ -30,6 +30,9 @@ namespace MyProject
 
             public MELRANEX.frmActEmail frmActivatepro_automatic => GetActEmailForm();
 
+            // The version and its notes are shown by the About window.
+            public MELRANEX.AboutFrm ReleaseNotesForm => GetAboutForm();
+
             public MELRANEX.frmMain GetHomeForm() => GetMainForm();
 
             public MELRANEX.frmActivate GetRegisterForm() => GetActivateForm();
