@@ -336,6 +336,11 @@ namespace StringTable
             // Product activation and its windows (src/Licensing2, frmActivate, frmActEmail, AboutFrm).
 
             // Main window, its tables and the other windows.
+            // Translate compares the language id with Conversions.ToString(1..4) (frmMain.5.cs).
+            { 31648, "1" }, { 43470, "1" }, { 31670, "2" }, { 43476, "2" },
+            { 31690, "3" }, { 43482, "3" }, { 31714, "4" }, { 43488, "4" },
+            // Language file names appended to Application.StartupPath: a path separator first.
+            { 43520, "\\S43520" }, { 43568, "\\S43568" }, { 43614, "\\S43614" }, { 43658, "\\S43658" },
 
         };
 
