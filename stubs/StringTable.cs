@@ -344,6 +344,11 @@ namespace StringTable
             // Main window, its tables and the other windows.
             // The mask box's items join masks with a literal '|' ("*.exe|*.dll"); tScan splits on it and the engine too.
             { 32376, "|" }, { 32382, "|" },
+            // Translate compares the language id with Conversions.ToString(1..4) (frmMain.5.cs).
+            { 31648, "1" }, { 43470, "1" }, { 31670, "2" }, { 43476, "2" },
+            { 31690, "3" }, { 43482, "3" }, { 31714, "4" }, { 43488, "4" },
+            // Language file names appended to Application.StartupPath: a path separator first.
+            { 43520, "\\S43520" }, { 43568, "\\S43568" }, { 43614, "\\S43614" }, { 43658, "\\S43658" },
 
         };
 
