@@ -370,6 +370,14 @@ namespace StringTable
             // Language file names appended to Application.StartupPath: a path separator first.
             { 43520, "\\S43520" }, { 43568, "\\S43568" }, { 43614, "\\S43614" }, { 43658, "\\S43658" },
 
+            // Scan, search modes and results (issue 6).
+
+            // Marking and actions on marked files (issue 7).
+
+            // Export, sessions and the update check (issue 8).
+
+            // Start, settings and the main window's menus (issue 4).
+
         };
 
         private static readonly Dictionary<int, bool> Flags = new Dictionary<int, bool>
