@@ -373,6 +373,42 @@ namespace StringTable
             // Scan, search modes and results (issue 6).
 
             // Marking and actions on marked files (issue 7).
+            // Form1_Load as issue 6 (and 4) fix it, so the main window opens for these jobs (the same
+            // values; drop these duplicates at the merge): settings property names, the numeric INI
+            // defaults that Conversions.ToInteger parses.
+            { 63660, "Run" }, { 63670, "Run" }, { 63680, "rKey" }, { 63692, "rKey" },
+            { 30430, "0" }, { 30596, "0" }, { 31908, "-1644806" }, { 31960, "-1" },
+            // DupesDb columns as issue 6 names them (the same values, for the marking and action windows
+            // until it lands; drop these duplicates at the merge): mark "Mark" with its "col=True"
+            // filter, type "Type", row index "dgv_0", folder "dgv_2", as string-groups.tsv groups them.
+            { 37640, "Mark" }, { 38072, "Mark" }, { 38086, "Mark" }, { 42120, "Mark" }, { 42234, "Mark" },
+            { 42444, "Mark" }, { 42480, "Mark" }, { 42494, "Mark" }, { 42610, "Mark" }, { 42746, "Mark" },
+            { 42832, "Mark" }, { 43038, "Mark" }, { 43110, "Mark" }, { 43212, "Mark" }, { 43314, "Mark" },
+            { 55426, "Mark" }, { 55562, "Mark" }, { 55648, "Mark" }, { 55896, "Mark" }, { 56032, "Mark" },
+            { 56116, "Mark" }, { 56350, "Mark" }, { 56480, "Mark" }, { 56558, "Mark" }, { 56790, "Mark" },
+            { 56920, "Mark" }, { 56996, "Mark" }, { 57242, "Mark" }, { 57376, "Mark" }, { 57460, "Mark" },
+            { 57704, "Mark" }, { 57838, "Mark" }, { 57920, "Mark" }, { 39262, "Mark=True" },
+            { 37914, "Type" }, { 42458, "Type" }, { 42724, "Type" }, { 43016, "Type" }, { 43088, "Type" },
+            { 43190, "Type" }, { 43292, "Type" }, { 55540, "Type" }, { 56010, "Type" }, { 56458, "Type" },
+            { 56898, "Type" }, { 57354, "Type" }, { 57816, "Type" },
+            { 37936, "dgv_0" }, { 42994, "dgv_0" }, { 43066, "dgv_0" }, { 43168, "dgv_0" }, { 43270, "dgv_0" },
+            { 37870, "dgv_2" }, { 43124, "dgv_2" }, { 43146, "dgv_2" }, { 43226, "dgv_2" }, { 43248, "dgv_2" },
+            // Joins only: the shortest/longest rules measure the file-name column; frmWarning lists a
+            // group's rows by row index (Tag), file name and folder.
+            { 57316, "S37654" }, { 57778, "S37654" },
+            { 42152, "dgv_0" }, { 42266, "dgv_0" }, { 42174, "S37654" }, { 42288, "S37654" }, { 42196, "dgv_2" }, { 42310, "dgv_2" },
+            // DupesDb.Select shapes: sort "col ASC" on the group column, filter "col=" + group number.
+            { 42064, "S37724 ASC" }, { 42134, "S37724=" }, { 42248, "S37724=" },
+            // Sorts of the per-group tables: the first row after the sort is the file kept. Mark all
+            // duplicates keeps the oldest; MarkOlder keeps the newest, MarkNewer the oldest, MarkSmaller
+            // the biggest, MarkBigger the smallest, MarkShortest the longest name, MarkLongest the shortest.
+            { 42562, "S42508 ASC" }, { 42784, "S42508 ASC" },
+            { 55378, "S55324 DESC" }, { 55600, "S55324 DESC" }, { 55850, "S55796 ASC" }, { 56070, "S55796 ASC" },
+            { 56310, "S56264 DESC" }, { 56518, "S56264 DESC" }, { 56752, "S56706 ASC" }, { 56958, "S56706 ASC" },
+            { 57196, "S57144 DESC" }, { 57414, "S57144 DESC" }, { 57660, "S57608 ASC" }, { 57876, "S57608 ASC" },
+            // frmMove compares its Tag with the literal "COPY"; mMarkSelected reads DataGridViewRow.Index
+            // late-bound; the shell verb of the properties dialog (SHELLEXECUTEINFO.lpVerb).
+            { 42432, "COPY" }, { 42980, "Index" }, { 43052, "Index" }, { 27708, "properties" },
 
             // Export, sessions and the update check (issue 8).
 

@@ -585,7 +585,7 @@ namespace MELRANEX
 		{
 			// The rows are kept in drw. Its length sets the progress bar maximum and the count
 			// shown in the confirmation text.
-			this.drw = MyProject2.Forms.GetHomeForm().DupesDb.Select("Scan_ID DESC");
+			this.drw = MyProject2.Forms.GetHomeForm().DupesDb.Select(StringTable.StringTable.re(39262));
 			if (this.drw.Length > 0)
 			{
 				// The confirmation prompt appears only when the confirm box is unchecked. With it
@@ -616,7 +616,7 @@ namespace MELRANEX
 				this.pBar.Maximum = this.drw.Length;
 				// The results grid is detached from its data before the background deletion
 				// begins.
-				MyProject2.Forms.GetHomeForm().dgv_result.DataSource = "";
+				MyProject2.Forms.GetHomeForm().dgv_result.DataSource = null;
 				// The start button stays disabled from here on, and RunWorkerAsync is reached only
 				// through this path.
 				this.btn_Start.Enabled = false;
@@ -630,6 +630,45 @@ namespace MELRANEX
 				return;
 			}
 			Interaction.MsgBox("Sorry, there are no saved scans (results) to remove at this time", MsgBoxStyle.OkOnly, "Error # 1097535");
+		}
+
+		/// <summary>
+		/// Deletes the files of the marked rows that btn_Start_Click handed over in drw: to the
+		/// recycle bin when the first option is checked, otherwise for good (the prompt above has
+		/// asked). It reads only drw and its own fields; kk, sFile and sbRES are what the timer
+		/// shows, and the log holds the files that could not be deleted.
+		/// </summary>
+		private void BackgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
+		{
+			bool recycle = this.ConfirmCheckBox.Checked;
+			this.kk = 0;
+			foreach (DataRow row in this.drw)
+			{
+				if (this.bCancel)
+				{
+					break;
+				}
+				this.kk = checked(this.kk + 1);
+				this.sFile = Conversions.ToString(row[StringTable.StringTable.re(37892)]);
+				try
+				{
+					if (recycle)
+					{
+						Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(this.sFile, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin);
+					}
+					else
+					{
+						Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(this.sFile);
+					}
+				}
+				catch (Exception ex)
+				{
+					ProjectData.SetProjectError(ex);
+					this.sbRES.Append(this.sFile).Append(ControlChars.Tab).AppendLine(ex.Message);
+					ProjectData.ClearProjectError();
+				}
+			}
+			this.bCompleted = true;
 		}
 
 		/// <summary>

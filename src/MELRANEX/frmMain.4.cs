@@ -66,7 +66,7 @@ namespace MELRANEX
 		//Allow mark with click on grid
 		private void dgv_result_CellMouseUp(object sender, System.Windows.Forms.DataGridViewCellMouseEventArgs e)
 		{
-            if (e.RowIndex >= 0 && dgv_result.Columns["dgv_Mark"].Index == e.ColumnIndex && e.Button == MouseButtons.Left)
+            if (e.RowIndex >= 0 && dgv_result.Columns["Mark"].Index == e.ColumnIndex && e.Button == MouseButtons.Left)
             {
                 // When FreeActionMsg returns true, the mark is left unchanged.
                 if (FreeActionMsg()) return;

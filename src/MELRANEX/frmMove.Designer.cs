@@ -480,11 +480,11 @@ namespace MELRANEX
 
 		private void btn_Start_Click(object sender, EventArgs e)
 		{
-			this.dupeRows = MyProject.MyProject2.Forms.GetMainForm().DupesDb.Select("dupe='D' AND ignore<>'T'");
+			this.dupeRows = MyProject.MyProject2.Forms.GetMainForm().DupesDb.Select(StringTable.StringTable.re(39262));
 			if (this.dupeRows.Length > 0)
 			{
 				this.pBar.Maximum = this.dupeRows.Length;
-				MyProject.MyProject2.Forms.GetMainForm().dgv_result.DataSource = "";
+				MyProject.MyProject2.Forms.GetMainForm().dgv_result.DataSource = null;
 				this.btn_Start.Enabled = false;
 				this.Timer1.Enabled = true;
 				this.BackgroundWorker1.RunWorkerAsync();
@@ -506,28 +506,28 @@ namespace MELRANEX
 					break;
 				}
 				this.processedCount++;
-				this.localDupe = Conversions.ToString(dataRow["localDupe"]);
-				string target = Conversions.ToString(dataRow["vDupe"]);
+				this.localDupe = Conversions.ToString(dataRow[StringTable.StringTable.re(37892)]);
+				string target = Conversions.ToString(dataRow[StringTable.StringTable.re(37892)]);
 				string target2;
 				if (this.chk1.Checked)
 				{
-					this.targetFolder = this.CreateFolderStructure(Conversions.ToString(dataRow["vDirName"]), this.vPath);
-					target2 = Conversions.ToString(Operators.ConcatenateObject(this.targetFolder + "", dataRow["vFileName"]));
+					this.targetFolder = this.CreateFolderStructure(Conversions.ToString(dataRow[StringTable.StringTable.re(37870)]), this.vPath);
+					target2 = Conversions.ToString(Operators.ConcatenateObject(this.targetFolder + "", dataRow[StringTable.StringTable.re(37654)]));
 				}
 				else
 				{
 					this.targetFolder = this.vPath;
-					target2 = Conversions.ToString(Operators.ConcatenateObject(this.vPath + "", dataRow["vFileName"]));
+					target2 = Conversions.ToString(Operators.ConcatenateObject(this.vPath + "\\", dataRow[StringTable.StringTable.re(37654)]));
 				}
 				this.dupeIndex = 0;
 				while (File.Exists(target2))
 				{
 					this.dupeIndex++;
-					target2 = Conversions.ToString(Operators.ConcatenateObject(this.targetFolder + "" + "\\" + "(dupe_" + Conversions.ToString(this.dupeIndex) + ")_", dataRow["vFileName"]));
+					target2 = Conversions.ToString(Operators.ConcatenateObject(this.targetFolder + "" + "\\" + "(dupe_" + Conversions.ToString(this.dupeIndex) + ")_", dataRow[StringTable.StringTable.re(37654)]));
 				}
 				if (Operators.ConditionalCompareObjectEqual(this.Tag, "COPY", false))
 				{
-					MyProject.MyProject2.Computer.FileSystem.CopyFile(target, target2, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
+					Microsoft.VisualBasic.FileIO.FileSystem.CopyFile(target, target2, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
 				}
 				else
 				{
@@ -535,10 +535,26 @@ namespace MELRANEX
 				}
 				if (File.Exists(target2))
 				{
-					dataRow["ignore"] = "F";
+					dataRow[StringTable.StringTable.re(37640)] = false;
 				}
 			}
 			this.dupeRows = null;
+		}
+
+		/// <summary>
+		/// The source folder dir (with its trailing separator) rebuilt under the target folder
+		/// path, without its drive or root: "C:\Music\A\" under "D:\Copy" is "D:\Copy\Music\A\".
+		/// The folder is created when it does not exist yet.
+		/// </summary>
+		private string CreateFolderStructure(string dir, string path)
+		{
+			string text = Strings.Mid(dir, checked(Strings.Len(Path.GetPathRoot(dir)) + 1));
+			string text2 = path.TrimEnd('\\', Path.DirectorySeparatorChar) + "\\" + text;
+			if (!Directory.Exists(text2))
+			{
+				Directory.CreateDirectory(text2);
+			}
+			return text2;
 		}
 
 		private void Timer1_Tick(object sender, EventArgs e)

@@ -100,8 +100,7 @@ namespace MELRANEX
 
         private void btn_Start_Click(object sender, EventArgs e)
         {
-            // The filter "1 = 1" selects every row of DupesDb.
-            RsTagsDb = MyProject.MyProject2.Forms.GetMainForm().DupesDb.Select("1 = 1");
+            RsTagsDb = MyProject.MyProject2.Forms.GetMainForm().DupesDb.Select(StringTable.StringTable.re(39262));
             if (RsTagsDb.Length > 0)
             {
                 pbar.Maximum = RsTagsDb.Length;
@@ -132,27 +131,27 @@ namespace MELRANEX
                 iTotalRecs += 1;
                 if (Opt1.Checked)
                 {
-                    // Opt1 puts the text before the name: with "_1" and TagName "Song" the new
-                    // name is "_1Song".
-                    strTagTo = Conversions.ToString(Operators.ConcatenateObject(strReqName, rec["TagName"]));
+                    // Opt1 puts the text before the file name: with "_1" and "Song.mp3" the new
+                    // name is "_1Song.mp3".
+                    strTagTo = Conversions.ToString(Operators.ConcatenateObject(strReqName, rec[StringTable.StringTable.re(37654)]));
                 }
                 else
                 {
-                    // The Opt2 branch builds TagName + text + "." + FieldName. With "_", "Song"
-                    // and "mp3" the result is "Song_.mp3".
-                    strTagTo = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(rec["TagName"], strReqName), "."), rec["FieldName"]));
+                    // The Opt2 branch builds name without extension + text + "." + extension.
+                    // With "_" and "Song.mp3" the result is "Song_.mp3".
+                    strTagTo = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(System.IO.Path.GetFileNameWithoutExtension(Conversions.ToString(rec[StringTable.StringTable.re(37654)])), strReqName), "."), rec[StringTable.StringTable.re(37676)]));
                 }
 
-                sTempName = Conversions.ToString(rec["FullPath"]);
-                // Directory is joined to the new name with no separator added, so each Directory
+                sTempName = Conversions.ToString(rec[StringTable.StringTable.re(37892)]);
+                // The folder is joined to the new name with no separator added, so each folder
                 // value has to end with its own path separator.
-                strTagFrom = Conversions.ToString(Operators.ConcatenateObject(rec["Directory"], strTagTo));
+                strTagFrom = Conversions.ToString(Operators.ConcatenateObject(rec[StringTable.StringTable.re(37870)], strTagTo));
                 // The old path comes first and the new path second. The variable names read the
                 // other way round.
                 FileSystem.Rename(sTempName, strTagFrom);
                 // This row is flagged as soon as its rename returns. The frmDeadEntries dialog
                 // opens after the loop has finished.
-                rec["UpdateTag"] = 1;
+                rec[StringTable.StringTable.re(37914)] = 1;
             }
 
             RsTagsDb = null;

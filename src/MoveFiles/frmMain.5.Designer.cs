@@ -471,6 +471,50 @@ namespace MELRANEX
             if (e.RowIndex >= 0)
                 btn_OpenFile.PerformClick();
         }
+        // Open file, open folder and properties hand the selected result to the desktop shell.
+        private void btn_OpenFile_Click(object sender, EventArgs e)
+        {
+            if (dgv_result.SelectedRows.Count == 0)
+                return;
+            try
+            {
+                System.Diagnostics.Process.Start(Conversions.ToString(dgv_result.SelectedRows[0].Cells[StringTable.StringTable.GetString(37892)].Value));
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                ProjectData.ClearProjectError();
+            }
+        }
+        private void btn_OpenFolder_Click(object sender, EventArgs e)
+        {
+            if (dgv_result.SelectedRows.Count == 0)
+                return;
+            try
+            {
+                System.Diagnostics.Process.Start(Conversions.ToString(dgv_result.SelectedRows[0].Cells[StringTable.StringTable.GetString(37870)].Value));
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                ProjectData.ClearProjectError();
+            }
+        }
+        private void btn_FileProperties_Click(object sender, EventArgs e)
+        {
+            if (dgv_result.SelectedRows.Count == 0)
+                return;
+            try
+            {
+                // The Windows shell's properties dialog (shell32); where there is none, nothing opens.
+                ShowPropertiesDialog(Conversions.ToString(dgv_result.SelectedRows[0].Cells[StringTable.StringTable.GetString(37892)].Value));
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                ProjectData.ClearProjectError();
+            }
+        }
         private void btn_Rename_Click(object sender, EventArgs e)
         {
             tRename.PerformClick();

@@ -24,25 +24,5 @@ namespace MELRANEX
 
         private void dgv_result_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e) => throw new System.NotImplementedException();
 
-        private void btn_OpenFile_Click(object sender, System.EventArgs e) => throw new System.NotImplementedException();
-
-        private void btn_OpenFolder_Click(object sender, System.EventArgs e) => throw new System.NotImplementedException();
-
-        private void btn_FileProperties_Click(object sender, System.EventArgs e) => throw new System.NotImplementedException();
-    }
-
-    public partial class frmDelete
-    {
-        private void BackgroundWorker1_DoWork(object sender, DoWorkEventArgs e) => throw new System.NotImplementedException();
-    }
-
-    public partial class frmMove
-    {
-        private string CreateFolderStructure(string dir, string path) => throw new System.NotImplementedException();
-    }
-
-    internal static class MainModule
-    {
-        public static string DefRename => throw new System.NotImplementedException();
     }
 }
