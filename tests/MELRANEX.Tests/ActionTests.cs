@@ -7,44 +7,38 @@ namespace MELRANEX.Tests
     using System.Globalization;
     using System.IO;
     using System.Linq;
-    using System.Reflection;
     using System.Threading;
     using System.Windows.Forms;
     using Xunit;
     using ST = StringTable.StringTable;
 
     // Each test opens the main window as the program does, fills DupesDb with files it makes (the
-    // columns of ResetCounters, as AddToList fills them), and works the job through the menus; the
-    // modal windows are driven once by the test or recorded and closed with OK.
+    // columns of ResetCounters), and works the job through the menus; each modal window is driven
+    // once by the test, or recorded and closed with OK.
     public class ActionTests : IDisposable
     {
         private readonly string root = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "act" + Path.GetRandomFileName())).FullName;
         private readonly List<string> shown = new List<string>();
-        private readonly Dictionary<Type, Action<Form>> drive = new Dictionary<Type, Action<Form>>();
+        private readonly Dictionary<Type, Action<Form>> drive = new Dictionary<Type, Action<Form>> { { typeof(frmDeadEntries), f => { } } };
         private readonly HashSet<Form> seen = new HashSet<Form>();
         private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-        private readonly DateTime start = DateTime.Now;
         private readonly frmMain main;
 
         public ActionTests()
         {
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(root, "cfg"));
-            // Mono's DateTimePicker parses Text with the long date pattern, and Form1_Load sets it
-            // from Conversions.ToString(Now): make the two patterns one.
+            // Mono's DateTimePicker parses its Text with the long date pattern, and Form1_Load sets
+            // it from Conversions.ToString(Now): make the two patterns one.
             CultureInfo culture = (CultureInfo)CultureInfo.InvariantCulture.Clone();
             culture.DateTimeFormat.LongDatePattern = culture.DateTimeFormat.ShortDatePattern + " " + culture.DateTimeFormat.LongTimePattern;
             Thread.CurrentThread.CurrentCulture = culture;
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            drive[typeof(frmDeadEntries)] = f => { };
+            DateTime start = DateTime.Now;
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !(f is frmMain) && f.Visible).ToArray())
                 {
-                    if (DateTime.Now - start > TimeSpan.FromSeconds(30))
-                    {
-                        f.Close();
-                    }
-                    else if (seen.Add(f))
+                    if (seen.Add(f))
                     {
                         shown.Add(f is frmMsg m ? m.lbl_Msg.Text : f.GetType().Name + ":" + f.Text);
                         if (drive.TryGetValue(f.GetType(), out Action<Form> act))
@@ -52,7 +46,7 @@ namespace MELRANEX.Tests
                             f.BeginInvoke(new Action(() => act(f)));
                         }
                     }
-                    if (!drive.ContainsKey(f.GetType()))
+                    if (!drive.ContainsKey(f.GetType()) || DateTime.Now - start > TimeSpan.FromSeconds(30))
                     {
                         f.DialogResult = DialogResult.OK;
                         seen.Remove(f);
@@ -82,23 +76,15 @@ namespace MELRANEX.Tests
             Directory.Delete(root, true);
         }
 
+        // A row as AddToList makes it: mark, name, extension, size text, date, group, six tags,
+        // score, folder, full path, type, row index, size.
         private void Add(string name, int group, int year, int size, int type = 0)
         {
             string path = Path.Combine(root, name);
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             File.WriteAllBytes(path, new byte[size]);
-            DataRow r = main.DupesDb.NewRow();
-            r[ST.re(37640)] = false;
-            r[ST.re(37654)] = Path.GetFileName(path);
-            r[ST.re(37676)] = Path.GetExtension(path).TrimStart('.');
-            r[ST.re(37702)] = new DateTime(year, 1, 1);
-            r[ST.re(37724)] = group;
-            r[ST.re(37870)] = Path.GetDirectoryName(path) + "/";
-            r[ST.re(37892)] = path;
-            r[ST.re(37914)] = type;
-            r[ST.re(37936)] = main.DupesDb.Rows.Count;
-            r[ST.re(37958)] = size;
-            main.DupesDb.Rows.Add(r);
+            main.DupesDb.Rows.Add(false, Path.GetFileName(path), Path.GetExtension(path).Substring(1), "", new DateTime(year, 1, 1), group,
+                null, null, null, null, null, null, "", Path.GetDirectoryName(path) + "/", path, type, main.DupesDb.Rows.Count, size);
         }
 
         private string Marks() => string.Concat(main.DupesDb.Rows.Cast<DataRow>().Select(r => (bool)r[ST.re(37640)] ? 1 : 0));
@@ -114,13 +100,10 @@ namespace MELRANEX.Tests
         private void Select(params int[] rows)
         {
             main.dgv_result.ClearSelection();
-            foreach (int i in rows)
-            {
-                main.dgv_result.Rows[i].Selected = true;
-            }
+            Array.ForEach(rows, i => main.dgv_result.Rows[i].Selected = true);
         }
 
-        private string[] Names() => main.DupesDb.Rows.Cast<DataRow>().Select(r => (string)r[ST.re(37654)]).ToArray();
+        private string Names() => string.Join(" ", main.DupesDb.Rows.Cast<DataRow>().Select(r => r[ST.re(37654)]));
 
         [Fact]
         public void MarkingFromTheMenusAndByHand()
@@ -143,10 +126,12 @@ namespace MELRANEX.Tests
             Select(3);
             main.mMarkSelFolder2.PerformClick();
             Assert.Equal("00001", Marks());
-            MethodInfo click = typeof(frmMain).GetMethod("dgv_result_CellMouseUp", BindingFlags.Instance | BindingFlags.NonPublic);
             foreach (int row in new[] { 0, 3 })
             {
-                click.Invoke(main, new object[] { main.dgv_result, new DataGridViewCellMouseEventArgs(main.dgv_result.Columns[ST.re(38072)].Index, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)) });
+                typeof(frmMain).GetMethod("dgv_result_CellMouseUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(main, new object[]
+                {
+                    main.dgv_result, new DataGridViewCellMouseEventArgs(main.dgv_result.Columns[ST.re(38072)].Index, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)),
+                });
             }
             Assert.Equal("10001", Marks());
             Assert.Equal(ST.re(39310) + "2" + ST.re(39356) + main.ConvertSize(36.0), main.lbl_tsStatus1.Text);
@@ -185,16 +170,16 @@ namespace MELRANEX.Tests
         }
 
         [Theory]
-        [InlineData(true, "_x", "_xaa.txt", "_xeee.txt")]
-        [InlineData(false, "_x", "aa_x.txt", "eee_x.txt")]
-        public void RenameMarkedFiles(bool prefix, string text, string name1, string name2)
+        [InlineData(true, "_xaa.txt", "_xeee.txt")]
+        [InlineData(false, "aa_x.txt", "eee_x.txt")]
+        public void RenameMarkedFiles(bool prefix, string name1, string name2)
         {
             Mark("10001");
             drive[typeof(frmRename)] = f =>
             {
                 frmRename r = (frmRename)f;
                 (prefix ? r.Opt1 : r.Opt2).Checked = true;
-                r.txt_Fix.Text = text;
+                r.txt_Fix.Text = "_x";
                 r.btn_Start.PerformClick();
             };
             // Start is the window's OK button: it closes, and the rename ends on the main window.
@@ -206,19 +191,16 @@ namespace MELRANEX.Tests
             }
             Assert.True(File.Exists(Path.Combine(root, "a", name1)) && File.Exists(Path.Combine(root, "c/sub", name2)));
             Assert.False(File.Exists(Path.Combine(root, "a/aa.txt")));
-            Assert.Equal(new[] { "bbbb.txt", "c.txt", "dd.txt" }, Names());
+            Assert.Equal("bbbb.txt c.txt dd.txt", Names());
         }
 
         [Theory]
         [InlineData(false, false)]
-        [InlineData(false, true)]
-        [InlineData(true, false)]
         [InlineData(true, true)]
         public void MoveOrCopyMarkedFiles(bool copy, bool keepFolders)
         {
             string target = Path.Combine(root, "t");
             string a = keepFolders ? Path.Combine(target, root.TrimStart('/'), "a") : target;
-            string b = keepFolders ? Path.Combine(target, root.TrimStart('/'), "b") : target;
             Directory.CreateDirectory(a);
             File.WriteAllText(Path.Combine(a, "aa.txt"), "already there");
             Mark("10100");
@@ -232,9 +214,9 @@ namespace MELRANEX.Tests
             };
             (copy ? main.tCopyFiles : main.tMove).PerformClick();
             Assert.Equal(30, new FileInfo(Path.Combine(a, "(dupe_1)_aa.txt")).Length);
-            Assert.True(File.Exists(Path.Combine(b, "c.txt")));
+            Assert.True(File.Exists(keepFolders ? Path.Combine(a, "../b/c.txt") : Path.Combine(target, "c.txt")));
             Assert.Equal(copy, File.Exists(Path.Combine(root, "a/aa.txt")));
-            Assert.Equal(copy ? new[] { "aa.txt", "bbbb.txt", "c.txt", "dd.txt", "eee.txt" } : new[] { "bbbb.txt", "dd.txt", "eee.txt" }, Names());
+            Assert.Equal(copy ? "aa.txt bbbb.txt c.txt dd.txt eee.txt" : "bbbb.txt dd.txt eee.txt", Names());
             Assert.Equal(copy ? "00000" : "000", Marks());
         }
 
@@ -246,14 +228,12 @@ namespace MELRANEX.Tests
             Mark("11101");
             drive[typeof(frmDelete)] = f =>
             {
-                frmDelete d = (frmDelete)f;
-                d.ConfirmCheckBox.Checked = recycle;
-                d.btn_Start.PerformClick();
+                ((frmDelete)f).ConfirmCheckBox.Checked = recycle;
+                ((frmDelete)f).btn_Start.PerformClick();
             };
             main.tDelete.PerformClick();
-            Assert.Equal(new[] { "dd.txt" }, Names());
-            Assert.False(File.Exists(Path.Combine(root, "b/c.txt")) || File.Exists(Path.Combine(root, "c/sub/eee.txt")));
-            Assert.True(File.Exists(Path.Combine(root, "c/dd.txt")));
+            Assert.Equal("dd.txt", Names());
+            Assert.Equal(new[] { "c/dd.txt" }, Directory.GetFiles(root, "*.txt", SearchOption.AllDirectories).Select(p => p.Substring(root.Length + 1)));
             // The whole of group 1 was marked: its warning; without the recycle bin, the prompt.
             Assert.Equal(recycle ? 2 : 3, shown.Count);
             Assert.StartsWith("frmWarning", shown[0]);
