@@ -170,8 +170,7 @@ namespace MELRANEX
 				base.Close();
 				Process process = new Process();
 				process.StartInfo.UseShellExecute = true;
-				process.StartInfo.Arguments = this.fileName;
-				process.StartInfo.FileName = "OPENFILE";
+				process.StartInfo.FileName = this.fileName;
 				process.Start();
 				process = null;
 			}
@@ -194,11 +193,11 @@ namespace MELRANEX
 						this.pBar.Value = i;
 						// Same scope filter as the HTML and CSV exports: 1 means duplicated rows
 						// only, 2 means selected rows only.
-						if (this.ScopeComboBox.SelectedIndex != 1 || !Conversions.ToBoolean(Operators.NotObject(global::MyProject.MyProject2.AppContext.Get().dgv_result["Rows", i].Value)))
+						if (this.ScopeComboBox.SelectedIndex != 1 || !Conversions.ToBoolean(Operators.NotObject(global::MyProject.MyProject2.AppContext.Get().dgv_result[StringTable.StringTable.re(37640), i].Value)))
 						{
-							if (this.ScopeComboBox.SelectedIndex != 2 || global::MyProject.MyProject2.AppContext.Get().dgv_result["Rows", i].Selected)
+							if (this.ScopeComboBox.SelectedIndex != 2 || global::MyProject.MyProject2.AppContext.Get().dgv_result[StringTable.StringTable.re(37640), i].Selected)
 							{
-								streamWriter.WriteLine("<.>H<DUPE>");
+								streamWriter.WriteLine("<DUPE>");
 								int num3 = 1;
 								int columnCount = global::MyProject.MyProject2.AppContext.Get().dgv_result.ColumnCount - 1;
 								// Column 0 is skipped in every export, and hidden columns are left
@@ -208,15 +207,16 @@ namespace MELRANEX
 								{
 									if (global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[j].Visible)
 									{
-										string @string = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("<" + global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[j].HeaderText.Replace("&", "&amp;"), "&gt"), global::MyProject.MyProject2.AppContext.Get().dgv_result[j, i].Value), "</"), global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[j].HeaderText.Replace("&", "&amp;")), "&gt"));
+										string @string = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("<" + global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[j].HeaderText.Replace("&", "&amp;"), ">"), HtmlText(global::MyProject.MyProject2.AppContext.Get().dgv_result[j, i].Value)), "</"), global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[j].HeaderText.Replace("&", "&amp;")), ">"));
 										streamWriter.WriteLine(@string);
 									}
 								}
-								streamWriter.WriteLine("<.>H</DUPE>");
+								streamWriter.WriteLine("</DUPE>");
 							}
 						}
 					}
-					streamWriter.WriteLine("H</DATA>");
+					streamWriter.WriteLine("</DATA>");
+					streamWriter.WriteLine("</DUPEFINER>");
 				}
 			}
 		}
@@ -273,11 +273,11 @@ namespace MELRANEX
 					for (int j = num2; j <= rowCount; j++)
 					{
 						this.pBar.Value = j;
-						// Scope index 1 keeps only rows whose "Rows" cell is truthy. Index 2
+						// Scope index 1 keeps only rows whose mark cell is true. Index 2
 						// (checked next) keeps only selected rows; index 0 keeps every row.
-						if (this.ScopeComboBox.SelectedIndex != 1 || !Conversions.ToBoolean(Operators.NotObject(global::MyProject.MyProject2.AppContext.Get().dgv_result["Rows", j].Value)))
+						if (this.ScopeComboBox.SelectedIndex != 1 || !Conversions.ToBoolean(Operators.NotObject(global::MyProject.MyProject2.AppContext.Get().dgv_result[StringTable.StringTable.re(37640), j].Value)))
 						{
-							if (this.ScopeComboBox.SelectedIndex != 2 || global::MyProject.MyProject2.AppContext.Get().dgv_result["Rows", j].Selected)
+							if (this.ScopeComboBox.SelectedIndex != 2 || global::MyProject.MyProject2.AppContext.Get().dgv_result[StringTable.StringTable.re(37640), j].Selected)
 							{
 								streamWriter.WriteLine("<tr class='ev'> ");
 								int num3 = 1;
@@ -286,10 +286,9 @@ namespace MELRANEX
 								{
 									if (global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[k].Visible)
 									{
-										// Even and odd values of the "Rows" cell choose the cell
-										// background, so rows sharing a value get the same shade.
-										// The value must be numeric for the modulo to succeed.
-										if (Operators.ConditionalCompareObjectEqual(Operators.ModObject(global::MyProject.MyProject2.AppContext.Get().dgv_result["Rows", j].Value, 2), 0, false))
+										// Even and odd values of the mark cell (True is -1) choose
+										// the cell background, so marked rows get their own shade.
+										if (Operators.ConditionalCompareObjectEqual(Operators.ModObject(global::MyProject.MyProject2.AppContext.Get().dgv_result[StringTable.StringTable.re(37640), j].Value, 2), 0, false))
 										{
 											if (Operators.CompareString(global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[k].HeaderText, "FileName", false) == 0)
 											{
@@ -347,9 +346,9 @@ namespace MELRANEX
 					for (int j = num2; j <= rowCount; j++)
 					{
 						this.pBar.Value = j;
-						if (this.ScopeComboBox.SelectedIndex != 1 || !Conversions.ToBoolean(Operators.NotObject(global::MyProject.MyProject2.AppContext.Get().dgv_result["Rows", j].Value)))
+						if (this.ScopeComboBox.SelectedIndex != 1 || !Conversions.ToBoolean(Operators.NotObject(global::MyProject.MyProject2.AppContext.Get().dgv_result[StringTable.StringTable.re(37640), j].Value)))
 						{
-							if (this.ScopeComboBox.SelectedIndex != 2 || global::MyProject.MyProject2.AppContext.Get().dgv_result["Rows", j].Selected)
+							if (this.ScopeComboBox.SelectedIndex != 2 || global::MyProject.MyProject2.AppContext.Get().dgv_result[StringTable.StringTable.re(37640), j].Selected)
 							{
 								text = "";
 								int num3 = 1;
