@@ -377,6 +377,23 @@ namespace StringTable
             // Export, sessions and the update check (issue 8).
 
             // Start, settings and the main window's menus (issue 4).
+            // Settings property names read through ApplicationSettingsBase's indexer.
+            { 63660, "Run" }, { 63670, "Run" }, { 63680, "rKey" }, { 63692, "rKey" },
+            // Form1_Load's INI defaults: combo indexes, the designer's 95 % boxes, Int32 colours,
+            // the designer's checked search mode (opt_b), English, automatic size format, all files.
+            { 30430, "0" }, { 30596, "0" },
+            { 30912, "95" }, { 31080, "95" }, { 31288, "95" }, { 31376, "95" }, { 31464, "95" },
+            { 31908, "-2031617" }, { 31960, "-32" },
+            { 30772, "S28218" }, { 31612, "S29206" },
+            { 31844, "1" }, { 31850, "2" }, { 31856, "3" }, { 31862, "4" }, { 31868, "5" }, { 31838, "1" },
+            { 30368, "*.*" }, { 32232, "*.*" },
+            // Tab pages looked up by their designer Name.
+            { 32530, "tResult" }, { 33374, "tResult" }, { 33408, "tResult" }, { 47788, "tResult" },
+            { 30192, "tScanLog" }, { 32490, "tScanLog" }, { 32510, "tScanLog" }, { 47892, "tScanLog" },
+            { 30212, "tError" }, { 33392, "tError" }, { 47942, "tError" },
+            { 30228, "tNews" }, { 47842, "tNews" },
+            { 30132, "tpreview" }, { 33426, "tpreview" }, { 33446, "tpreview" }, { 38052, "tpreview" }, { 53278, "tpreview" },
+            { 53254, "tlocations" },
 
         };
 

@@ -83,8 +83,8 @@ namespace MELRANEX
             this.chk_SubFolders.Checked = Conversions.ToBoolean(ReadSetting(StringTable.StringTable.Get(30292), StringTable.StringTable.Get(30314), Conversions.ToString(true)));
             this.cmb_fmask.Text = ReadSetting(StringTable.StringTable.Get(30338), StringTable.StringTable.Get(30356), StringTable.StringTable.Get(30368));
             this.cmb_dt.SelectedIndex = Conversions.ToInteger(ReadSetting(StringTable.StringTable.Get(30400), StringTable.StringTable.Get(30418), StringTable.StringTable.Get(30430)));
-            this.cmb_date1.Text = ReadSetting(StringTable.StringTable.Get(30436), StringTable.StringTable.Get(30454), Conversions.ToString(DateAndTime.Now));
-            this.cmb_date2.Text = ReadSetting(StringTable.StringTable.Get(30468), StringTable.StringTable.Get(30486), Conversions.ToString(DateAndTime.Now));
+            this.cmb_date1.Text = ReadSetting(StringTable.StringTable.Get(30436), StringTable.StringTable.Get(30454), this.cmb_date1.Text);
+            this.cmb_date2.Text = ReadSetting(StringTable.StringTable.Get(30468), StringTable.StringTable.Get(30486), this.cmb_date2.Text);
             this.txt_size1.Text = ReadSetting(StringTable.StringTable.Get(30500), StringTable.StringTable.Get(30518), "");
             this.txt_size2.Text = ReadSetting(StringTable.StringTable.Get(30532), StringTable.StringTable.Get(30550), "");
             this.cmb_fs.SelectedIndex = Conversions.ToInteger(ReadSetting(StringTable.StringTable.Get(30564), StringTable.StringTable.Get(30582), StringTable.StringTable.Get(30596)));
