@@ -85,6 +85,7 @@ namespace StringTable
             143718, 143750, 143788, 143826, 143876, 143934, 143982, 144024, 144060, 144104, 144148, 144174,
             144204, 144230, 144250, 144270, 144276, 144282, 144288, 144294, 144300, 144306, 144324, 144344,
             144350, 144356, 144364, 144372, 144392,
+            144412, 144440, // Licensing runtime: trial record key and IV (new, placeholders)
         };
 
         // Ids that must agree share the placeholder of the group's first id.
@@ -332,6 +333,11 @@ namespace StringTable
             { 2106, "]" }, { 2124, "]" }, { 2130, "]" },
 
             // Licensing runtime (src/Licensing).
+            // SOAP method name: the SoapDocumentMethod of ActivationService.Activate names "Activate".
+            { 144230, "Activate" }, { 144250, "Activate" },
+            // Element names of the RSAKeyValue XML key format, read into the fields of the same names.
+            { 144306, "Modulus" }, { 144324, "Exponent" }, { 144344, "P" }, { 144350, "Q" },
+            { 144356, "DP" }, { 144364, "DQ" }, { 144372, "InverseQ" }, { 144392, "D" },
 
             // Product activation and its windows (src/Licensing2, frmActivate, frmActEmail, AboutFrm).
 

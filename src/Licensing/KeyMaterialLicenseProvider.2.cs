@@ -36,7 +36,7 @@ namespace Licensing
             {
                 // LicenseManager.Validate throws LicenseException when the provider grants no
                 // valid licence.
-                LicenseManager.Validate(Type.GetTypeFromHandle(RuntimeTypeMap.ResourceHelper.e53w34m968awCm9P85taUZe(33554804)));
+                LicenseManager.Validate(typeof(KeyMaterialLicenseProvider));
             }
             #endregion
         }
@@ -512,9 +512,9 @@ namespace Licensing
 
                         try
                         {
-                            if (StringTable.StringTable.sBuVHrlQr(this.MKMbrognl.Assembly).ToString().Length > 0 && File.Exists(StringTable.StringTable.sBuVHrlQr(this.MKMbrognl.Assembly).ToString()))
+                            if (StringTable.StringTable.sBuVHrlQr(this.LicensedType.Assembly).ToString().Length > 0 && File.Exists(StringTable.StringTable.sBuVHrlQr(this.LicensedType.Assembly).ToString()))
                             {
-                                KeyMaterialLicenseProvider.QOnYk4YSH(System.IO.Path.GetDirectoryName(StringTable.StringTable.sBuVHrlQr(this.MKMbrognl.Assembly).ToString()), KeyMaterialLicenseProvider.LicenseeName, this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
+                                KeyMaterialLicenseProvider.QOnYk4YSH(System.IO.Path.GetDirectoryName(StringTable.StringTable.sBuVHrlQr(this.LicensedType.Assembly).ToString()), KeyMaterialLicenseProvider.LicenseeName, this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
                             }
                         }
                         catch

@@ -1,0 +1,93 @@
+namespace Licensing
+{
+    using System.Diagnostics;
+
+    /// <summary>
+    /// The licence status that the checkers report to: the last command (status) given, the days
+    /// and minutes used, and where a status is reported.
+    /// </summary>
+    internal sealed class LicenseRuntime
+    {
+        internal static class ServiceLocator
+        {
+            private static readonly LicenseRuntime Current = new LicenseRuntime();
+
+            internal static LicenseRuntime AfY5AKWtZ()
+            {
+                return Current;
+            }
+        }
+
+        private LicenseCommand.IHandler Status;
+        private int DaysUsed;
+        private int MinutesUsed;
+
+        // Sets the status.
+        internal void krepuDrTH(LicenseCommand.IHandler status)
+        {
+            this.Status = status;
+        }
+
+        // The status last set.
+        internal LicenseCommand.IHandler AfY5AKWtZ()
+        {
+            return this.Status;
+        }
+
+        // Where the current status is reported: an expiry goes to Fatal, anything else to Warning.
+        internal LicenseStatus.MessageEnvelope x5xgAsPLv()
+        {
+            if (this.Status == LicenseCommand.IHandler.Expired)
+            {
+                return LicenseStatus.MessageEnvelope.Fatal;
+            }
+            return LicenseStatus.MessageEnvelope.Warning;
+        }
+
+        // Reports a status as fatal.
+        internal void ttFSkPuLE(LicenseCommand.IHandler status)
+        {
+            Trace.TraceError(status.ToString());
+        }
+
+        // Reports a status as a warning.
+        internal void WETOOvYKM(LicenseCommand.IHandler status)
+        {
+            Trace.TraceWarning(status.ToString());
+        }
+
+        // Days used, as the days checker counted them.
+        internal void qHkZYkaXW(int days)
+        {
+            this.DaysUsed = days;
+        }
+
+        // Minutes used, as the usage checker counted them.
+        internal void mv3hmntLG(int minutes)
+        {
+            this.MinutesUsed = minutes;
+        }
+    }
+
+    internal static class LicenseCommand
+    {
+        internal enum IHandler
+        {
+            None = 0,
+            // A checker found its lock run out.
+            Expired = 1,
+            CheckExpiry = 1,
+        }
+    }
+
+    internal static class LicenseStatus
+    {
+        internal enum MessageEnvelope
+        {
+            Fatal = 0,
+            Activated = 0,
+            Warning = 1,
+            Trial = 1,
+        }
+    }
+}

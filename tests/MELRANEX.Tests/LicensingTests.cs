@@ -1,0 +1,85 @@
+namespace MELRANEX.Tests
+{
+    using System;
+    using System.ComponentModel;
+    using System.IO;
+    using System.Reflection;
+    using System.Text;
+    using Licensing;
+    using Xunit;
+
+    public class LicensingTests
+    {
+        [LicenseProvider(typeof(KeyMaterialLicenseProvider))]
+        private class Licensed
+        {
+        }
+
+        // Gives the provider the settings a build would carry as its saved licence key.
+        private class SettingsContext : LicenseContext
+        {
+            private readonly string saved;
+
+            public SettingsContext(string saved)
+            {
+                this.saved = saved;
+            }
+
+            public override string GetSavedLicenseKey(Type type, Assembly resourceAssembly) => saved;
+        }
+
+        // The record store beside this test assembly, which the provider reads for Licensed.
+        private static readonly string Dir = Path.GetDirectoryName(typeof(Licensed).Assembly.Location);
+
+        private static LicenseContext DaysLock(int graceDays)
+        {
+            byte[] pairs = Encoding.Unicode.GetBytes(StringTable.StringTable.re(142922) + "|" + graceDays);
+            byte[] data = new byte[4 + pairs.Length];
+            pairs.CopyTo(data, 4);
+            return new SettingsContext(Convert.ToBase64String(data));
+        }
+
+        private static void WriteRecord(KeyMaterialLicenseProvider.LicenseData2 record)
+        {
+            string text = record.SerializeEncrypted(KeyMaterialLicenseProvider.RecordKey, KeyMaterialLicenseProvider.RecordSeed);
+            Assert.True(KeyMaterialLicenseProvider.QOnYk4YSH(Dir, KeyMaterialLicenseProvider.LicenseeName, text) > 0);
+        }
+
+        [Fact]
+        public void FreshMachineGetsALicence()
+        {
+            Assert.NotNull(LicenseManager.Validate(typeof(Licensed), null));
+        }
+
+        [Fact]
+        public void DaysLockPastItsLimitRefuses()
+        {
+            Assert.NotNull(new KeyMaterialLicenseProvider().GetLicense(DaysLock(30), typeof(Licensed), null, true));
+            try
+            {
+                WriteRecord(new KeyMaterialLicenseProvider.LicenseData2 { FormatVersion = 31, ExpiryDate = DateTime.Today, IssueDate = DateTime.Now });
+                Assert.Null(new KeyMaterialLicenseProvider().GetLicense(DaysLock(30), typeof(Licensed), null, true));
+            }
+            finally
+            {
+                File.Delete(KeyMaterialLicenseProvider.StreamPath(Dir, KeyMaterialLicenseProvider.LicenseeName));
+            }
+        }
+
+        [Fact]
+        public void StoredRecordIsLoadedBack()
+        {
+            DateTime day = new DateTime(2020, 1, 2), seen = new DateTime(2021, 3, 4, 5, 6, 7);
+            try
+            {
+                WriteRecord(new KeyMaterialLicenseProvider.LicenseData2 { FormatVersion = 7, ExpiryDate = day, IssueDate = seen, LicenseCount = 12 });
+                KeyMaterialLicenseProvider.LicenseData2 loaded = KeyMaterialLicenseProvider.LoadRecord(typeof(Licensed), KeyMaterialLicenseProvider.RecordKey, KeyMaterialLicenseProvider.RecordSeed);
+                Assert.Equal(new object[] { 7, day, seen, 12 }, new object[] { loaded.FormatVersion, loaded.ExpiryDate, loaded.IssueDate, loaded.LicenseCount });
+            }
+            finally
+            {
+                File.Delete(KeyMaterialLicenseProvider.StreamPath(Dir, KeyMaterialLicenseProvider.LicenseeName));
+            }
+        }
+    }
+}
