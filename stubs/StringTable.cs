@@ -109,6 +109,7 @@ namespace StringTable
             50220, 50230, 50368, 50378, 50438, 50448, 50598, 50608, 50666, 50676, 50826, 50836, 50974, 50984,
             50996, 51006, 51016, 51026, 51062, 51072, 51236, 51246, 51306, 51316, 51662, 51672, 51732, 51742,
             51782, 51792, 51832, 51842, 51894, 51904,
+            144412, 144440, // Licensing runtime: trial record key and IV (new, placeholders)
         };
 
         // Ids that must agree share the placeholder of the group's first id.
@@ -356,6 +357,11 @@ namespace StringTable
             { 2106, "]" }, { 2124, "]" }, { 2130, "]" },
 
             // Licensing runtime (src/Licensing).
+            // SOAP method name: the SoapDocumentMethod of ActivationService.Activate names "Activate".
+            { 144230, "Activate" }, { 144250, "Activate" },
+            // Element names of the RSAKeyValue XML key format, read into the fields of the same names.
+            { 144306, "Modulus" }, { 144324, "Exponent" }, { 144344, "P" }, { 144350, "Q" },
+            { 144356, "DP" }, { 144364, "DQ" }, { 144372, "InverseQ" }, { 144392, "D" },
 
             // Product activation and its windows (src/Licensing2, frmActivate, frmActEmail, AboutFrm).
             // WMI query of Activation.GetMachineKey: the class and property names are WMI's.
