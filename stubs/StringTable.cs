@@ -109,6 +109,7 @@ namespace StringTable
             50220, 50230, 50368, 50378, 50438, 50448, 50598, 50608, 50666, 50676, 50826, 50836, 50974, 50984,
             50996, 51006, 51016, 51026, 51062, 51072, 51236, 51246, 51306, 51316, 51662, 51672, 51732, 51742,
             51782, 51792, 51832, 51842, 51894, 51904,
+            144412, 144440, // Licensing runtime: trial record key and IV (new, placeholders)
         };
 
         // Ids that must agree share the placeholder of the group's first id.
@@ -356,6 +357,11 @@ namespace StringTable
             { 2106, "]" }, { 2124, "]" }, { 2130, "]" },
 
             // Licensing runtime (src/Licensing).
+            // SOAP method name: the SoapDocumentMethod of ActivationService.Activate names "Activate".
+            { 144230, "Activate" }, { 144250, "Activate" },
+            // Element names of the RSAKeyValue XML key format, read into the fields of the same names.
+            { 144306, "Modulus" }, { 144324, "Exponent" }, { 144344, "P" }, { 144350, "Q" },
+            { 144356, "DP" }, { 144364, "DQ" }, { 144372, "InverseQ" }, { 144392, "D" },
 
             // Product activation and its windows (src/Licensing2, frmActivate, frmActEmail, AboutFrm).
             // WMI query of Activation.GetMachineKey: the class and property names are WMI's.
@@ -377,6 +383,23 @@ namespace StringTable
             // Export, sessions and the update check (issue 8).
 
             // Start, settings and the main window's menus (issue 4).
+            // Settings property names read through ApplicationSettingsBase's indexer.
+            { 63660, "Run" }, { 63670, "Run" }, { 63680, "rKey" }, { 63692, "rKey" },
+            // Form1_Load's INI defaults: combo indexes, the designer's 95 % boxes, Int32 colours,
+            // the designer's checked search mode (opt_b), English, automatic size format, all files.
+            { 30430, "0" }, { 30596, "0" },
+            { 30912, "95" }, { 31080, "95" }, { 31288, "95" }, { 31376, "95" }, { 31464, "95" },
+            { 31908, "-2031617" }, { 31960, "-32" },
+            { 30772, "S28218" }, { 31612, "S29206" },
+            { 31844, "1" }, { 31850, "2" }, { 31856, "3" }, { 31862, "4" }, { 31868, "5" }, { 31838, "1" },
+            { 30368, "*.*" }, { 32232, "*.*" },
+            // Tab pages looked up by their designer Name.
+            { 32530, "tResult" }, { 33374, "tResult" }, { 33408, "tResult" }, { 47788, "tResult" },
+            { 30192, "tScanLog" }, { 32490, "tScanLog" }, { 32510, "tScanLog" }, { 47892, "tScanLog" },
+            { 30212, "tError" }, { 33392, "tError" }, { 47942, "tError" },
+            { 30228, "tNews" }, { 47842, "tNews" },
+            { 30132, "tpreview" }, { 33426, "tpreview" }, { 33446, "tpreview" }, { 38052, "tpreview" }, { 53278, "tpreview" },
+            { 53254, "tlocations" },
 
         };
 
