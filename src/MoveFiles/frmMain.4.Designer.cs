@@ -245,11 +245,14 @@ namespace MELRANEX
                 return;
             try
             {
+                // A file that does not start like a saved session is refused before anything is reset.
+                if (!File.ReadAllText(OpenFileDialog1.FileName).StartsWith(@"hlLocations="))
+                    throw new InvalidDataException();
                 ResetCounters();
                 LockCtrls();
                 cTab1.Hide();
-                cTab1.HideTab("tabProgress");
-                cTab1.HideTab("tabResults");
+                cTab1.HideTab(StringTable.StringTable.re(30192));
+                cTab1.HideTab(StringTable.StringTable.re(32530));
                 cTab1.Show();
                 // load the saved search settings and the result of that earlier search
                 StreamReader inputFile = new StreamReader(OpenFileDialog1.FileName);
@@ -265,7 +268,7 @@ namespace MELRANEX
                         if (i == 0)
                             txt_lpaths.AppendText(list[i]);
                         else
-                            txt_lpaths.AppendText(@"|" + list[i]);
+                            txt_lpaths.AppendText(StringTable.StringTable.re(41630) + list[i]);
                     }
                     fields = inputFile.ReadLine().ToString().Split('=');
                     cmb_fmask.Text = fields[1];
@@ -293,6 +296,7 @@ namespace MELRANEX
                     {
                         string[] excludeFields = inputFile.ReadLine().ToString().Split('=');
                         string[] excludeEntries = Strings.Split(excludeFields[1], "~", -1, CompareMethod.Binary);
+                        lst_Exclude.Items.Clear();
                         for (int j = 0; j < excludeEntries.Length; j++)
                         {
                             string entry = excludeEntries[j];
@@ -389,15 +393,15 @@ namespace MELRANEX
                     }
                 }
                 cTab1.Hide();
-                cTab1.ShowTab("tabResults");
+                cTab1.ShowTab(StringTable.StringTable.re(33374));
                 dgv_result.SuspendLayout();
                 dgv_result.DataSource = DupesDb;
                 dgv_result.ResumeLayout();
                 dgv_result.Refresh();
                 cTab1.Show();
-                cTab1.SelectTab("tabResults");
-                cTab.ShowTab("tabMain");
-                cTab.SelectTab("tabMain");
+                cTab1.SelectTab(StringTable.StringTable.re(33408));
+                cTab.ShowTab(StringTable.StringTable.re(33426));
+                cTab.SelectTab(StringTable.StringTable.re(33446));
                 var myThread = new System.Threading.Thread(NewRefreshColors);
                 myThread.Start();
                 AssignNames();
