@@ -1,0 +1,106 @@
+namespace MELRANEX.Tests
+{
+    using System;
+    using System.IO;
+    using System.Linq;
+    using System.Windows.Forms;
+    using Xunit;
+
+    public class MainWindowTests : IDisposable
+    {
+        private readonly string dir = UI.NewDir();
+
+        public MainWindowTests()
+        {
+            UI.NewUser(dir);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void StartsAsFreeEditionAndCountsRuns()
+        {
+            frmMain main = UI.OpenMain();
+            Assert.True(main.IsFree);
+            Assert.False(main.tbl_filters.Enabled || main.tbl_Exclusion.Enabled || main.tbl_protect.Enabled);
+            Assert.Equal(1, My.MySettingsProperty.Settings.Run);
+            Assert.False(main.FreeExpired);
+            UI.Close(main);
+        }
+
+        [Fact]
+        public void AfterTenFreeRunsTheExpiredWindowShowsAndScanIsRefused()
+        {
+            My.MySettingsProperty.Settings.Run = 9;
+            bool expiredShown = false;
+            UI.OnNextDialog(dialog => { expiredShown = dialog is ExpiredFrm; dialog.Close(); });
+            frmMain main = UI.OpenMain();
+            Assert.True(main.FreeExpired && expiredShown);
+            UI.OnNextDialog(dialog => { expiredShown = dialog is ExpiredFrm; dialog.Close(); });
+            expiredShown = false;
+            main.tScan.PerformClick();
+            Assert.True(expiredShown);
+            UI.Close(main);
+        }
+
+        [Fact]
+        public void SettingsAreKeptForTheNextStart()
+        {
+            frmMain main = UI.OpenMain();
+            main.IsFree = false;
+            main.txt_lpaths.Text = dir + "\r\n" + Path.GetTempPath();
+            main.chk_SubFolders.Checked = false;
+            main.cmb_fmask.Text = "*.exe|*.dll";
+            main.opt_music.Checked = true;
+            main.chk_hidden.Checked = true;
+            main.lst_pDir.Items.Add(dir);
+            main.lst_Exclude.Items.Add(dir).SubItems.Add("x");
+            UI.Click(main, "m_AlwaysOnTop_Click");
+            UI.Click(main, "m_ShowInKB_Click");
+            UI.Click(main, "mFrench_Click");
+            UI.Close(main);
+
+            main = UI.OpenMain();
+            Assert.Equal(new[] { dir, Path.GetTempPath() }, main.txt_lpaths.Lines);
+            Assert.False(main.chk_SubFolders.Checked);
+            Assert.Equal("*.exe|*.dll", main.cmb_fmask.Text);
+            Assert.True(main.opt_music.Checked && main.chk_hidden.Checked);
+            Assert.Equal(dir, main.lst_pDir.Items[0].ToString());
+            Assert.Equal("x", main.lst_Exclude.Items[0].SubItems[1].Text);
+            Assert.True(main.m_AlwaysOnTop.Checked && main.m_ShowInKB.Checked && main.mFrench.Checked);
+            Assert.False(main.m_Automatic.Checked || main.mEnglish.Checked);
+            UI.Close(main);
+        }
+
+        [Fact]
+        public void LocationsArePastedRemovedClearedAndDropped()
+        {
+            frmMain main = UI.OpenMain();
+            main.txt_lpaths.Text = "";
+            UI.OnNextDialog(dialog => UI.Type(dialog, dir));
+            UI.Click(main, "btn_lPaste_Click");
+            UI.OnNextDialog(dialog => UI.Type(dialog, Path.GetTempPath()));
+            UI.Click(main, "btn_lPaste_Click");
+            Assert.Equal(new[] { dir, Path.GetTempPath() }, main.txt_lpaths.Lines);
+
+            UI.OnNextDialog(dialog => UI.Type(dialog, Path.Combine(dir, "missing")));
+            UI.Click(main, "btn_lPaste_Click");
+            Assert.Equal(2, main.txt_lpaths.Lines.Length);
+
+            main.txt_lpaths.SelectionStart = 0;
+            UI.Click(main, "btn_lRemove_Click");
+            Assert.Equal(new[] { Path.GetTempPath() }, main.txt_lpaths.Lines);
+            UI.Click(main, "btn_ClearALL_Click");
+            Assert.Equal("", main.txt_lpaths.Text);
+
+            DataObject data = new DataObject(DataFormats.FileDrop, new[] { dir });
+            main.GetType().GetMethod("Form2_DragDrop", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(main, new object[] { main, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+            Assert.Contains(dir, main.txt_lpaths.Lines);
+            UI.Close(main);
+        }
+    }
+}

@@ -1,0 +1,82 @@
+namespace MELRANEX.Tests
+{
+    using System;
+    using System.IO;
+    using System.Linq;
+    using System.Reflection;
+    using System.Windows.Forms;
+
+    // Drives the program's windows as a user would: opens them as the program does, clicks their
+    // handlers, and answers the modal windows they open.
+    internal static class UI
+    {
+        public static string NewDir()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        // A fresh user: the settings file lives under the application data folder, which Mono
+        // takes from XDG_CONFIG_HOME; the language files lie beside the program.
+        public static void NewUser(string dir)
+        {
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", dir);
+            Environment.CurrentDirectory = Path.GetDirectoryName(typeof(frmMain).Assembly.Location);
+            My.MySettingsProperty.Settings.Run = 0;
+            My.MySettingsProperty.Settings.rKey = "";
+        }
+
+        public static frmMain OpenMain()
+        {
+            frmMain main = MyProject.MyProject2.Forms.GetMainForm();
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+
+        public static void Close(Form form)
+        {
+            form.Close();
+            form.Dispose();
+            Application.DoEvents();
+        }
+
+        public static void Click(object form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        public static T Get<T>(object form, string member)
+        {
+            const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+            PropertyInfo property = form.GetType().GetProperty(member, flags);
+            return (T)(property != null ? property.GetValue(form) : form.GetType().GetField(member, flags).GetValue(form));
+        }
+
+        // Answers the next modal window that opens (message box, input box or dialog): answer
+        // gets the window, fills what it needs and closes it.
+        public static void OnNextDialog(Action<Form> answer)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(form => form.Modal);
+                if (dialog != null)
+                {
+                    timer.Dispose();
+                    answer(dialog);
+                }
+            };
+            timer.Start();
+        }
+
+        // Types the text into the input box and presses its OK button.
+        public static void Type(Form dialog, string text)
+        {
+            dialog.Controls.OfType<TextBox>().First().Text = text;
+            ((Button)dialog.AcceptButton).PerformClick();
+        }
+    }
+}
