@@ -336,6 +336,94 @@ namespace StringTable
             // Product activation and its windows (src/Licensing2, frmActivate, frmActEmail, AboutFrm).
 
             // Main window, its tables and the other windows.
+            // Tab page Names from the designer (MoveFiles/frmMain.Designer.cs), shown, hidden, selected and looked up by name.
+            { 32530, "tResult" }, { 33374, "tResult" }, { 33408, "tResult" }, { 47788, "tResult" },
+            { 30192, "tScanLog" }, { 32490, "tScanLog" }, { 32510, "tScanLog" }, { 47892, "tScanLog" },
+            { 30212, "tError" }, { 33392, "tError" }, { 47942, "tError" },
+            { 30228, "tNews" }, { 47842, "tNews" },
+            { 30132, "tpreview" }, { 33426, "tpreview" }, { 33446, "tpreview" }, { 38052, "tpreview" }, { 53278, "tpreview" },
+            { 53254, "tlocations" },
+            // My.Settings property names read through the settings indexer (Settings.Designer.cs).
+            { 63660, "Run" }, { 63670, "Run" }, { 63680, "rKey" }, { 63692, "rKey" },
+            // Late-bound members: DataGridViewRow.Index, ListViewItem.Remove().
+            { 42980, "Index" }, { 43052, "Index" }, { 41638, "Remove" },
+            // SHELLEXECUTEINFO.lpVerb of the file Properties dialog.
+            { 27708, "properties" },
+            // frmMove compares its Tag with the literal "COPY" (frmMove.Designer.cs:528).
+            { 42432, "COPY" },
+            // Multi-line TextBox line break: txt_lpaths is saved/restored, split by tScan and appended to with it
+            // (AddPath appends "\r\n" too).
+            { 27768, "\r\n" }, { 30284, "\r\n" }, { 32212, "\r\n" }, { 41630, "\r\n" },
+            // Protected folders: Form1_Load splits the stored list on the char '|'.
+            { 29114, "|" },
+            // File masks: the designer's mask items are '|'-separated; its first item and initial text is "*.*",
+            // the default of the mask setting and of an empty mask box; the music mask is the designer's audio item.
+            { 32376, "|" }, { 32382, "|" }, { 30368, "*.*" }, { 32232, "*.*" },
+            { 32264, "*.mp3|*.wav|*.wma|*.aac|*.aif|*.ogg|*.ac3|*.mid|*.flac" },
+            { 39604, "*.mp3|*.wav|*.wma|*.aac|*.aif|*.ogg|*.ac3|*.mid|*.flac" },
+            // cmb_fs.Text is compared with the designer's items "KB", "MB", "GB".
+            { 32388, "KB" }, { 32396, "MB" }, { 32404, "GB" },
+            // Path separator after a folder (tScan's parent/child check) and before the names joined to
+            // ApplicationData and StartupPath (MONO_IOMAP=all maps it); the settings file lies in the folders made for it.
+            { 32220, "\\" }, { 32226, "\\" },
+            { 29678, "\\S29678" }, { 29700, "\\S29678" }, { 29722, "\\S29678\\S29722" }, { 29778, "\\S29678\\S29722" },
+            { 29834, "\\S29678\\S29722\\S29834" },
+            { 43520, "\\S43520" }, { 43568, "\\S43568" }, { 43614, "\\S43614" }, { 43658, "\\S43658" },
+            // GetExt cuts the extension after the last ".".
+            { 39492, "." },
+            // Translate compares the language id with Conversions.ToString(1..4): English, French, Dutch, Spanish.
+            { 31648, "1" }, { 43470, "1" }, { 31670, "2" }, { 43476, "2" }, { 31690, "3" }, { 43482, "3" }, { 31714, "4" }, { 43488, "4" },
+            // Size format: the save writes Conversions.ToString(1..5); the default is the designer's checked m_Automatic.
+            { 31844, "1" }, { 31850, "2" }, { 31856, "3" }, { 31862, "4" }, { 31868, "5" }, { 31838, "1" },
+            // Defaults of settings on a fresh start: the designer checks opt_b and mEnglish, so those saved values;
+            // combo indexes parsed by Conversions.ToInteger; the NumericUpDowns' designer Value 95; ARGB colours
+            // parsed by Conversions.ToInteger (white and the Lavender NewRefreshColors starts from).
+            { 30772, "S28218" }, { 31612, "S29206" }, { 30430, "0" }, { 30596, "0" },
+            { 30912, "95" }, { 31080, "95" }, { 31288, "95" }, { 31376, "95" }, { 31464, "95" },
+            { 31908, "-1" }, { 31960, "-1644806" },
+            // FilesDb columns that MELRANEX/frmMain.3.cs reads by literal name; the first three tag columns are the
+            // literal "title", "artist", "album".
+            { 37312, "fullpath" }, { 32946, "fullpath" },
+            { 37352, "Ext" }, { 32986, "Ext" }, { 33150, "Ext" },
+            { 37362, "FileSize" }, { 32996, "FileSize" }, { 33056, "FileSize" }, { 33166, "FileSize" }, { 34342, "FileSize" },
+            { 37374, "DateTime" }, { 33008, "DateTime" }, { 33184, "DateTime" },
+            { 37394, "title" }, { 37410, "artist" }, { 37424, "album" },
+            // FilesDb.Select sort pieces: ",<column>" after a first key, "," between keys; music mode by title,
+            // non-duplicates by size (S37332 is the name column).
+            { 33068, ",S37332" }, { 33090, ",Ext" }, { 33102, ",DateTime" },
+            { 33144, "," }, { 33160, "," }, { 33178, "," }, { 33204, "title" }, { 33250, "FileSize" },
+            // DupesDb check column: MELRANEX/frmMain.4.cs reads it as "Mark" (the grid's column takes the same name);
+            // CalcMarked selects the marked rows with "<mark>=True".
+            { 37640, "Mark" }, { 38072, "Mark" }, { 38086, "Mark" }, { 42120, "Mark" }, { 42234, "Mark" }, { 42444, "Mark" },
+            { 42480, "Mark" }, { 42494, "Mark" }, { 42610, "Mark" }, { 42746, "Mark" }, { 42832, "Mark" }, { 43038, "Mark" },
+            { 43110, "Mark" }, { 43212, "Mark" }, { 43314, "Mark" }, { 55426, "Mark" }, { 55562, "Mark" }, { 55648, "Mark" },
+            { 55896, "Mark" }, { 56032, "Mark" }, { 56116, "Mark" }, { 56350, "Mark" }, { 56480, "Mark" }, { 56558, "Mark" },
+            { 56790, "Mark" }, { 56920, "Mark" }, { 56996, "Mark" }, { 57242, "Mark" }, { 57376, "Mark" }, { 57460, "Mark" },
+            { 57704, "Mark" }, { 57838, "Mark" }, { 57920, "Mark" },
+            { 39262, "Mark=True" },
+            // DupesDb columns c14..c17 (ResetCounters) take the roles their readers need: folder (String),
+            // full path (String, the wide shown column), status (Int32, literal "Type" in MELRANEX/frmMain.4.cs)
+            // and DupesDb row index (Int32, grid literal "dgv_0"); AssignNames hides folder, status and index.
+            { 37870, "S43124" }, { 38964, "S43124" },
+            { 37892, "S38436" },
+            { 37914, "Type" }, { 38986, "Type" }, { 42458, "Type" }, { 42724, "Type" }, { 43016, "Type" }, { 43088, "Type" },
+            { 43190, "Type" }, { 43292, "Type" }, { 55540, "Type" }, { 56010, "Type" }, { 56458, "Type" }, { 56898, "Type" },
+            { 57354, "Type" }, { 57816, "Type" },
+            { 37936, "dgv_0" }, { 39008, "dgv_0" }, { 42994, "dgv_0" }, { 43066, "dgv_0" }, { 43168, "dgv_0" }, { 43270, "dgv_0" },
+            // frmWarning rows: Tag the DupesDb row index, then file name and full path (DupesDb columns; S37654 is
+            // the file-name column, headed 38122). Shortest/longest marking measures the file-name column.
+            { 42152, "dgv_0" }, { 42266, "dgv_0" }, { 42174, "S37654" }, { 42288, "S37654" }, { 42196, "S38436" }, { 42310, "S38436" },
+            { 57316, "S37654" }, { 57778, "S37654" },
+            // FrmExport makes file:/// links of the column whose HeaderText equals the literal "FileName".
+            { 38122, "FileName" },
+            // DupesDb sort "<group> ASC" and filter "<group>=" + number (S37724 is the group column).
+            { 42064, "S37724 ASC" }, { 42134, "S37724=" }, { 42248, "S37724=" },
+            // Marking tables: "<value column> ASC|DESC", the first row is kept: older/smaller/shortest marked keep the
+            // newest/biggest/longest (DESC), the others keep the oldest/smallest/shortest (ASC); all-duplicates keeps the oldest.
+            { 42562, "S42508 ASC" }, { 42784, "S42508 ASC" },
+            { 55378, "S55324 DESC" }, { 55600, "S55324 DESC" }, { 55850, "S55796 ASC" }, { 56070, "S55796 ASC" },
+            { 56310, "S56264 DESC" }, { 56518, "S56264 DESC" }, { 56752, "S56706 ASC" }, { 56958, "S56706 ASC" },
+            { 57196, "S57144 DESC" }, { 57414, "S57144 DESC" }, { 57660, "S57608 ASC" }, { 57876, "S57608 ASC" },
 
         };
 
