@@ -372,10 +372,6 @@ namespace StringTable
             // Marking and actions on marked files (issue 7).
 
             // Export, sessions and the update check (issue 8).
-            // FrmExport compares the grid's header text with the literal "FileName" to write file links.
-            { 38122, "FileName" },
-            // txt_lpaths is a multi-line TextBox: its Lines (read by the session save) break at "\r\n".
-            { 27768, "\r\n" }, { 30284, "\r\n" }, { 32212, "\r\n" }, { 41630, "\r\n" },
 
             // Start, settings and the main window's menus (issue 4).
 
