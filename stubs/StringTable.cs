@@ -366,6 +366,8 @@ namespace StringTable
             // Product activation and its windows (src/Licensing2, frmActivate, frmActEmail, AboutFrm).
             // WMI query of Activation.GetMachineKey: the class and property names are WMI's.
             { 146020, "SELECT UUID FROM Win32_ComputerSystemProduct" },
+            // The e-mail request's line marker is replaced by a line break (frmActivate.cs:620).
+            { 7554, "\r\n" },
 
             // Scan, search modes and results (issue 6).
 

@@ -19,7 +19,8 @@ namespace MELRANEX
                 int i;
                 int i0;
 
-                int d0 = SendMessage(txt_lpaths.Handle.ToInt32(), EM_LINEFROMCHAR, -1, 0);
+                // The caret's line, counted from the text: EM_LINEFROMCHAR has no answer off Windows.
+                int d0 = txt_lpaths.Text.Substring(0, txt_lpaths.SelectionStart).Split('\n').Length - 1;
                 aux = txt_lpaths.Lines;
                 arrl_files = new System.Collections.ArrayList();
                 txt_lpaths.Clear();

@@ -86,13 +86,19 @@ namespace MELRANEX.Tests
             UI.Click(main, "btn_lPaste_Click");
             Assert.Equal(new[] { dir, Path.GetTempPath() }, main.txt_lpaths.Lines);
 
-            UI.OnNextDialog(dialog => UI.Type(dialog, Path.Combine(dir, "missing")));
+            bool refused = false;
+            UI.OnNextDialog(dialog =>
+            {
+                UI.OnNextDialog(message => { refused = true; message.Close(); }, dialog);
+                UI.Type(dialog, Path.Combine(dir, "missing"));
+            });
             UI.Click(main, "btn_lPaste_Click");
+            Assert.True(refused);
             Assert.Equal(2, main.txt_lpaths.Lines.Length);
 
-            main.txt_lpaths.SelectionStart = 0;
+            main.txt_lpaths.SelectionStart = main.txt_lpaths.Text.Length;
             UI.Click(main, "btn_lRemove_Click");
-            Assert.Equal(new[] { Path.GetTempPath() }, main.txt_lpaths.Lines);
+            Assert.Equal(new[] { dir }, main.txt_lpaths.Lines);
             UI.Click(main, "btn_ClearALL_Click");
             Assert.Equal("", main.txt_lpaths.Text);
 

@@ -22,21 +22,31 @@ namespace MELRANEX.Tests
         public static void NewUser(string dir)
         {
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", dir);
-            Environment.CurrentDirectory = Path.GetDirectoryName(typeof(frmMain).Assembly.Location);
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             My.MySettingsProperty.Settings.Run = 0;
             My.MySettingsProperty.Settings.rKey = "";
         }
 
+        // Each test opens a new main window: one left open by a failed test is dropped first.
         public static frmMain OpenMain()
         {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                form.Dispose();
+            }
             frmMain main = MyProject.MyProject2.Forms.GetMainForm();
             main.Show();
             Application.DoEvents();
             return main;
         }
 
+        // Closing a Free edition's main window shows the reminder: it is closed too.
         public static void Close(Form form)
         {
+            if ((form as frmMain)?.IsFree == true)
+            {
+                OnNextDialog(dialog => dialog.Close());
+            }
             form.Close();
             form.Dispose();
             Application.DoEvents();
@@ -56,13 +66,13 @@ namespace MELRANEX.Tests
         }
 
         // Answers the next modal window that opens (message box, input box or dialog): answer
-        // gets the window, fills what it needs and closes it.
-        public static void OnNextDialog(Action<Form> answer)
+        // gets the window, fills what it needs and closes it. A window named in skip is passed over.
+        public static void OnNextDialog(Action<Form> answer, Form skip = null)
         {
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (sender, e) =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(form => form.Modal);
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(form => form.Modal && form.Visible && form != skip);
                 if (dialog != null)
                 {
                     timer.Dispose();
