@@ -73,7 +73,14 @@ namespace System.Windows.Forms
                 }
             }
             hidden.Remove(page);
+            // The selected page stays selected (Mono keeps the selected index, and so would show
+            // the old page's content under the new page's tab).
+            TabPage selected = SelectedTab;
             TabPages.Insert(index, page);
+            if (selected != null)
+            {
+                SelectedTab = selected;
+            }
         }
 
         // Adds pages not yet seen, each after the page shown before it.

@@ -283,9 +283,9 @@ namespace MELRANEX
 				{
 					break;
 				}
-				// The group scan runs only when this row's keyed value equals the next row's
-				// "artist". Otherwise the loop just steps forward one row.
-				if (Operators.ConditionalCompareObjectEqual(vTable[checked((int)num3)][StringTable.StringTable.re(34342)], vTable[checked((int)(num3 + 1L))]["artist"], false))
+				// The group scan runs only when this row's size equals the next row's size.
+				// Otherwise the loop just steps forward one row.
+				if (Operators.ConditionalCompareObjectEqual(vTable[checked((int)num3)][StringTable.StringTable.re(34342)], vTable[checked((int)(num3 + 1L))]["FileSize"], false))
 				{
 					double num4 = Conversions.ToDouble(vTable[checked((int)num3)]["FileSize"]);
 					string text = Conversions.ToString(vTable[checked((int)num3)]["Ext"]);
@@ -334,7 +334,7 @@ namespace MELRANEX
 							bool flag2;
 							if (chk_bfn.Checked)
 							{
-								num = checked(GetSimilarity(Conversions.ToString(vTable[checked((int)num9)]["title"]), Conversions.ToString(vTable[checked((int)num8)]["title"])));
+								num = checked(GetSimilarity(Conversions.ToString(vTable[checked((int)num9)][StringTable.StringTable.re(37332)]), Conversions.ToString(vTable[checked((int)num8)][StringTable.StringTable.re(37332)])));
 								double num10 = num;
 								if (num10 >= Conversions.ToDouble(txt_bfn.Value.ToString()))
 								{
@@ -484,8 +484,8 @@ namespace MELRANEX
 				ProjectData.SetProjectError(projectError);
 				Exception ex = projectError;
 				dtrRow = ErrorDb.NewRow();
-				dtrRow[0] = "Compara File Byte a Byte";
-				dtrRow[1] = ex.Message;
+				dtrRow[1] = "Compara File Byte a Byte";
+				dtrRow[2] = ex.Message;
 				ErrorDb.Rows.Add(dtrRow);
 				result = false;
 				ProjectData.ClearProjectError();
@@ -512,8 +512,8 @@ namespace MELRANEX
 				Exception ex = projectError;
 				errorCount = checked(errorCount + 1);
 				dtrRow = ErrorDb.NewRow();
-				dtrRow[0] = "Compute File Hash";
-				dtrRow[1] = ex.Message;
+				dtrRow[1] = "Compute File Hash";
+				dtrRow[2] = ex.Message;
 				ErrorDb.Rows.Add(dtrRow);
 				result = null;
 				ProjectData.ClearProjectError();

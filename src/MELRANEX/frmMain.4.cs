@@ -66,7 +66,7 @@ namespace MELRANEX
 		//Allow mark with click on grid
 		private void dgv_result_CellMouseUp(object sender, System.Windows.Forms.DataGridViewCellMouseEventArgs e)
 		{
-            if (e.RowIndex >= 0 && dgv_result.Columns["dgv_Mark"].Index == e.ColumnIndex && e.Button == MouseButtons.Left)
+            if (e.RowIndex >= 0 && dgv_result.Columns["Mark"].Index == e.ColumnIndex && e.Button == MouseButtons.Left)
             {
                 // When FreeActionMsg returns true, the mark is left unchanged.
                 if (FreeActionMsg()) return;
@@ -124,10 +124,10 @@ namespace MELRANEX
 		{
 			try{
 				dgv_result.Rows[vRow].DefaultCellStyle.BackColor = vColor;
-				// Rows whose dgv_4 is 3 get a yellow dgv_2 cell on top of the group colour.
-				if (Operators.ConditionalCompareObjectEqual(dgv_result.Rows[vRow].Cells["dgv_4"].Value, 3, false))
+				// Rows whose Type is 3 get a yellow path cell on top of the group colour.
+				if (Operators.ConditionalCompareObjectEqual(dgv_result.Rows[vRow].Cells["Type"].Value, 3, false))
 				{
-					dgv_result.Rows[vRow].Cells["dgv_2"].Style.BackColor = System.Drawing.Color.Yellow;
+					dgv_result.Rows[vRow].Cells[StringTable.StringTable.re(38436)].Style.BackColor = System.Drawing.Color.Yellow;
 				}
 			}
 			catch
@@ -144,12 +144,12 @@ namespace MELRANEX
             {
                 for (int i = 0; i <= dgv_result.Rows.Count - 1; i++)
                 {
-                    // A new group starts whenever dgv_0 changes between adjacent rows, so groups
-                    // only keep one colour while their rows stay together in the current sort
-                    // order.
-                    if (Operators.ConditionalCompareObjectNotEqual(vGrp, dgv_result.Rows[i].Cells["dgv_0"].Value, false))
+                    // A new group starts whenever the group number changes between adjacent rows,
+                    // so groups only keep one colour while their rows stay together in the current
+                    // sort order.
+                    if (Operators.ConditionalCompareObjectNotEqual(vGrp, dgv_result.Rows[i].Cells[StringTable.StringTable.re(38360)].Value, false))
                     {
-                        vGrp = Conversions.ToInteger(dgv_result.Rows[i].Cells["dgv_0"].Value);
+                        vGrp = Conversions.ToInteger(dgv_result.Rows[i].Cells[StringTable.StringTable.re(38360)].Value);
                         // The colour starts as Lavender, so unless the first group colour is
                         // Lavender the first group takes m_grp_color1 and the two colours
                         // alternate from there.
@@ -324,7 +324,7 @@ namespace MELRANEX
 		{
 			// Tag holds the DupesDb row index, so the check is written back straight to the data
 			// row.
-			DupesDb.Rows[Conversions.ToInteger(e.Item.Tag)]["Check"] = e.Item.Checked;
+			DupesDb.Rows[Conversions.ToInteger(e.Item.Tag)]["Mark"] = e.Item.Checked;
 		}
 		
 		private void lst_preview_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -334,7 +334,7 @@ namespace MELRANEX
                 // ViewPic is called by name at run time; any failure, including no selected item,
                 // is swallowed.
                 NewLateBinding.LateCall(this, null, "ViewPic", 
-					new object[] {DupesDb.Rows[Conversions.ToInteger(lst_preview.SelectedItems[0].Tag)]["Name"]},
+					new object[] {DupesDb.Rows[Conversions.ToInteger(lst_preview.SelectedItems[0].Tag)][StringTable.StringTable.re(37892)]},
 					null, null, null, true);
             }
             catch

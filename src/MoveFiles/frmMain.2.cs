@@ -352,9 +352,19 @@ namespace MELRANEX
             lastPath = Path;
         }
 
+        /// <summary>
+        /// Called by the engine for each file (or folder, with an empty name) that can't be read:
+        /// it is counted as a read error and logged in ErrorDb.
+        /// </summary>
         private void sp_FileSkips(ref string FileName1, ref string Path, ref double FileSize, ref DateTime LastWriteTime)
         {
             lastPath = Path;
+            errorCount = checked(errorCount + 1);
+            dtrRow = ErrorDb.NewRow();
+            dtrRow[StringTable.StringTable.re(32642)] = DateAndTime.Now;
+            dtrRow[StringTable.StringTable.re(32664)] = StringTable.StringTable.re(146600);
+            dtrRow[StringTable.StringTable.re(32706)] = Path + FileName1;
+            ErrorDb.Rows.Add(dtrRow);
         }
 
         /// <summary>

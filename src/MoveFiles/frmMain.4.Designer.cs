@@ -432,7 +432,7 @@ namespace MELRANEX
             }
             else
             {
-                txt_lpaths.AppendText(@"|" + fb.SelectedPath);
+                txt_lpaths.AppendText("\r\n" + fb.SelectedPath);
             }
         }
     }
