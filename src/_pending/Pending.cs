@@ -8,22 +8,6 @@ namespace MELRANEX
 {
     public partial class frmMain
     {
-        private int GetSimilarity(string a, string b) => throw new System.NotImplementedException();
-
-        private void AddToList(DataRow row, string score, int group) => throw new System.NotImplementedException();
-
-        private void Search_Similar_Names(DataRow[] rows) => throw new System.NotImplementedException();
-
-        private void Find_NonDuplicates(DataRow[] rows) => throw new System.NotImplementedException();
-
-        private void UpdateMp3WmaTags() => throw new System.NotImplementedException();
-
-        private void GetPictures(int index) => throw new System.NotImplementedException();
-
-        private void dgv_result_RowEnter(object sender, DataGridViewCellEventArgs e) => throw new System.NotImplementedException();
-
-        private void dgv_result_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e) => throw new System.NotImplementedException();
-
         private void btn_OpenFile_Click(object sender, System.EventArgs e) => throw new System.NotImplementedException();
 
         private void btn_OpenFolder_Click(object sender, System.EventArgs e) => throw new System.NotImplementedException();
