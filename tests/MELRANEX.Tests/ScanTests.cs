@@ -109,6 +109,7 @@ namespace MELRANEX.Tests
             My.MySettingsProperty.Settings.Run = 0;
             main = new frmMain();
             main.Show();
+            // Lets the messages left by the start through before any modal window opens.
             Application.DoEvents();
             main.IsFree = false;
             main.chk_SubFolders.Checked = true;
