@@ -372,57 +372,6 @@ namespace StringTable
             { 7554, "\r\n" },
 
             // Scan, search modes and results (issue 6).
-            // Form1_Load must run through for a scan: My.Settings property names, numeric INI defaults
-            // parsed with Conversions.ToInteger (combo indexes 0, ARGB group colours Lavender and White,
-            // thresholds 95 as the designer's NumericUpDown values). Also issue 4's Load.
-            { 63660, "Run" }, { 63670, "Run" }, { 63680, "rKey" }, { 63692, "rKey" },
-            { 30430, "0" }, { 30596, "0" }, { 31908, "-1" }, { 31960, "-1644806" },
-            { 30912, "95" }, { 31080, "95" }, { 31288, "95" }, { 31376, "95" }, { 31464, "95" },
-            // Default mask: the designer's mask box text "*.*". Music mask: the designer's audio item.
-            { 30368, "*.*" }, { 32232, "*.*" },
-            { 32264, "*.mp3|*.wav|*.wma|*.aac|*.aif|*.ogg|*.ac3|*.mid|*.flac" },
-            { 39604, "*.mp3|*.wav|*.wma|*.aac|*.aif|*.ogg|*.ac3|*.mid|*.flac" },
-            // Locations are the lines of txt_lpaths (AddPath appends "\r\n", btn_lRemove uses Lines).
-            { 27768, "\r\n" }, { 30284, "\r\n" }, { 32212, "\r\n" }, { 41630, "\r\n" },
-            // Tab pages that the scan shows, hides and selects by name: the designer's Names.
-            { 32530, "tResult" }, { 33374, "tResult" }, { 33408, "tResult" }, { 47788, "tResult" },
-            { 30192, "tScanLog" }, { 32490, "tScanLog" }, { 32510, "tScanLog" }, { 47892, "tScanLog" },
-            { 30212, "tError" }, { 33392, "tError" }, { 47942, "tError" },
-            { 30132, "tpreview" }, { 33426, "tpreview" }, { 33446, "tpreview" }, { 38052, "tpreview" }, { 53278, "tpreview" },
-            // Separator that tScan puts after each location (AddPath and ProtectedDir use "\\").
-            { 32220, "\\" }, { 32226, "\\" },
-            // GetExt takes the text after the last dot of a file name.
-            { 39492, "." },
-            // Size units compared with cmb_fs.Text: the designer's items.
-            { 32388, "KB" }, { 32396, "MB" }, { 32404, "GB" },
-            // FilesDb columns that MELRANEX/frmMain.3.cs reads by literal name.
-            { 37312, "fullpath" }, { 32946, "fullpath" },
-            { 37352, "Ext" }, { 32986, "Ext" }, { 33150, "Ext" },
-            { 37362, "FileSize" }, { 32996, "FileSize" }, { 33056, "FileSize" }, { 33166, "FileSize" }, { 34342, "FileSize" },
-            { 37374, "DateTime" }, { 33008, "DateTime" }, { 33184, "DateTime" },
-            { 37394, "title" }, { 37410, "artist" }, { 37424, "album" },
-            // FilesDb.Select sort keys: DataView's "col,col" shape (the name column keeps its placeholder).
-            { 33068, ",S37332" }, { 33090, ",Ext" }, { 33102, ",DateTime" },
-            { 33144, "," }, { 33160, "," }, { 33178, "," },
-            { 33204, "title" }, { 33250, "FileSize" },
-            // DupesDb columns that the grid (bound to DupesDb, so its column names are DupesDb's) and
-            // MELRANEX/frmMain.4.cs read by literal name: mark "Mark", type "Type", row index "dgv_0";
-            // the whole groups of string-groups.tsv, readers in other windows included. CalcMarked's
-            // "col=True" filter.
-            { 37640, "Mark" }, { 38072, "Mark" }, { 38086, "Mark" }, { 42120, "Mark" }, { 42234, "Mark" },
-            { 42444, "Mark" }, { 42480, "Mark" }, { 42494, "Mark" }, { 42610, "Mark" }, { 42746, "Mark" },
-            { 42832, "Mark" }, { 43038, "Mark" }, { 43110, "Mark" }, { 43212, "Mark" }, { 43314, "Mark" },
-            { 55426, "Mark" }, { 55562, "Mark" }, { 55648, "Mark" }, { 55896, "Mark" }, { 56032, "Mark" },
-            { 56116, "Mark" }, { 56350, "Mark" }, { 56480, "Mark" }, { 56558, "Mark" }, { 56790, "Mark" },
-            { 56920, "Mark" }, { 56996, "Mark" }, { 57242, "Mark" }, { 57376, "Mark" }, { 57460, "Mark" },
-            { 57704, "Mark" }, { 57838, "Mark" }, { 57920, "Mark" }, { 39262, "Mark=True" },
-            { 37914, "Type" }, { 38986, "Type" }, { 42458, "Type" }, { 42724, "Type" }, { 43016, "Type" },
-            { 43088, "Type" }, { 43190, "Type" }, { 43292, "Type" }, { 55540, "Type" }, { 56010, "Type" },
-            { 56458, "Type" }, { 56898, "Type" }, { 57354, "Type" }, { 57816, "Type" },
-            { 37936, "dgv_0" }, { 39008, "dgv_0" }, { 42994, "dgv_0" }, { 43066, "dgv_0" }, { 43168, "dgv_0" }, { 43270, "dgv_0" },
-            // Joins: c14 is the folder (read by mark-by-folder, hidden by AssignNames), c15 the full
-            // path (the wide path column that AssignNames shows).
-            { 37870, "S43124" }, { 38964, "S43124" }, { 37892, "S38436" },
 
             // Marking and actions on marked files (issue 7).
 
