@@ -89,6 +89,8 @@ namespace StringTable
             2, 4, 6, 8, 10, 12, 14, 16, 18,
             // Product activation, its pages and windows (new ids).
             146000, 146010, 146020, 146030, 146040, 146050, 146060, 146070, 146080, 146090, 146100,
+            // Scan (issue 6, new ids): error types of an unreadable file and of unreadable music tags.
+            146600, 146610,
             // Language texts: key and default ids that Translate hands to ReadLanguageText.
             43896, 43906, 43920, 43930, 43944, 43954, 43982, 43992, 44022, 44032, 44062, 44072, 44090, 44100,
             44116, 44126, 44144, 44154, 44184, 44194, 44206, 44216, 44248, 44258, 44300, 44310, 44340, 44350,
@@ -366,6 +368,8 @@ namespace StringTable
             // Product activation and its windows (src/Licensing2, frmActivate, frmActEmail, AboutFrm).
             // WMI query of Activation.GetMachineKey: the class and property names are WMI's.
             { 146020, "SELECT UUID FROM Win32_ComputerSystemProduct" },
+            // The e-mail request's line marker is replaced by a line break (frmActivate.cs:620).
+            { 7554, "\r\n" },
 
             // Scan, search modes and results (issue 6).
 
