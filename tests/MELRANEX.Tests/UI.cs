@@ -1,6 +1,7 @@
 namespace MELRANEX.Tests
 {
     using System;
+    using System.Collections.Generic;
     using System.IO;
     using System.Linq;
     using System.Reflection;
@@ -10,6 +11,10 @@ namespace MELRANEX.Tests
     // handlers, and answers the modal windows they open.
     internal static class UI
     {
+        // The modal windows answered; the program leaves them undisposed, and Mono's finalizer
+        // of an undisposed window's drawing buffer can fail, so Close disposes them.
+        private static readonly List<Form> Answered = new List<Form>();
+
         public static string NewDir()
         {
             string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
@@ -49,6 +54,8 @@ namespace MELRANEX.Tests
             }
             form.Close();
             form.Dispose();
+            Answered.ForEach(dialog => dialog.Dispose());
+            Answered.Clear();
             Application.DoEvents();
         }
 
@@ -76,6 +83,7 @@ namespace MELRANEX.Tests
                 if (dialog != null)
                 {
                     timer.Dispose();
+                    Answered.Add(dialog);
                     answer(dialog);
                 }
             };
