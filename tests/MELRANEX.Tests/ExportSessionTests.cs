@@ -11,43 +11,38 @@ namespace MELRANEX.Tests
 
     // Export, sessions and the update check through the main window. Modal windows are answered
     // by a timer: a file dialog gets `answer` typed in and its OK button clicked; any other modal
-    // window (message box, frmMsg) has its title and text recorded and is closed.
+    // window (message box, frmMsg) has its title and text recorded and is closed and disposed.
     public class ExportSessionTests : IDisposable
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-        private readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+        private readonly string dir = UI.NewDir();
         private readonly List<string> shown = new List<string>();
         private string answer;
         private frmMain main;
 
         public ExportSessionTests()
         {
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(dir, "cfg"));
+            UI.NewUser(dir);
         }
 
         public void Dispose()
         {
-            main?.Dispose();
+            main.Dispose();
             Directory.Delete(dir, true);
         }
 
-        // A new start of the main window, tried as Pro (a test's own call), with two groups of results
-        // filled in as a scan leaves them. The free-run counter is reset so the many starts of a test
-        // run don't bring up the expired window; the row preview (another part) is left unwired.
+        // A new start of the main window, tried as Pro (a test's own call), with two groups of
+        // results filled in as a scan leaves them (the second row of each marked).
         private frmMain Start(bool results = true)
         {
             main?.Dispose();
-            My.MySettingsProperty.Settings.Run = 0;
-            main = MyProject.MyProject2.Forms.GetMainForm();
-            main.Show();
+            main = UI.OpenMain();
             main.IsFree = false;
-            main.dgv_result.RowEnter -= (DataGridViewCellEventHandler)Delegate.CreateDelegate(typeof(DataGridViewCellEventHandler), main, "dgv_result_RowEnter");
-            Call(main, "m_newSession_Click");
             if (results)
             {
                 for (int i = 0; i < 4; i++)
                 {
-                    main.DupesDb.Rows.Add(i % 2 == 1, i == 1 ? "a & <b>.txt" : "f" + i + ".txt", dir, "1 KB", new DateTime(2020, 1, i + 1), i / 2 + 1, "", "", "", "", "", "", "100", dir, dir + "/f" + i, 0, i, 1024d);
+                    main.DupesDb.Rows.Add(i % 2 == 1, i == 1 ? "a & <b>.txt" : "f" + i + ".txt", "txt", "1 KB", new DateTime(2020, 1, i + 1), i / 2 + 1, "", "", "", "", "", "", "100", dir, dir + "/f" + i, 0, i, 1024d);
                 }
                 main.dgv_result.DataSource = main.DupesDb;
             }
@@ -56,7 +51,8 @@ namespace MELRANEX.Tests
 
         private void Call(object o, string name)
         {
-            Timer timer = new Timer { Interval = 200 };
+            List<Form> answered = new List<Form>();
+            Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
@@ -69,6 +65,7 @@ namespace MELRANEX.Tests
                         continue;
                     }
                     shown.Add(f.Text + "|" + f.GetType().GetField("msgbox_text", Any)?.GetValue(f));
+                    answered.Add(f);
                     f.Close();
                 }
             };
@@ -81,10 +78,9 @@ namespace MELRANEX.Tests
             finally
             {
                 timer.Dispose();
+                answered.ForEach(f => f.Dispose());
             }
         }
-
-        private static T Get<T>(object o, string name) => (T)o.GetType().GetProperty(name, Any).GetValue(o);
 
         // The export window as m_export_Click opens it (Load runs on Show); Start's file dialog is
         // skipped: the chosen file goes straight into the field it fills, then the format's writer runs.
@@ -129,10 +125,11 @@ namespace MELRANEX.Tests
             Start(false);
             Call(main, "m_OpenSession_Click");
             Call(main, "m_OpenSession_Click"); // opened twice: the exclusions are replaced, not added to
+            Assert.Equal("...", main.lbl_tsStatus1.Text);
             Assert.Equal(new[] { dir, dir + "/sub" }, main.txt_lpaths.Lines);
             Assert.True(main.opt_sfn.Checked && main.chk_hidden.Checked && main.txt_sfn.Value == 80 && main.lst_Exclude.Items.Count == 1);
             Assert.Equal(new[] { "f0.txt", "a & <b>.txt", "f2.txt", "f3.txt" }, main.DupesDb.Rows.Cast<System.Data.DataRow>().Select(r => r[1]));
-            Assert.Equal(new[] { "tResult", "tpreview" }, new[] { "cTab1", "cTab" }.Select(t => Get<TabControl>(main, t).SelectedTab.Name));
+            Assert.Equal(new[] { "tResult", "tpreview" }, new[] { "cTab1", "cTab" }.Select(t => UI.Get<TabControl>(main, t).SelectedTab.Name));
         }
 
         [Fact]
