@@ -102,10 +102,69 @@ namespace MELRANEX.Tests
             UI.Click(main, "btn_ClearALL_Click");
             Assert.Equal("", main.txt_lpaths.Text);
 
-            DataObject data = new DataObject(DataFormats.FileDrop, new[] { dir });
+            Drop(main, dir);
+            Assert.Contains(dir, main.txt_lpaths.Lines);
+            UI.Close(main);
+        }
+
+        private static void Drop(frmMain main, string folder)
+        {
+            DataObject data = new DataObject(DataFormats.FileDrop, new[] { folder });
             main.GetType().GetMethod("Form2_DragDrop", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                 .Invoke(main, new object[] { main, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
-            Assert.Contains(dir, main.txt_lpaths.Lines);
+        }
+
+        [Fact]
+        public void ProtectedFoldersAskTheFreeEditionToRegister()
+        {
+            frmMain main = UI.OpenMain();
+            bool register = false;
+            UI.OnNextDialog(dialog => { register = dialog is frmActivate; dialog.Close(); });
+            UI.Click(main, "btn_AddPDir_Click");
+            Assert.True(register);
+            Assert.Empty(main.lst_pDir.Items);
+            UI.Close(main);
+        }
+
+        [Fact]
+        public void ExclusionsAndProtectedFoldersAreAddedAndRemoved()
+        {
+            frmMain main = UI.OpenMain();
+            main.IsFree = false;
+            UI.OnNextDialog(dialog => UI.Type(dialog, "tmp"));
+            UI.Click(main, "bAddExt_Click");
+            UI.OnNextDialog(dialog => UI.Type(dialog, "a.bak"));
+            UI.Click(main, "bAddFiles_Click");
+            UI.Get<TabControl>(main, "cTab").SelectedIndex = 2;
+            Drop(main, dir);
+            Assert.Equal(new[] { "tmp", "a.bak", dir + "\\" }, main.lst_Exclude.Items.Cast<ListViewItem>().Select(item => item.Text));
+            Assert.NotEqual(main.lst_Exclude.Items[0].SubItems[1].Text, main.lst_Exclude.Items[1].SubItems[1].Text);
+            main.lst_Exclude.Items[0].Selected = true;
+            UI.Click(main, "btn_ExRemove_Click");
+            Assert.Equal(2, main.lst_Exclude.Items.Count);
+
+            UI.Get<TabControl>(main, "cTab").SelectedIndex = 3;
+            Drop(main, dir);
+            Assert.Equal(dir, main.lst_pDir.Items[0].ToString());
+            main.lst_pDir.SelectedIndex = 0;
+            UI.Click(main, "btn_RemovePDir_Click");
+            Assert.Empty(main.lst_pDir.Items);
+            UI.Close(main);
+        }
+
+        [Fact]
+        public void ViewMenuSwitchesPreviewAndGroupColour()
+        {
+            frmMain main = UI.OpenMain();
+            bool preview = main.m_preview.Checked;
+            UI.Click(main, "m_preview_Click");
+            Assert.NotEqual(preview, main.m_preview.Checked);
+            UI.OnNextDialog(dialog => ((Button)dialog.AcceptButton).PerformClick());
+            UI.Click(main, "m_grp_color1_Click");
+            System.Drawing.Color chosen = main.m_grp_color1.BackColor;
+            UI.Close(main);
+            main = UI.OpenMain();
+            Assert.Equal(chosen.ToArgb(), main.m_grp_color1.BackColor.ToArgb());
             UI.Close(main);
         }
     }
