@@ -159,7 +159,7 @@ namespace MELRANEX.Tests
             bool preview = main.m_preview.Checked;
             UI.Click(main, "m_preview_Click");
             Assert.NotEqual(preview, main.m_preview.Checked);
-            UI.OnNextDialog(dialog => ((Button)dialog.AcceptButton).PerformClick());
+            UI.OnNextDialog(UI.PressOK);
             UI.Click(main, "m_grp_color1_Click");
             System.Drawing.Color chosen = main.m_grp_color1.BackColor;
             UI.Close(main);

@@ -94,7 +94,22 @@ namespace MELRANEX.Tests
         public static void Type(Form dialog, string text)
         {
             dialog.Controls.OfType<TextBox>().First().Text = text;
-            ((Button)dialog.AcceptButton).PerformClick();
+            PressOK(dialog);
+        }
+
+        public static void PressOK(Control dialog)
+        {
+            Button ok = (dialog as Form)?.AcceptButton as Button
+                ?? dialog.Controls.OfType<Button>().FirstOrDefault(button => button.Text == "OK");
+            if (ok != null)
+            {
+                ok.PerformClick();
+                return;
+            }
+            foreach (Control child in dialog.Controls)
+            {
+                PressOK(child);
+            }
         }
     }
 }
