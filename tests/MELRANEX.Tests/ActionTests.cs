@@ -4,7 +4,6 @@ namespace MELRANEX.Tests
     using System.Collections.Generic;
     using System.Data;
     using System.Diagnostics;
-    using System.Globalization;
     using System.IO;
     using System.Linq;
     using System.Threading;
@@ -12,32 +11,34 @@ namespace MELRANEX.Tests
     using Xunit;
     using ST = StringTable.StringTable;
 
-    // Each test opens the main window as the program does, fills DupesDb with files it makes (the
-    // columns of ResetCounters), and works the job through the menus; each modal window is driven
-    // once by the test, or recorded and closed with OK.
+    // Each test scans folders it makes (files grouped by extension), then works the job through the
+    // main window's menus as a Pro user; each modal window is driven once by the test, or recorded
+    // and closed with OK.
     public class ActionTests : IDisposable
     {
-        private readonly string root = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "act" + Path.GetRandomFileName())).FullName;
+        private readonly string root = UI.NewDir(), cfg = UI.NewDir();
         private readonly List<string> shown = new List<string>();
         private readonly Dictionary<Type, Action<Form>> drive = new Dictionary<Type, Action<Form>> { { typeof(frmDeadEntries), f => { } } };
-        private readonly HashSet<Form> seen = new HashSet<Form>();
+        private readonly HashSet<Form> seen = new HashSet<Form>(), all = new HashSet<Form>();
         private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
         private readonly frmMain main;
 
         public ActionTests()
         {
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(root, "cfg"));
-            // Mono's DateTimePicker parses its Text with the long date pattern, and Form1_Load sets
-            // it from Conversions.ToString(Now): make the two patterns one.
-            CultureInfo culture = (CultureInfo)CultureInfo.InvariantCulture.Clone();
-            culture.DateTimeFormat.LongDatePattern = culture.DateTimeFormat.ShortDatePattern + " " + culture.DateTimeFormat.LongTimePattern;
-            Thread.CurrentThread.CurrentCulture = culture;
+            // .txt: aa (2021, 30 bytes), bbbb (2020, 10), sub/c (2022, 20); .dat: dd (2020, 5), eee (2021, 6).
+            Make("a/aa.txt", 2021, 30);
+            Make("b/bbbb.txt", 2020, 10);
+            Make("b/sub/c.txt", 2022, 20);
+            Make("p/dd.dat", 2020, 5);
+            Make("c/eee.dat", 2021, 6);
+            UI.NewUser(cfg);
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             DateTime start = DateTime.Now;
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !(f is frmMain) && f.Visible).ToArray())
                 {
+                    all.Add(f);
                     if (seen.Add(f))
                     {
                         shown.Add(f is frmMsg m ? m.lbl_Msg.Text : f.GetType().Name + ":" + f.Text);
@@ -54,109 +55,111 @@ namespace MELRANEX.Tests
                 }
             };
             timer.Start();
-            My.MySettingsProperty.Settings.Run = 0;
-            main = MyProject.MyProject2.Forms.GetMainForm();
-            main.Show();
+            main = UI.OpenMain();
             main.IsFree = false;
-            // Group 1: three files; group 2: a protected file (type 3) and one in its subfolder.
-            Add("a/aa.txt", 1, 2021, 30);
-            Add("b/bbbb.txt", 1, 2020, 10);
-            Add("b/c.txt", 1, 2022, 20);
-            Add("c/dd.txt", 2, 2020, 5, 3);
-            Add("c/sub/eee.txt", 2, 2021, 6);
-            // The preview of the row entered is the scan part's, not these jobs'.
-            main.dgv_result.RowEnter -= (DataGridViewCellEventHandler)Delegate.CreateDelegate(typeof(DataGridViewCellEventHandler), main, "dgv_result_RowEnter");
-            main.dgv_result.DataSource = main.DupesDb;
+            main.txt_lpaths.Text = root;
+            main.opt_sfn.Checked = true;
+            main.chk_sfn.Checked = main.chk_sfs.Checked = main.chk_sdt.Checked = false;
+            main.chk_sExt.Checked = true;
+            main.tScan.PerformClick();
+            for (int i = 0; i < 600 && (main.BackgroundWorker1.IsBusy || main.BackgroundWorker2.IsBusy || shown.Count == 0); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            shown.Clear();
+            // A protected file: ProtectedDir matches folders by a "\" that Mono's paths don't have,
+            // so its type is set as a scan would set it on Windows.
+            Row("dd.dat")[ST.re(37914)] = 3;
         }
 
         public void Dispose()
         {
-            main.Dispose();
+            UI.Close(main);
             timer.Dispose();
+            all.ToList().ForEach(f => f.Dispose());
             Directory.Delete(root, true);
+            Directory.Delete(cfg, true);
         }
 
-        // A row as AddToList makes it: mark, name, extension, size text, date, group, six tags,
-        // score, folder, full path, type, row index, size.
-        private void Add(string name, int group, int year, int size, int type = 0)
+        private void Make(string name, int year, int size)
         {
             string path = Path.Combine(root, name);
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             File.WriteAllBytes(path, new byte[size]);
-            main.DupesDb.Rows.Add(false, Path.GetFileName(path), Path.GetExtension(path).Substring(1), "", new DateTime(year, 1, 1), group,
-                null, null, null, null, null, null, "", Path.GetDirectoryName(path) + "/", path, type, main.DupesDb.Rows.Count, size);
+            File.SetLastWriteTime(path, new DateTime(year, 1, 1));
         }
 
-        private string Marks() => string.Concat(main.DupesDb.Rows.Cast<DataRow>().Select(r => (bool)r[ST.re(37640)] ? 1 : 0));
+        private DataRow Row(string name) => main.DupesDb.Rows.Cast<DataRow>().First(r => (string)r[ST.re(37654)] == name);
 
-        private void Mark(string marks)
-        {
-            for (int i = 0; i < marks.Length; i++)
-            {
-                main.DupesDb.Rows[i][ST.re(37640)] = marks[i] == '1';
-            }
-        }
+        private int GridRow(string name) => main.dgv_result.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[ST.re(37654)].Value == name).Index;
 
-        private void Select(params int[] rows)
+        // The names of the rows (all, or the marked ones), in name order.
+        private string Names(bool marked = false) => string.Join(" ", main.DupesDb.Rows.Cast<DataRow>()
+            .Where(r => !marked || (bool)r[ST.re(37640)]).Select(r => (string)r[ST.re(37654)]).OrderBy(n => n));
+
+        private void Mark(params string[] names) => Array.ForEach(names, n => Row(n)[ST.re(37640)] = true);
+
+        private void Select(params string[] names)
         {
             main.dgv_result.ClearSelection();
-            Array.ForEach(rows, i => main.dgv_result.Rows[i].Selected = true);
+            Array.ForEach(names, n => main.dgv_result.Rows[GridRow(n)].Selected = true);
         }
 
-        private string Names() => string.Join(" ", main.DupesDb.Rows.Cast<DataRow>().Select(r => r[ST.re(37654)]));
+        private string Total(int files, double bytes) => ST.re(39310) + files + ST.re(39356) + main.ConvertSize(bytes);
 
         [Fact]
         public void MarkingFromTheMenusAndByHand()
         {
+            Assert.Equal("aa.txt bbbb.txt c.txt dd.dat eee.dat", Names());
             main.mMarkAllDupes.PerformClick();
-            Assert.Equal("10101", Marks());
+            Assert.Equal("aa.txt c.txt eee.dat", Names(true));
             main.mInvert.PerformClick();
-            Assert.Equal("01000", Marks());
-            Assert.Equal(ST.re(39310) + "1" + ST.re(39356) + main.ConvertSize(10.0), main.lbl_tsStatus1.Text);
+            Assert.Equal("bbbb.txt", Names(true));
+            Assert.Equal(Total(1, 10), main.lbl_tsStatus1.Text);
             main.mNone.PerformClick();
-            Select(2, 3);
+            Select("c.txt", "dd.dat");
             main.mMarkSelected.PerformClick();
-            Assert.Equal("00100", Marks());
-            Select(2);
+            Assert.Equal("c.txt", Names(true));
+            Select("c.txt");
             main.mUnMarkSelected.PerformClick();
-            Select(1);
+            Select("bbbb.txt");
             main.mMarkSelFolder1.PerformClick();
-            Assert.Equal("01100", Marks());
-            main.mNone.PerformClick();
-            Select(3);
+            Assert.Equal("bbbb.txt", Names(true));
             main.mMarkSelFolder2.PerformClick();
-            Assert.Equal("00001", Marks());
-            foreach (int row in new[] { 0, 3 })
+            Assert.Equal("bbbb.txt c.txt", Names(true));
+            foreach (string name in new[] { "aa.txt", "dd.dat" })
             {
-                typeof(frmMain).GetMethod("dgv_result_CellMouseUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(main, new object[]
+                typeof(frmMain).GetMethod("dgv_result_CellMouseUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(main, new object[]
                 {
-                    main.dgv_result, new DataGridViewCellMouseEventArgs(main.dgv_result.Columns[ST.re(38072)].Index, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)),
+                    main.dgv_result, new DataGridViewCellMouseEventArgs(main.dgv_result.Columns[ST.re(38072)].Index, GridRow(name), 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)),
                 });
             }
-            Assert.Equal("10001", Marks());
-            Assert.Equal(ST.re(39310) + "2" + ST.re(39356) + main.ConvertSize(36.0), main.lbl_tsStatus1.Text);
+            Assert.Equal("aa.txt bbbb.txt c.txt", Names(true));
+            Assert.Equal(Total(3, 60), main.lbl_tsStatus1.Text);
 
-            // The Free edition shows its prompts and changes nothing.
+            // The Free edition (after a scan whose results it may not act on) shows its prompts.
             main.IsFree = true;
+            main.EnableActions = false;
             bool rulesEnabled = true;
             drive[typeof(FrmMarking)] = f => { rulesEnabled = ((FrmMarking)f).Button1.Enabled; f.Close(); };
             main.mInvert.PerformClick();
             main.mMarkSelFolder1.PerformClick();
             main.mAdvance.PerformClick();
             main.IsFree = false;
-            Assert.Equal("10001", Marks());
+            Assert.Equal("aa.txt bbbb.txt c.txt", Names(true));
             Assert.False(rulesEnabled);
             Assert.Equal(new[] { "frmActivate", "frmActivate", "FrmMarking" }, shown.Skip(1).Select(s => s.Split(':')[0]));
         }
 
         [Theory]
-        [InlineData(0, true, "11000")]  // keep the newest
-        [InlineData(0, false, "10101")] // keep the oldest (the protected one: the other stays marked)
-        [InlineData(1, true, "01100")]  // keep the largest
-        [InlineData(1, false, "10101")] // keep the smallest
-        [InlineData(2, true, "10100")]  // keep the longest name
-        [InlineData(2, false, "11001")] // keep the shortest name
-        public void MarkingRulesKeepOneFileAGroup(int rule, bool first, string marks)
+        [InlineData(0, true, "aa.txt bbbb.txt")]          // keep the newest
+        [InlineData(0, false, "aa.txt c.txt eee.dat")]    // keep the oldest (dd.dat, protected: eee.dat is marked)
+        [InlineData(1, true, "bbbb.txt c.txt")]           // keep the largest
+        [InlineData(1, false, "aa.txt c.txt eee.dat")]    // keep the smallest
+        [InlineData(2, true, "aa.txt c.txt")]             // keep the longest name
+        [InlineData(2, false, "aa.txt bbbb.txt eee.dat")] // keep the shortest name
+        public void MarkingRulesKeepOneFileAGroup(int rule, bool first, string marked)
         {
             drive[typeof(FrmMarking)] = f =>
             {
@@ -166,15 +169,15 @@ namespace MELRANEX.Tests
                 m.Button1.PerformClick();
             };
             main.mAdvance.PerformClick();
-            Assert.Equal(marks, Marks());
+            Assert.Equal(marked, Names(true));
         }
 
         [Theory]
-        [InlineData(true, "_xaa.txt", "_xeee.txt")]
-        [InlineData(false, "aa_x.txt", "eee_x.txt")]
+        [InlineData(true, "a/_xaa.txt", "c/_xeee.dat")]
+        [InlineData(false, "a/aa_x.txt", "c/eee_x.dat")]
         public void RenameMarkedFiles(bool prefix, string name1, string name2)
         {
-            Mark("10001");
+            Mark("aa.txt", "eee.dat");
             drive[typeof(frmRename)] = f =>
             {
                 frmRename r = (frmRename)f;
@@ -189,9 +192,9 @@ namespace MELRANEX.Tests
                 Application.DoEvents();
                 Thread.Sleep(50);
             }
-            Assert.True(File.Exists(Path.Combine(root, "a", name1)) && File.Exists(Path.Combine(root, "c/sub", name2)));
+            Assert.True(File.Exists(Path.Combine(root, name1)) && File.Exists(Path.Combine(root, name2)));
             Assert.False(File.Exists(Path.Combine(root, "a/aa.txt")));
-            Assert.Equal("bbbb.txt c.txt dd.txt", Names());
+            Assert.Equal("bbbb.txt c.txt dd.dat", Names());
         }
 
         [Theory]
@@ -199,11 +202,11 @@ namespace MELRANEX.Tests
         [InlineData(true, true)]
         public void MoveOrCopyMarkedFiles(bool copy, bool keepFolders)
         {
-            string target = Path.Combine(root, "t");
+            string target = Path.Combine(cfg, "t");
             string a = keepFolders ? Path.Combine(target, root.TrimStart('/'), "a") : target;
             Directory.CreateDirectory(a);
             File.WriteAllText(Path.Combine(a, "aa.txt"), "already there");
-            Mark("10100");
+            Mark("aa.txt", "c.txt");
             main.fb.SelectedPath = target;
             drive[typeof(frmMove)] = f =>
             {
@@ -214,10 +217,10 @@ namespace MELRANEX.Tests
             };
             (copy ? main.tCopyFiles : main.tMove).PerformClick();
             Assert.Equal(30, new FileInfo(Path.Combine(a, "(dupe_1)_aa.txt")).Length);
-            Assert.True(File.Exists(keepFolders ? Path.Combine(a, "../b/c.txt") : Path.Combine(target, "c.txt")));
+            Assert.True(File.Exists(keepFolders ? Path.Combine(a, "../b/sub/c.txt") : Path.Combine(target, "c.txt")));
             Assert.Equal(copy, File.Exists(Path.Combine(root, "a/aa.txt")));
-            Assert.Equal(copy ? "aa.txt bbbb.txt c.txt dd.txt eee.txt" : "bbbb.txt dd.txt eee.txt", Names());
-            Assert.Equal(copy ? "00000" : "000", Marks());
+            Assert.Equal(copy ? "aa.txt bbbb.txt c.txt dd.dat eee.dat" : "bbbb.txt dd.dat eee.dat", Names());
+            Assert.Equal("", Names(true));
         }
 
         [Theory]
@@ -225,16 +228,16 @@ namespace MELRANEX.Tests
         [InlineData(false)]
         public void DeleteMarkedFiles(bool recycle)
         {
-            Mark("11101");
+            Mark("aa.txt", "bbbb.txt", "c.txt", "eee.dat");
             drive[typeof(frmDelete)] = f =>
             {
                 ((frmDelete)f).ConfirmCheckBox.Checked = recycle;
                 ((frmDelete)f).btn_Start.PerformClick();
             };
             main.tDelete.PerformClick();
-            Assert.Equal("dd.txt", Names());
-            Assert.Equal(new[] { "c/dd.txt" }, Directory.GetFiles(root, "*.txt", SearchOption.AllDirectories).Select(p => p.Substring(root.Length + 1)));
-            // The whole of group 1 was marked: its warning; without the recycle bin, the prompt.
+            Assert.Equal("dd.dat", Names());
+            Assert.Equal(new[] { Path.Combine(root, "p/dd.dat") }, Directory.GetFiles(root, "*", SearchOption.AllDirectories));
+            // The whole .txt group was marked: its warning; without the recycle bin, the prompt.
             Assert.Equal(recycle ? 2 : 3, shown.Count);
             Assert.StartsWith("frmWarning", shown[0]);
 
@@ -252,10 +255,10 @@ namespace MELRANEX.Tests
         public void OpenFileFolderAndProperties()
         {
             // Under Mono the shell runs an executable file: the "file" notes that it was opened.
-            string marker = Path.Combine(root, "opened");
-            File.WriteAllText(Path.Combine(root, "b/c.txt"), "#!/bin/sh\ntouch '" + marker + "'\n");
-            Process.Start("chmod", "+x " + Path.Combine(root, "b/c.txt")).WaitForExit();
-            Select(2);
+            string marker = Path.Combine(cfg, "opened");
+            File.WriteAllText(Path.Combine(root, "b/sub/c.txt"), "#!/bin/sh\ntouch '" + marker + "'\n");
+            Process.Start("chmod", "+x " + Path.Combine(root, "b/sub/c.txt")).WaitForExit();
+            Select("c.txt");
             main.btn_OpenFile.PerformClick();
             for (int i = 0; i < 50 && !File.Exists(marker); i++)
             {
