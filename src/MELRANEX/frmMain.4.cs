@@ -353,12 +353,12 @@ namespace MELRANEX
 			{
 				for (i = 0; i <= lst_pDir.Items.Count - 1; i++)
 				{
-					// The trailing backslash makes "C:\data" protect "C:\data\x" but not
+					// The trailing separator makes "C:\data" protect "C:\data\x" but not
 					// "C:\database".
-					vDir = Conversions.ToString(Operators.ConcatenateObject(NewLateBinding.LateGet(lst_pDir.Items[i], null, "ToLower", new object[] { }, null, null, null), "\\"));
+					vDir = Conversions.ToString(Operators.ConcatenateObject(NewLateBinding.LateGet(lst_pDir.Items[i], null, "ToLower", new object[] { }, null, null, null), System.IO.Path.DirectorySeparatorChar));
 					
 					// The comparison ignores case: the prefix of vPath is lowered and compared
-					// with the lowered folder plus backslash.
+					// with the lowered folder plus separator.
 					if (Operators.CompareString(Strings.LCase(Strings.Mid(vPath, 1, Strings.Len(vDir))), vDir, false) == 0)
 					{
 						functionReturnValue = true;

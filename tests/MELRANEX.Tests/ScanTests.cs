@@ -166,15 +166,17 @@ namespace MELRANEX.Tests
         [Fact]
         public void ByteByByteGroupsEqualContentOnly()
         {
+            main.lst_pDir.Items.Add(Path.Combine(root, "dupes", "sub"));
             Scan(main.opt_b, "dupes");
             Assert.Equal(new[] { "dupes/red.png sub/red copy.png", "dupes/a.txt dupes/b.txt sub/a.txt" }, Groups());
             Assert.Equal(3d, Field<double>("duplicateCount2"));
             Assert.Equal(6000d + new FileInfo(Path.Combine(root, "dupes", "red.png")).Length, Field<double>("diskSpace"));
-            // Each row knows its own index, folder and type, read back through the grid.
+            // Each row knows its own index, folder and type (3 in the protected folder), read back
+            // through the grid.
             foreach (DataGridViewRow row in main.dgv_result.Rows)
             {
                 Assert.Equal(row.Index, row.Cells["dgv_0"].Value);
-                Assert.Equal(0, row.Cells["Type"].Value);
+                Assert.Equal(((string)row.Cells[ST.re(37870)].Value).Contains("/sub/") ? 3 : 0, row.Cells["Type"].Value);
                 Assert.Equal(row.Cells[ST.re(37892)].Value, (string)row.Cells[ST.re(37870)].Value + row.Cells[ST.re(37654)].Value);
             }
         }
