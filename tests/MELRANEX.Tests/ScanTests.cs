@@ -131,8 +131,6 @@ namespace MELRANEX.Tests
             main.Dispose();
         }
 
-        private T Field<T>(string name) => (T)typeof(frmMain).GetField(name, Any).GetValue(main);
-
         private object Call(string name, params object[] args) => typeof(frmMain).GetMethod(name, Any).Invoke(main, args);
 
         // Scans the locations ('|'-separated folders under the test root) and waits for the
@@ -141,7 +139,7 @@ namespace MELRANEX.Tests
         {
             mode.Checked = true;
             main.txt_lpaths.Text = string.Join("\r\n", locations.Split('|').Select(l => Path.Combine(root, l)));
-            Call("tScan_Click", null, EventArgs.Empty);
+            UI.Click(main, "tScan_Click");
             started?.Invoke();
             Pump(() => shown.Count > 0 && !main.BackgroundWorker1.IsBusy && !main.BackgroundWorker2.IsBusy);
         }
@@ -169,8 +167,8 @@ namespace MELRANEX.Tests
             main.lst_pDir.Items.Add(Path.Combine(root, "dupes", "sub"));
             Scan(main.opt_b, "dupes");
             Assert.Equal(new[] { "dupes/red.png sub/red copy.png", "dupes/a.txt dupes/b.txt sub/a.txt" }, Groups());
-            Assert.Equal(3d, Field<double>("duplicateCount2"));
-            Assert.Equal(6000d + new FileInfo(Path.Combine(root, "dupes", "red.png")).Length, Field<double>("diskSpace"));
+            Assert.Equal(3d, UI.Get<double>(main, "duplicateCount2"));
+            Assert.Equal(6000d + new FileInfo(Path.Combine(root, "dupes", "red.png")).Length, UI.Get<double>(main, "diskSpace"));
             // Each row knows its own index, folder and type (3 in the protected folder), read back
             // through the grid.
             foreach (DataGridViewRow row in main.dgv_result.Rows)
@@ -214,7 +212,7 @@ namespace MELRANEX.Tests
             Assert.Equal("The Beatles", main.DupesDb.Rows[0][ST.re(37756)]);
             DataRow error = main.ErrorDb.Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { ST.re(146610), Path.Combine(root, "music", "bad.mp3") }, error.ItemArray.Skip(1));
-            Assert.Equal(1, Field<int>("errorCount"));
+            Assert.Equal(1, UI.Get<int>(main, "errorCount"));
         }
 
         [Fact]
@@ -232,8 +230,8 @@ namespace MELRANEX.Tests
             Assert.Equal(new object[] { ST.re(146600), Path.Combine(root, "bad", "bad.txt") }, errors[0]);
             Assert.Equal(ST.re(32686), errors[1][0]);
             Assert.Contains(Path.Combine(root, "nothere"), (string)errors[1][1]);
-            Assert.True(((TabControl)typeof(frmMain).GetProperty("cTab1", Any).GetValue(main)).TabPages.ContainsKey("tError"));
-            Assert.Equal(1, Field<int>("errorCount"));
+            Assert.True(UI.Get<TabControl>(main, "cTab1").TabPages.ContainsKey("tError"));
+            Assert.Equal(1, UI.Get<int>(main, "errorCount"));
             // A file that can't be hashed is logged with its source and message in their columns.
             Call("ComputeFileHash", Path.Combine(root, "gone"));
             Assert.Equal("Compute File Hash", main.ErrorDb.Rows[2][1]);
@@ -253,7 +251,7 @@ namespace MELRANEX.Tests
         public void EmptyLocationListShowsItsMessageThenTheFolderDialog()
         {
             main.txt_lpaths.Text = " ";
-            Call("tScan_Click", null, EventArgs.Empty);
+            UI.Click(main, "tScan_Click");
             Assert.Equal(new[] { ST.re(32058), "DialogForm" }, shown);
             Assert.False(main.BackgroundWorker1.IsBusy);
         }
