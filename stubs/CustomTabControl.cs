@@ -51,6 +51,11 @@ namespace System.Windows.Forms
                 return;
             }
             Remember();
+            // Hiding the selected page selects the first page, not its neighbour.
+            if (page == SelectedTab && TabPages[0] != page)
+            {
+                SelectedTab = TabPages[0];
+            }
             TabPages.Remove(page);
             hidden.Add(page);
         }

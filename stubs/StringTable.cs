@@ -7,6 +7,7 @@ namespace StringTable
 {
     using System;
     using System.Collections.Generic;
+    using System.IO;
     using System.Reflection;
 
     internal static class StringTable
@@ -407,9 +408,10 @@ namespace StringTable
             { 39604, "*.mp3|*.wav|*.wma|*.aac|*.aif|*.ogg|*.ac3|*.mid|*.flac" },
             // cmb_fs.Text is compared with the designer's items "KB", "MB", "GB".
             { 32388, "KB" }, { 32396, "MB" }, { 32404, "GB" },
-            // Path separator after a folder (tScan's parent/child check) and before the names joined to
-            // ApplicationData and StartupPath (MONO_IOMAP=all maps it); the settings file lies in the folders made for it.
-            { 32220, "\\" }, { 32226, "\\" },
+            // Path separator after a folder in tScan's parent/child check: the platform's, as the paths given use it.
+            { 32220, Path.DirectorySeparatorChar.ToString() }, { 32226, Path.DirectorySeparatorChar.ToString() },
+            // Path separator before the names joined to ApplicationData and StartupPath (MONO_IOMAP=all maps it);
+            // the settings file lies in the folders made for it.
             { 29678, "\\S29678" }, { 29700, "\\S29678" }, { 29722, "\\S29678\\S29722" }, { 29778, "\\S29678\\S29722" },
             { 29834, "\\S29678\\S29722\\S29834" },
             { 43520, "\\S43520" }, { 43568, "\\S43568" }, { 43614, "\\S43614" }, { 43658, "\\S43658" },

@@ -61,8 +61,8 @@ namespace MELRANEX
                 }
                 includeSubFolders = chk_SubFolders.Checked;
                 // With subfolders included, a folder nested inside another listed folder would be
-                // scanned twice. Paths are lowercased and given a trailing separator, then sorted
-                // so that a parent comes directly before its children.
+                // scanned twice. Paths are given a trailing separator, then sorted so that a parent
+                // comes directly before its children; the parent/child check ignores case.
                 if (includeSubFolders)
                 {
                     var sPath = new System.Collections.ArrayList();
@@ -73,7 +73,7 @@ namespace MELRANEX
                         {
                             p2 = p2 + StringTable.StringTable.re(32226);
                         }
-                        sPath.Add(Strings.Trim(Strings.LCase(p2)));
+                        sPath.Add(Strings.Trim(p2));
                     }
                     sPath.Sort();
                     try
@@ -85,7 +85,7 @@ namespace MELRANEX
                             // trailing separator stops a path from matching a sibling that only
                             // shares a name prefix. After RemoveAt, i stays put so the new
                             // neighbour is checked against the same parent.
-                            if (Operators.CompareString(sPath[i].ToString(), Strings.Mid(Conversions.ToString(sPath[i + 1]), 1, sPath[i].ToString().Length), false) == 0)
+                            if (Operators.CompareString(sPath[i].ToString(), Strings.Mid(Conversions.ToString(sPath[i + 1]), 1, sPath[i].ToString().Length), true) == 0)
                             {
                                 sPath.RemoveAt(i + 1);
                             }

@@ -40,6 +40,8 @@ namespace MELRANEX.Tests
             Write("dupes/report2021.doc", Bytes(51, 5));
             Write("dupes/red.png", png);
             Write("dupes/sub/red copy.png", png);
+            Write("Photos/x.jpg", Bytes(20, 13));
+            Write("Photos/y.jpg", Bytes(20, 13));
             Mp3("song1.mp3", "Yesterday", "The Beatles", 6);
             Mp3("song1 copy.mp3", "yesterday", "The Beatles", 7);
             Mp3("song2.mp3", "Yesterdays", "The Beatles", 8);
@@ -177,6 +179,19 @@ namespace MELRANEX.Tests
                 Assert.Equal(((string)row.Cells[ST.re(37870)].Value).Contains("/sub/") ? 3 : 0, row.Cells["Type"].Value);
                 Assert.Equal(row.Cells[ST.re(37892)].Value, (string)row.Cells[ST.re(37870)].Value + row.Cells[ST.re(37654)].Value);
             }
+        }
+
+        [Fact]
+        public void CapitalsAndNestedLocationsScanOnceAndTheFreeEditionScansAgainWithoutAMessage()
+        {
+            Scan(main.opt_b, "Photos|dupes|dupes/sub");
+            Assert.Equal(new[] { "Photos/x.jpg Photos/y.jpg", "dupes/red.png sub/red copy.png", "dupes/a.txt dupes/b.txt sub/a.txt" }, Groups());
+            Assert.Equal(0, main.ErrorDb.Rows.Count);
+            main.IsFree = true;
+            shown.Clear();
+            Scan(main.opt_b, "Photos");
+            Assert.Single(shown);
+            Assert.Single(Groups());
         }
 
         [Fact]
