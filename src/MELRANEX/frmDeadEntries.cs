@@ -46,6 +46,7 @@ namespace MELRANEX
                 dupes.Rows[i][StringTable.StringTable.re(37936)] = i;
             }
             main.dgv_result.DataSource = dupes;
+            main.AssignNames();
             new Thread(main.NewRefreshColors).Start();
             main.CalcMarked();
             Close();

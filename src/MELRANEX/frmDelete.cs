@@ -694,6 +694,7 @@ namespace MELRANEX
 		private void BackgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
 			this.Timer1.Enabled = false;
+			this.TextBox1.Text = this.sbRES.ToString();
 			this.btn_Start.Visible = false;
 			this.btn_Cancel.Text = "C l o s e";
 			// An empty log closes the form. The dead-entries dialog below is shown in both cases.

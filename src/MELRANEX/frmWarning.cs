@@ -1,5 +1,8 @@
+using System;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using Microsoft.VisualBasic.CompilerServices;
 
 namespace MELRANEX
 {
@@ -39,6 +42,19 @@ namespace MELRANEX
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
             Controls.AddRange(new Control[] { Label1, DataGridView1, CheckBox1, OK_Button });
+            OK_Button.Click += OK_Button_Click;
+        }
+
+        // Sets each listed file's mark in the main window's results from its tick (the tick's
+        // Tag is the file's row index), so an unticked file is kept.
+        private void OK_Button_Click(object sender, EventArgs e)
+        {
+            DataGridView1.EndEdit();
+            DataTable dupes = MyProject.MyProject2.Forms.GetMainForm().DupesDb;
+            foreach (DataGridViewRow row in DataGridView1.Rows)
+            {
+                dupes.Rows[Conversions.ToInteger(row.Cells[0].Tag)][StringTable.StringTable.re(42120)] = row.Cells[0].Value;
+            }
         }
     }
 }

@@ -208,7 +208,8 @@ namespace MELRANEX
                     }
                 }
                 // The file-exclusion list has its last separator trimmed off. When no rows match,
-                // excludedFiles keeps its value from an earlier scan.
+                // excludedFiles is cleared.
+                excludedFiles = str;
                 if (Strings.Len(str) > 0)
                 {
                     excludedFiles = str.Remove(str.LastIndexOf(StringTable.StringTable.re(32484)));

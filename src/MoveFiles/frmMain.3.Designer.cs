@@ -190,6 +190,8 @@ namespace MELRANEX
             }
             this.m_preview.Checked = Conversions.ToBoolean(ReadSetting(StringTable.StringTable.Get(31720), StringTable.StringTable.Get(31738), Conversions.ToString(true)));
             this.m_AlwaysOnTop.Checked = Conversions.ToBoolean(ReadSetting(StringTable.StringTable.Get(31756), StringTable.StringTable.Get(31774), Conversions.ToString(false)));
+            this.lnk_preview.Visible = !this.m_preview.Checked;
+            this.TopMost = this.m_AlwaysOnTop.Checked;
             this.FileSizeFormatOff();
             string left3;
             left3 = ReadSetting(StringTable.StringTable.Get(31796), StringTable.StringTable.Get(31814), StringTable.StringTable.Get(31838));

@@ -228,16 +228,35 @@ namespace MELRANEX.Tests
         [InlineData(false)]
         public void DeleteMarkedFiles(bool recycle)
         {
+            // The whole .txt group is marked: its warning, where bbbb.txt is unticked and so kept.
             Mark("aa.txt", "bbbb.txt", "c.txt", "eee.dat");
+            drive[typeof(frmWarning)] = f =>
+            {
+                DataGridView files = ((frmWarning)f).DataGridView1;
+                files[0, files.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == "bbbb.txt").Index].Value = false;
+                UI.PressOK(f);
+            };
+            // eee.dat is removed before Start: the window stays open, its failure in the log.
+            File.Delete(Path.Combine(root, "c/eee.dat"));
+            string log = null;
             drive[typeof(frmDelete)] = f =>
             {
-                ((frmDelete)f).ConfirmCheckBox.Checked = recycle;
-                ((frmDelete)f).btn_Start.PerformClick();
+                frmDelete delete = (frmDelete)f;
+                delete.ConfirmCheckBox.Checked = recycle;
+                delete.btn_Start.PerformClick();
+                while (delete.btn_Start.Visible)
+                {
+                    Application.DoEvents();
+                }
+                log = delete.TextBox1.Text;
+                delete.Close();
             };
             main.tDelete.PerformClick();
-            Assert.Equal("dd.dat", Names());
-            Assert.Equal(new[] { Path.Combine(root, "p/dd.dat") }, Directory.GetFiles(root, "*", SearchOption.AllDirectories));
-            // The whole .txt group was marked: its warning; without the recycle bin, the prompt.
+            Assert.Equal("bbbb.txt dd.dat", Names());
+            Assert.Equal(new[] { Path.Combine(root, "b/bbbb.txt"), Path.Combine(root, "p/dd.dat") }, Directory.GetFiles(root, "*", SearchOption.AllDirectories).OrderBy(n => n));
+            Assert.Contains(Path.Combine(root, "c/eee.dat"), log);
+            Assert.Equal(ST.re(38122), main.dgv_result.Columns[ST.re(38100)].HeaderText);
+            // Without the recycle bin, the prompt.
             Assert.Equal(recycle ? 2 : 3, shown.Count);
             Assert.StartsWith("frmWarning", shown[0]);
 

@@ -70,7 +70,7 @@ namespace MELRANEX.Tests
             Assert.True(main.opt_music.Checked && main.chk_hidden.Checked);
             Assert.Equal(dir, main.lst_pDir.Items[0].ToString());
             Assert.Equal("x", main.lst_Exclude.Items[0].SubItems[1].Text);
-            Assert.True(main.m_AlwaysOnTop.Checked && main.m_ShowInKB.Checked && main.mFrench.Checked);
+            Assert.True(main.m_AlwaysOnTop.Checked && main.TopMost && main.m_ShowInKB.Checked && main.mFrench.Checked);
             Assert.False(main.m_Automatic.Checked || main.mEnglish.Checked);
             UI.Close(main);
         }

@@ -167,6 +167,14 @@ namespace MELRANEX.Tests
         public void ByteByByteGroupsEqualContentOnly()
         {
             main.lst_pDir.Items.Add(Path.Combine(root, "dupes", "sub"));
+            // An excluded extension is left out, and scanned again once its exclusion is removed.
+            main.lst_Exclude.Items.Add("png").SubItems.Add(ST.re(32446));
+            Scan(main.opt_b, "dupes");
+            Assert.Equal(new[] { "dupes/a.txt dupes/b.txt sub/a.txt" }, Groups());
+            UI.Get<TabControl>(main, "cTab").SelectedIndex = 2;
+            main.lst_Exclude.Items[0].Selected = true;
+            UI.Click(main, "btn_ExRemove_Click");
+            shown.Clear();
             Scan(main.opt_b, "dupes");
             Assert.Equal(new[] { "dupes/red.png sub/red copy.png", "dupes/a.txt dupes/b.txt sub/a.txt" }, Groups());
             Assert.Equal(3d, UI.Get<double>(main, "duplicateCount2"));
@@ -275,6 +283,7 @@ namespace MELRANEX.Tests
         public void PreviewShowsTheEnteredGroupAndSizeHeaderSortsBySize()
         {
             Scan(main.opt_b, "dupes");
+            Assert.False(main.lnk_preview.Visible);
             // Entering a row previews its group: one item a file, tagged with its row index.
             DataGridViewRow last = main.dgv_result.Rows[main.dgv_result.Rows.Count - 1];
             main.dgv_result.CurrentCell = last.Cells[ST.re(37654)];
