@@ -87,7 +87,7 @@ namespace StringTable
             144204, 144230, 144250, 144270, 144276, 144282, 144288, 144294, 144300, 144306, 144324, 144344,
             144350, 144356, 144364, 144372, 144392,
             // Ids of the code written for the missing parts of the program.
-            2, 4, 6, 8, 10, 12, 14, 16, 18,
+            2, 4, 6, 8, 10, 12, 14, 16, 18, 20, 22,
             // Product activation, its pages and windows (new ids).
             146000, 146010, 146020, 146030, 146040, 146050, 146060, 146070, 146080, 146090, 146100,
             // Scan (issue 6, new ids): error types of an unreadable file and of unreadable music tags.
@@ -371,6 +371,9 @@ namespace StringTable
             { 146020, "SELECT UUID FROM Win32_ComputerSystemProduct" },
             // The e-mail request's line marker is replaced by a line break (frmActivate.cs:620).
             { 7554, "\r\n" },
+            // File dialog filters (frmActEmail's save, frmActivate's licence file): .NET fixes their form,
+            // "label|pattern"; both parts are the id's own placeholder.
+            { 3622, "S3622|S3622" }, { 7610, "S7610|S7610" },
 
             // Scan, search modes and results (issue 6).
 

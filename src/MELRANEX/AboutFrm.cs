@@ -31,6 +31,8 @@ namespace MELRANEX
 		private System.Windows.Forms.Label _lblVersion;
 		[System.Runtime.CompilerServices.AccessedThroughProperty("Label3")]
 		private System.Windows.Forms.Label _Label3;
+		[System.Runtime.CompilerServices.AccessedThroughProperty("LinkLabel1")]
+		private System.Windows.Forms.LinkLabel _LinkLabel1;
 
 		public AboutFrm()
 		{
@@ -71,6 +73,7 @@ namespace MELRANEX
 			this.PictureBox1 = new System.Windows.Forms.PictureBox();
 			this.lblProductName = new System.Windows.Forms.Label();
 			this.Button2 = new System.Windows.Forms.Button();
+			this.LinkLabel1 = new System.Windows.Forms.LinkLabel();
 			this.Panel1.SuspendLayout();
 			this.Panel2.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.PictureBox1)).BeginInit();
@@ -140,11 +143,19 @@ namespace MELRANEX
 			this.Button2.TabIndex = 14;
 			this.Button2.Text = StringTable.StringTable.Get(3152);
 			this.Button2.UseVisualStyleBackColor = true;
+			this.LinkLabel1.AutoSize = true;
+			this.LinkLabel1.Location = new System.Drawing.Point(12, 239);
+			this.LinkLabel1.Name = StringTable.StringTable.Get(20);
+			this.LinkLabel1.Size = new System.Drawing.Size(100, 13);
+			this.LinkLabel1.TabIndex = 15;
+			this.LinkLabel1.TabStop = true;
+			this.LinkLabel1.Text = StringTable.StringTable.Get(22);
 			this.AutoScaleDimensions = new System.Drawing.SizeF(96f, 96f);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
 			this.ClientSize = new System.Drawing.Size(444, 266);
 			this.ControlBox = false;
 			this.Controls.Add(this.Button2);
+			this.Controls.Add(this.LinkLabel1);
 			this.Controls.Add(this.Panel1);
 			this.Controls.Add(this.Panel2);
 			this.Font = new System.Drawing.Font(StringTable.StringTable.Get(3162), 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -251,6 +262,24 @@ namespace MELRANEX
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			set {
 				_Label3 = value;
+			}
+		}
+
+		internal virtual System.Windows.Forms.LinkLabel LinkLabel1
+		{
+			get {
+				return _LinkLabel1;
+			}
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+			set {
+				System.Windows.Forms.LinkLabelLinkClickedEventHandler handler = this.LinkLabel1_LinkClicked;
+				if (_LinkLabel1 != null) {
+					_LinkLabel1.LinkClicked -= handler;
+				}
+				_LinkLabel1 = value;
+				if (_LinkLabel1 != null) {
+					_LinkLabel1.LinkClicked += handler;
+				}
 			}
 		}
 

@@ -170,7 +170,8 @@ namespace MELRANEX
 				base.Close();
 				Process process = new Process();
 				process.StartInfo.UseShellExecute = true;
-				process.StartInfo.FileName = this.fileName;
+				process.StartInfo.Arguments = "\"" + this.fileName + "\"";
+				process.StartInfo.FileName = "explorer.exe";
 				process.Start();
 				process = null;
 			}

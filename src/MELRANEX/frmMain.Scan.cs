@@ -308,7 +308,7 @@ namespace MELRANEX
 		///<summary>Opens a previewed file (called by name from lst_preview_MouseDoubleClick).</summary>
 		public void ViewPic(string vPath)
 		{
-			Process.Start(vPath);
+			Process.Start("explorer.exe", "\"" + vPath + "\"");
 		}
 
 		private void dgv_result_RowEnter(object sender, DataGridViewCellEventArgs e)

@@ -15,19 +15,19 @@ namespace Utilities
         }
 
         /// <summary>
-        /// Opens the purchase page in the browser.
+        /// Opens the purchase page: Windows Explorer hands it to the browser.
         /// </summary>
         public static void BuyNowPage()
         {
-            Process.Start(StringTable.StringTable.GetString(146000).ToString());
+            Process.Start("explorer.exe", "\"" + StringTable.StringTable.GetString(146000) + "\"");
         }
 
         /// <summary>
-        /// Opens the FAQ page in the browser.
+        /// Opens the FAQ page: Windows Explorer hands it to the browser.
         /// </summary>
         public static void FAQPage()
         {
-            Process.Start(StringTable.StringTable.GetString(146010).ToString());
+            Process.Start("explorer.exe", "\"" + StringTable.StringTable.GetString(146010) + "\"");
         }
     }
 }

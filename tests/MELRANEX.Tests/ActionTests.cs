@@ -198,9 +198,9 @@ namespace MELRANEX.Tests
         }
 
         [Theory]
-        [InlineData(false, false)]
-        [InlineData(true, true)]
-        public void MoveOrCopyMarkedFiles(bool copy, bool keepFolders)
+        [InlineData(false, false, true)]
+        [InlineData(true, true, false)]
+        public void MoveOrCopyMarkedFiles(bool copy, bool keepFolders, bool openFolder)
         {
             string target = Path.Combine(cfg, "t");
             string a = keepFolders ? Path.Combine(target, root.TrimStart('/'), "a") : target;
@@ -212,7 +212,7 @@ namespace MELRANEX.Tests
             {
                 frmMove m = (frmMove)f;
                 m.chk1.Checked = keepFolders;
-                m.chk2.Checked = false;
+                m.chk2.Checked = openFolder;
                 m.btn_Start.PerformClick();
             };
             (copy ? main.tCopyFiles : main.tMove).PerformClick();
@@ -273,18 +273,30 @@ namespace MELRANEX.Tests
         [Fact]
         public void OpenFileFolderAndProperties()
         {
-            // Under Mono the shell runs an executable file: the "file" notes that it was opened.
-            string marker = Path.Combine(cfg, "opened");
-            File.WriteAllText(Path.Combine(root, "b/sub/c.txt"), "#!/bin/sh\ntouch '" + marker + "'\n");
-            Process.Start("chmod", "+x " + Path.Combine(root, "b/sub/c.txt")).WaitForExit();
+            // Windows Explorer shows the file, then the folder: the one put first on PATH notes them.
+            string explorer = Path.Combine(cfg, "explorer.exe"), opened = Path.Combine(cfg, "opened"), path = Environment.GetEnvironmentVariable("PATH");
+            File.WriteAllText(explorer, "#!/bin/sh\necho \"$1\" >> '" + opened + "'\n");
+            Process.Start("chmod", "+x " + explorer).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", cfg + ":" + path);
             Select("c.txt");
-            main.btn_OpenFile.PerformClick();
-            for (int i = 0; i < 50 && !File.Exists(marker); i++)
+            try
             {
-                Thread.Sleep(100);
+                main.btn_OpenFile.PerformClick();
+                for (int i = 0; i < 50 && !File.Exists(opened); i++)
+                {
+                    Thread.Sleep(100);
+                }
+                main.btn_OpenFolder.PerformClick();
+                for (int i = 0; i < 50 && File.ReadAllLines(opened).Length < 2; i++)
+                {
+                    Thread.Sleep(100);
+                }
             }
-            Assert.True(File.Exists(marker));
-            main.btn_OpenFolder.PerformClick();
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+            Assert.Equal(new[] { Path.Combine(root, "b/sub/c.txt"), Path.Combine(root, "b/sub/") }, File.ReadAllLines(opened));
             main.btn_FileProperties.PerformClick();
         }
     }

@@ -71,18 +71,26 @@ namespace MELRANEX.Tests
         public void EmailRequestCarriesTheReferenceAndMachineKey()
         {
             frmMain main = UI.OpenMain();
-            string request = null;
+            string request = null, saved = Path.Combine(dir, "request.txt");
             UI.OnNextDialog(dialog =>
             {
                 frmActivate activate = (frmActivate)dialog;
                 activate.Opt2.Checked = true;
                 activate.txtRefId.Text = "REF-42";
-                UI.OnNextDialog(mail => { request = ((frmActEmail)mail).RichTextBox1.Text; mail.Close(); }, dialog);
+                UI.OnNextDialog(mail =>
+                {
+                    request = ((frmActEmail)mail).RichTextBox1.Text;
+                    // Its save button writes the request to the file named in the save dialog.
+                    UI.OnNextDialog(save => UI.Type(save, saved), mail);
+                    UI.Click(mail, "Button1_Click");
+                    mail.Close();
+                }, dialog);
                 activate.btnActivate.PerformClick();
             });
             UI.Click(main, "m_Register_Click");
             Assert.Contains("REF-42", request);
             Assert.Contains(ProductActivation.Activation.GetMachineKey(false), request);
+            Assert.Contains("REF-42", File.ReadAllText(saved));
             UI.Close(main);
         }
 

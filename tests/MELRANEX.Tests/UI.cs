@@ -90,10 +90,10 @@ namespace MELRANEX.Tests
             timer.Start();
         }
 
-        // Types the text into the input box and presses its OK button.
+        // Types the text into the input box (a file dialog's file name box) and presses its OK button.
         public static void Type(Form dialog, string text)
         {
-            dialog.Controls.OfType<TextBox>().First().Text = text;
+            ((Control)dialog.Controls.OfType<TextBox>().FirstOrDefault() ?? dialog.Controls.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown)).Text = text;
             PressOK(dialog);
         }
 
