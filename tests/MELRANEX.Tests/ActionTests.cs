@@ -68,8 +68,7 @@ namespace MELRANEX.Tests
                 Thread.Sleep(10);
             }
             shown.Clear();
-            // A protected file: ProtectedDir matches folders by a "\" that Mono's paths don't have,
-            // so its type is set as a scan would set it on Windows.
+            // A protected file: its type set as a scan sets it in a protected folder.
             Row("dd.dat")[ST.re(37914)] = 3;
         }
 
