@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using System.Diagnostics;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
@@ -308,7 +307,7 @@ namespace MELRANEX
 		///<summary>Opens a previewed file (called by name from lst_preview_MouseDoubleClick).</summary>
 		public void ViewPic(string vPath)
 		{
-			Process.Start("explorer.exe", "\"" + vPath + "\"");
+			Utilities.NavigationHelper.ShowInExplorer(vPath);
 		}
 
 		private void dgv_result_RowEnter(object sender, DataGridViewCellEventArgs e)

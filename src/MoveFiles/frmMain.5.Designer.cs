@@ -479,7 +479,7 @@ namespace MELRANEX
                 return;
             try
             {
-                System.Diagnostics.Process.Start("explorer.exe", "\"" + Conversions.ToString(dgv_result.SelectedRows[0].Cells[StringTable.StringTable.GetString(37892)].Value) + "\"");
+                Utilities.NavigationHelper.ShowInExplorer(Conversions.ToString(dgv_result.SelectedRows[0].Cells[StringTable.StringTable.GetString(37892)].Value));
             }
             catch (Exception ex)
             {
@@ -493,7 +493,7 @@ namespace MELRANEX
                 return;
             try
             {
-                System.Diagnostics.Process.Start("explorer.exe", "\"" + Conversions.ToString(dgv_result.SelectedRows[0].Cells[StringTable.StringTable.GetString(37870)].Value) + "\"");
+                Utilities.NavigationHelper.ShowInExplorer(Conversions.ToString(dgv_result.SelectedRows[0].Cells[StringTable.StringTable.GetString(37870)].Value));
             }
             catch (Exception ex)
             {

@@ -15,11 +15,19 @@ namespace Utilities
         }
 
         /// <summary>
+        /// Hands a file, folder or web page to Windows Explorer, as frmMove shows its target folder.
+        /// </summary>
+        public static void ShowInExplorer(string path)
+        {
+            Process.Start("explorer.exe", "\"" + path + "\"");
+        }
+
+        /// <summary>
         /// Opens the purchase page: Windows Explorer hands it to the browser.
         /// </summary>
         public static void BuyNowPage()
         {
-            Process.Start("explorer.exe", "\"" + StringTable.StringTable.GetString(146000) + "\"");
+            ShowInExplorer(StringTable.StringTable.GetString(146000));
         }
 
         /// <summary>
@@ -27,7 +35,7 @@ namespace Utilities
         /// </summary>
         public static void FAQPage()
         {
-            Process.Start("explorer.exe", "\"" + StringTable.StringTable.GetString(146010) + "\"");
+            ShowInExplorer(StringTable.StringTable.GetString(146010));
         }
     }
 }
