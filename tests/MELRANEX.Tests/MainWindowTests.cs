@@ -1,8 +1,10 @@
 namespace MELRANEX.Tests
 {
     using System;
+    using System.Diagnostics;
     using System.IO;
     using System.Linq;
+    using System.Threading;
     using System.Windows.Forms;
     using Xunit;
 
@@ -165,6 +167,35 @@ namespace MELRANEX.Tests
             UI.Close(main);
             main = UI.OpenMain();
             Assert.Equal(chosen.ToArgb(), main.m_grp_color1.BackColor.ToArgb());
+            UI.Close(main);
+        }
+
+        [Fact]
+        public void HelpMenuHandsEachPageToExplorer()
+        {
+            // Windows Explorer hands a page to the browser: the one put first on PATH notes each address.
+            string explorer = Path.Combine(dir, "explorer.exe"), opened = Path.Combine(dir, "opened"), path = Environment.GetEnvironmentVariable("PATH");
+            File.WriteAllText(explorer, "#!/bin/sh\necho \"$1\" >> '" + opened + "'\n");
+            Process.Start("chmod", "+x " + explorer).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+            frmMain main = UI.OpenMain();
+            try
+            {
+                foreach (ToolStripMenuItem item in new[] { main.m_UserManual, main.m_Faq, main.m_CreateTicket, main.m_BuyNow })
+                {
+                    item.PerformClick();
+                }
+                for (int i = 0; i < 50 && (!File.Exists(opened) || File.ReadAllLines(opened).Length < 4); i++)
+                {
+                    Thread.Sleep(100);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+            Assert.Equal(new[] { "S146000", "S146010", "S52036", "S53164" }, File.ReadAllLines(opened).OrderBy(page => page));
+            Assert.True(main.Visible);
             UI.Close(main);
         }
     }
