@@ -3,7 +3,6 @@ namespace MELRANEX.Tests
     using System;
     using System.Collections.Generic;
     using System.Data;
-    using System.Diagnostics;
     using System.IO;
     using System.Linq;
     using System.Threading;
@@ -272,30 +271,9 @@ namespace MELRANEX.Tests
         [Fact]
         public void OpenFileFolderAndProperties()
         {
-            // Windows Explorer shows the file, then the folder: the one put first on PATH notes them.
-            string explorer = Path.Combine(cfg, "explorer.exe"), opened = Path.Combine(cfg, "opened"), path = Environment.GetEnvironmentVariable("PATH");
-            File.WriteAllText(explorer, "#!/bin/sh\necho \"$1\" >> '" + opened + "'\n");
-            Process.Start("chmod", "+x " + explorer).WaitForExit();
-            Environment.SetEnvironmentVariable("PATH", cfg + ":" + path);
+            // Windows Explorer shows the file, then the folder.
             Select("c.txt");
-            try
-            {
-                main.btn_OpenFile.PerformClick();
-                for (int i = 0; i < 50 && !File.Exists(opened); i++)
-                {
-                    Thread.Sleep(100);
-                }
-                main.btn_OpenFolder.PerformClick();
-                for (int i = 0; i < 50 && File.ReadAllLines(opened).Length < 2; i++)
-                {
-                    Thread.Sleep(100);
-                }
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("PATH", path);
-            }
-            Assert.Equal(new[] { Path.Combine(root, "b/sub/c.txt"), Path.Combine(root, "b/sub/") }, File.ReadAllLines(opened));
+            Assert.Equal(new[] { Path.Combine(root, "b/sub/c.txt"), Path.Combine(root, "b/sub/") }, UI.HandedToExplorer(cfg, main.btn_OpenFile.PerformClick, main.btn_OpenFolder.PerformClick));
             main.btn_FileProperties.PerformClick();
         }
     }

@@ -1,10 +1,8 @@
 namespace MELRANEX.Tests
 {
     using System;
-    using System.Diagnostics;
     using System.IO;
     using System.Linq;
-    using System.Threading;
     using System.Windows.Forms;
     using Xunit;
 
@@ -173,28 +171,9 @@ namespace MELRANEX.Tests
         [Fact]
         public void HelpMenuHandsEachPageToExplorer()
         {
-            // Windows Explorer hands a page to the browser: the one put first on PATH notes each address.
-            string explorer = Path.Combine(dir, "explorer.exe"), opened = Path.Combine(dir, "opened"), path = Environment.GetEnvironmentVariable("PATH");
-            File.WriteAllText(explorer, "#!/bin/sh\necho \"$1\" >> '" + opened + "'\n");
-            Process.Start("chmod", "+x " + explorer).WaitForExit();
-            Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+            // Windows Explorer hands each page to the browser.
             frmMain main = UI.OpenMain();
-            try
-            {
-                foreach (ToolStripMenuItem item in new[] { main.m_UserManual, main.m_Faq, main.m_CreateTicket, main.m_BuyNow })
-                {
-                    item.PerformClick();
-                }
-                for (int i = 0; i < 50 && (!File.Exists(opened) || File.ReadAllLines(opened).Length < 4); i++)
-                {
-                    Thread.Sleep(100);
-                }
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("PATH", path);
-            }
-            Assert.Equal(new[] { "S146000", "S146010", "S52036", "S53164" }, File.ReadAllLines(opened).OrderBy(page => page));
+            Assert.Equal(new[] { "S52036", "S146010", "S53164", "S146000" }, UI.HandedToExplorer(dir, main.m_UserManual.PerformClick, main.m_Faq.PerformClick, main.m_CreateTicket.PerformClick, main.m_BuyNow.PerformClick));
             Assert.True(main.Visible);
             UI.Close(main);
         }

@@ -2,6 +2,7 @@ namespace MELRANEX.Tests
 {
     using System;
     using System.Collections.Generic;
+    using System.Diagnostics;
     using System.IO;
     using System.Linq;
     using System.Reflection;
@@ -57,6 +58,32 @@ namespace MELRANEX.Tests
             Answered.ForEach(dialog => dialog.Dispose());
             Answered.Clear();
             Application.DoEvents();
+        }
+
+        // Windows Explorer shows a file, folder or page: the one put first on PATH while the clicks
+        // run notes each path it is handed; they are returned in the order handed.
+        public static string[] HandedToExplorer(string dir, params Action[] clicks)
+        {
+            string explorer = Path.Combine(dir, "explorer.exe"), opened = Path.Combine(dir, "opened"), path = Environment.GetEnvironmentVariable("PATH");
+            File.WriteAllText(explorer, "#!/bin/sh\necho \"$1\" >> '" + opened + "'\n");
+            Process.Start("chmod", "+x " + explorer).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+            try
+            {
+                for (int n = 1; n <= clicks.Length; n++)
+                {
+                    clicks[n - 1]();
+                    for (int i = 0; i < 50 && (!File.Exists(opened) || File.ReadAllLines(opened).Length < n); i++)
+                    {
+                        System.Threading.Thread.Sleep(100);
+                    }
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+            return File.ReadAllLines(opened);
         }
 
         public static void Click(object form, string handler)
