@@ -231,7 +231,7 @@ namespace IniFiles
             else
             {
                 StartingNdx = Ini.Ids[SectionNdx];
-                ct2 = Ini.Codes[SectionNdx];
+                ct2 = checked(Ini.Ids[SectionNdx + 1] - StartingNdx - 1);
                 ItemNdx = Ini.Ids[checked(SectionNdx + 1)];
                 int loopStart = ItemNdx;
                 int loopEnd = Ini.Count;
@@ -240,7 +240,7 @@ namespace IniFiles
                     Ini.Labels[StartingNdx] = Ini.Labels[ct];
                     StartingNdx = checked(StartingNdx + 1);
                 }
-                Ini.Count = checked(Ini.Count - (Ini.Codes[SectionNdx] + 1));
+                Ini.Count = checked(Ini.Count - (ct2 + 1));
                 Ini.Labels = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(Ini.Labels, new string[checked(Ini.Count + 1)]);
                 int loopStart2 = SectionNdx;
                 int loopEnd2 = checked(Ini.Mode - 1);
@@ -248,8 +248,8 @@ namespace IniFiles
                 {
                     Ini.Codes[ct] = Ini.Codes[checked(ct + 1)];
                     Ini.Ids[ct] = Ini.Ids[checked(ct + 1)];
-                    // ct2 holds the removed section's item count because the first pass of this
-                    // loop overwrites Codes[SectionNdx]. Each later header moves up by ct2 + 1
+                    // ct2 holds the removed section's lines after its header, items and any blank
+                    // separator before the next header. Each later header moves up by ct2 + 1
                     // lines: with headers at 1, 5 and 9 and three items in section 2, deleting
                     // section 2 moves section 3's header from 9 to 5.
                     Ini.Ids[ct] = checked(Ini.Ids[ct] - ct2 - 1);

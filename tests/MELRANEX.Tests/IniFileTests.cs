@@ -26,6 +26,13 @@ namespace MELRANEX.Tests
             Assert.Equal("two", ini.ReadFrom(ref loaded, "Main", ref key, ref standard));
             Assert.Equal("42", ini.ReadFrom(ref loaded, "Filters", ref key2, ref standard));
             Assert.Equal("default", ini.ReadFrom(ref loaded, "Filters", ref missing, ref standard));
+
+            // A section before the last goes with its blank separator line; the later ones stay whole.
+            string key3 = "keep", value3 = "True", section = "Filters";
+            ini.WriteTo(ref loaded, "Move", ref key3, ref value3);
+            ini.DeleteSection(ref loaded, ref section);
+            ini.WriteIniFile(ref loaded);
+            Assert.Equal(new[] { "[Main]", "lpaths=two", "", "[Move]", "keep=True" }, File.ReadAllLines(path));
             File.Delete(path);
         }
     }
