@@ -337,10 +337,9 @@ namespace MELRANEX
 							text = text + "\"" + global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[i].HeaderText + "\"" + this.txt_sep.Text;
 						}
 					}
-					// Drops exactly one trailing character, which assumes the separator is one
-					// character long. With an empty separator it eats the closing quote; with no
-					// visible column past index 0 the header is empty and Substring(0, -1) throws.
-					text = text.Substring(0, text.Length - 1);
+					// Drops the trailing separator; with no visible column past index 0 the header
+					// is empty and Substring throws for a separator of one character or more.
+					text = text.Substring(0, text.Length - this.txt_sep.Text.Length);
 					streamWriter.WriteLine(text);
 					int num2 = 0;
 					int rowCount = global::MyProject.MyProject2.AppContext.Get().dgv_result.RowCount - 1;
@@ -361,10 +360,8 @@ namespace MELRANEX
 										text = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(text + "\"", global::MyProject.MyProject2.AppContext.Get().dgv_result[k, j].Value), "\""), this.txt_sep.Text));
 									}
 								}
-								// Same one-character trim as the header line: a longer separator
-								// leaves its extra characters at the end of every row, and an
-								// empty one cuts off the last closing quote.
-								text = text.Substring(0, text.Length - 1);
+								// Same trim of the trailing separator as the header line.
+								text = text.Substring(0, text.Length - this.txt_sep.Text.Length);
 								streamWriter.WriteLine(text);
 							}
 						}

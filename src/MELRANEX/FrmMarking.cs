@@ -525,11 +525,12 @@ namespace MELRANEX
 							// group of three 10 MB files marks all three (3, 30 MB), and keeping
 							// one leaves 2 and 20 MB.
 							MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(55426)] = false;
-							// This subtracts even when the kept row was never counted because its
-							// status was 3. A group whose kept file has status 3 therefore lowers
-							// the totals by one file and its size.
-							this.DelCount--;
-							this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(55440)]);
+							// A kept row of status 3 was never counted, so nothing is taken out.
+							if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(55540)], 3, false))
+							{
+								this.DelCount--;
+								this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(55440)]);
+							}
 						}
 						this.OldGroup = Conversions.ToInteger(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxRow][StringTable.StringTable.Get(55464)]);
 						// Clear removes the rows but keeps the columns, so the next group reuses
@@ -558,8 +559,11 @@ namespace MELRANEX
 					this.DataRows = this.dt.Select("", StringTable.StringTable.Get(55600));
 					this.R = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(55632)]);
 					MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(55648)] = false;
-					this.DelCount--;
-					this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(55662)]);
+					if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(55540)], 3, false))
+					{
+						this.DelCount--;
+						this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(55662)]);
+					}
 				}
 				// dt is disposed and set to null once the pass is done. A second Mark call on this
 				// instance would throw. Button1_Click disables the button and closes the form, so
@@ -595,8 +599,11 @@ namespace MELRANEX
 							this.DataRows = this.dt.Select("", StringTable.StringTable.Get(55850));
 							this.R = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(55880)]);
 							MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(55896)] = false;
-							this.DelCount--;
-							this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(55910)]);
+							if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56010)], 3, false))
+							{
+								this.DelCount--;
+								this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(55910)]);
+							}
 						}
 						this.OldGroup = Conversions.ToInteger(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxRow][StringTable.StringTable.Get(55934)]);
 						this.dt.Clear();
@@ -619,8 +626,11 @@ namespace MELRANEX
 					this.DataRows = this.dt.Select("", StringTable.StringTable.Get(56070));
 					this.R = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(56100)]);
 					MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56116)] = false;
-					this.DelCount--;
-					this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56130)]);
+					if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56010)], 3, false))
+					{
+						this.DelCount--;
+						this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56130)]);
+					}
 				}
 				this.dt.Dispose();
 				this.dt = null;
@@ -650,8 +660,11 @@ namespace MELRANEX
 							this.DataRows = this.dt.Select("", StringTable.StringTable.Get(56310));
 							this.R = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(56334)]);
 							MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56350)] = false;
-							this.DelCount--;
-							this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56364)]);
+							if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56458)], 3, false))
+							{
+								this.DelCount--;
+								this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56364)]);
+							}
 						}
 						this.OldGroup = Conversions.ToInteger(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxRow][StringTable.StringTable.Get(56388)]);
 						this.dt.Clear();
@@ -674,8 +687,11 @@ namespace MELRANEX
 					this.DataRows = this.dt.Select("", StringTable.StringTable.Get(56518));
 					this.R = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(56542)]);
 					MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56558)] = false;
-					this.DelCount--;
-					this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56572)]);
+					if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56458)], 3, false))
+					{
+						this.DelCount--;
+						this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56572)]);
+					}
 				}
 				this.dt.Dispose();
 				this.dt = null;
@@ -704,8 +720,11 @@ namespace MELRANEX
 							this.DataRows = this.dt.Select("", StringTable.StringTable.Get(56752));
 							this.R = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(56774)]);
 							MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56790)] = false;
-							this.DelCount--;
-							this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56804)]);
+							if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56898)], 3, false))
+							{
+								this.DelCount--;
+								this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56804)]);
+							}
 						}
 						this.OldGroup = Conversions.ToInteger(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxRow][StringTable.StringTable.Get(56828)]);
 						this.dt.Clear();
@@ -728,8 +747,11 @@ namespace MELRANEX
 					this.DataRows = this.dt.Select("", StringTable.StringTable.Get(56958));
 					this.R = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(56980)]);
 					MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56996)] = false;
-					this.DelCount--;
-					this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(57010)]);
+					if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56898)], 3, false))
+					{
+						this.DelCount--;
+						this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(57010)]);
+					}
 				}
 				this.dt.Dispose();
 				this.dt = null;
@@ -759,8 +781,11 @@ namespace MELRANEX
 							this.DataRows = this.dt.Select("", StringTable.StringTable.Get(57196));
 							this.R = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(57226)]);
 							MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(57242)] = false;
-							this.DelCount--;
-							this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(57256)]);
+							if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(57354)], 3, false))
+							{
+								this.DelCount--;
+								this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(57256)]);
+							}
 						}
 						this.OldGroup = Conversions.ToInteger(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxRow][StringTable.StringTable.Get(57280)]);
 						this.dt.Clear();
@@ -783,8 +808,11 @@ namespace MELRANEX
 					this.DataRows = this.dt.Select("", StringTable.StringTable.Get(57414));
 					this.R = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(57444)]);
 					MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(57460)] = false;
-					this.DelCount--;
-					this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(57474)]);
+					if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(57354)], 3, false))
+					{
+						this.DelCount--;
+						this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(57474)]);
+					}
 				}
 				this.dt.Dispose();
 				this.dt = null;
@@ -813,8 +841,11 @@ namespace MELRANEX
 							this.DataRows = this.dt.Select("", StringTable.StringTable.Get(57660));
 							this.R = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(57688)]);
 							MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(57704)] = false;
-							this.DelCount--;
-							this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(57718)]);
+							if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(57816)], 3, false))
+							{
+								this.DelCount--;
+								this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(57718)]);
+							}
 						}
 						this.OldGroup = Conversions.ToInteger(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxRow][StringTable.StringTable.Get(57742)]);
 						this.dt.Clear();
@@ -837,8 +868,11 @@ namespace MELRANEX
 					this.DataRows = this.dt.Select("", StringTable.StringTable.Get(57876));
 					this.R = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(57904)]);
 					MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(57920)] = false;
-					this.DelCount--;
-					this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(57934)]);
+					if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(57816)], 3, false))
+					{
+						this.DelCount--;
+						this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(57934)]);
+					}
 				}
 				this.dt.Dispose();
 				this.dt = null;

@@ -608,8 +608,10 @@ namespace MELRANEX
 					// untouched.
 					if (expr_6D.ShowDialog() == DialogResult.Cancel)
 					{
+						expr_6D.Dispose();
 						return;
 					}
+					expr_6D.Dispose();
 				}
 				// This must be set before the worker starts, because the timer compares kk with
 				// Maximum on every tick.

@@ -193,11 +193,10 @@ namespace MELRANEX
 					// The score is the average over the enabled criteria. For example, title 90
 					// and artist 80 give 170 / 2 = 85.
 					num5 = checked((short)Math.Round((double)num5 / (double)num));
-					// Leaves the inner loop at the first pair that fails, so later candidates for
-					// num3 are not compared.
+					// A pair that fails is skipped; later candidates for num3 are still compared.
 					if (!flag2)
 					{
-						break;
+						continue;
 					}
 					if (flag)
 					{
@@ -411,8 +410,9 @@ namespace MELRANEX
 			{
 				fileStream = new FileStream(path1, FileMode.Open, FileAccess.Read, FileShare.Read);
 				fileStream.Read(array, 0, array.Length);
-				// Reads the first and last 1024 bytes of the file; the buffers hold 1025 bytes.
-				fileStream.Seek(checked(fileStream.Length - 1024), SeekOrigin.Begin);
+				// Reads the first and last 1024 bytes of the file (a shorter file from its start);
+				// the buffers hold 1025 bytes.
+				fileStream.Seek(Math.Max(0L, checked(fileStream.Length - 1024)), SeekOrigin.Begin);
 				fileStream.Read(array2, 0, array2.Length);
 				fileStream.Close();
 			}
@@ -420,14 +420,15 @@ namespace MELRANEX
 			{
 				ProjectData.SetProjectError(projectError);
 				Exception ex = projectError;
+				fileStream?.Close();
 				ProjectData.ClearProjectError();
-				return true;
+				return false;
 			}
 			try
 			{
 				fileStream2 = new FileStream(path2, FileMode.Open, FileAccess.Read, FileShare.Read);
 				fileStream2.Read(array3, 0, array3.Length);
-				fileStream2.Seek(checked(fileStream2.Length - 1024), SeekOrigin.Begin);
+				fileStream2.Seek(Math.Max(0L, checked(fileStream2.Length - 1024)), SeekOrigin.Begin);
 				fileStream2.Read(array4, 0, array4.Length);
 				fileStream2.Close();
 			}
@@ -435,8 +436,9 @@ namespace MELRANEX
 			{
 				ProjectData.SetProjectError(projectError2);
 				Exception ex2 = projectError2;
+				fileStream2?.Close();
 				ProjectData.ClearProjectError();
-				return true;
+				return false;
 			}
 			// Both the head blocks and the tail blocks must match. The hex text from
 			// BitConverter.ToString is compared ordinally.
@@ -501,10 +503,11 @@ namespace MELRANEX
 				// Uses a fixed key, so identical file contents always produce identical hashes
 				// within and across scans.
 				byte[] key = new UnicodeEncoding().GetBytes("Altrimenti Û senza una battuta non posso vivere.");
-				HMACSHA1 hmac = new HMACSHA1(key, true);
-				Stream stream = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.Read);
-				result = hmac.ComputeHash(stream);
-				stream.Close();
+				using (HMACSHA1 hmac = new HMACSHA1(key, true))
+				using (Stream stream = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.Read))
+				{
+					result = hmac.ComputeHash(stream);
+				}
 			}
 			catch (Exception projectError)
 			{

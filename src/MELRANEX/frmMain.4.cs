@@ -27,10 +27,12 @@ namespace MELRANEX
 				// FromFile throws for a missing or unreadable file, and the catch then hands back
 				// the error picture instead of the exception.
 				imgin = System.Drawing.Image.FromFile(imgPath);
-			    //pictures larger than 120 x 100 are returned as they are
+			    //pictures larger than 120 x 100 are returned as they are, in a copy that holds no
+			    //lock on the file
 			    if (imgin.Width > 120 | imgin.Height > 100)
 			    {
-                    functionReturnValue = imgin;
+                    functionReturnValue = new System.Drawing.Bitmap(imgin);
+                    imgin.Dispose();
 			        return functionReturnValue;
 			    }
 			    
@@ -50,6 +52,8 @@ namespace MELRANEX
                 // offsets are never negative. Example: a 60 x 40 picture lands at (30, 30) inside
                 // the white frame.
                 dg.DrawImage(imgin, new System.Drawing.Rectangle(Convert.ToInt32(zw), Convert.ToInt32(zy), zhi, z), new System.Drawing.Rectangle(0, 0, zhi, z), System.Drawing.GraphicsUnit.Pixel);
+                dg.Dispose();
+                imgin.Dispose();
 			    functionReturnValue = imgout;
             }
 			catch

@@ -525,7 +525,7 @@ namespace MELRANEX
 					this.dupeIndex++;
 					target2 = Conversions.ToString(Operators.ConcatenateObject(this.targetFolder + "" + "\\" + "(dupe_" + Conversions.ToString(this.dupeIndex) + ")_", dataRow[StringTable.StringTable.re(37654)]));
 				}
-				if (Operators.ConditionalCompareObjectEqual(this.Tag, "COPY", false))
+				if (this.chk3.Checked || Operators.ConditionalCompareObjectEqual(this.Tag, "COPY", false))
 				{
 					Microsoft.VisualBasic.FileIO.FileSystem.CopyFile(target, target2, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
 				}
@@ -568,6 +568,10 @@ namespace MELRANEX
 		private void BackgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
 			this.Timer1.Enabled = false;
+			if (e.Error != null)
+			{
+				Interaction.MsgBox(e.Error.Message, MsgBoxStyle.Critical, this.Text);
+			}
 			if (this.chk2.Checked)
 			{
 				Process process = new Process();

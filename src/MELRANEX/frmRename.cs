@@ -159,6 +159,8 @@ namespace MELRANEX
 
         private void BackgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+                Interaction.MsgBox(e.Error.Message, MsgBoxStyle.Critical, Text);
             var f = new frmDeadEntries();
             f.ShowDialog();
             this.Close();

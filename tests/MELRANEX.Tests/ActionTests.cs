@@ -193,12 +193,25 @@ namespace MELRANEX.Tests
             Assert.True(File.Exists(Path.Combine(root, name1)) && File.Exists(Path.Combine(root, name2)));
             Assert.False(File.Exists(Path.Combine(root, "a/aa.txt")));
             Assert.Equal("bbbb.txt c.txt dd.dat", Names());
+
+            // A file gone before it is renamed: its error is shown.
+            File.Delete(Path.Combine(root, "b/bbbb.txt"));
+            Mark("bbbb.txt");
+            shown.Clear();
+            main.tRename.PerformClick();
+            for (int i = 0; i < 100 && !shown.Any(s => s.StartsWith("MessageBoxForm:")); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            Assert.Contains(shown, s => s.StartsWith("MessageBoxForm:"));
         }
 
         [Theory]
-        [InlineData(false, false, true)]
-        [InlineData(true, true, false)]
-        public void MoveOrCopyMarkedFiles(bool copy, bool keepFolders, bool openFolder)
+        [InlineData(false, false, false, true)]
+        [InlineData(true, false, true, false)]
+        [InlineData(false, true, false, false)] // moving, with "copy instead of moving" ticked
+        public void MoveOrCopyMarkedFiles(bool copy, bool copyTicked, bool keepFolders, bool openFolder)
         {
             string target = Path.Combine(cfg, "t");
             string a = keepFolders ? Path.Combine(target, root.TrimStart('/'), "a") : target;
@@ -211,14 +224,22 @@ namespace MELRANEX.Tests
                 frmMove m = (frmMove)f;
                 m.chk1.Checked = keepFolders;
                 m.chk2.Checked = openFolder;
+                m.chk3.Checked = copyTicked;
                 m.btn_Start.PerformClick();
             };
             (copy ? main.tCopyFiles : main.tMove).PerformClick();
             Assert.Equal(30, new FileInfo(Path.Combine(a, "(dupe_1)_aa.txt")).Length);
             Assert.True(File.Exists(keepFolders ? Path.Combine(a, "../b/sub/c.txt") : Path.Combine(target, "c.txt")));
-            Assert.Equal(copy, File.Exists(Path.Combine(root, "a/aa.txt")));
-            Assert.Equal(copy ? "aa.txt bbbb.txt c.txt dd.dat eee.dat" : "bbbb.txt dd.dat eee.dat", Names());
+            Assert.Equal(copy || copyTicked, File.Exists(Path.Combine(root, "a/aa.txt")));
+            Assert.Equal(copy || copyTicked ? "aa.txt bbbb.txt c.txt dd.dat eee.dat" : "bbbb.txt dd.dat eee.dat", Names());
             Assert.Equal("", Names(true));
+
+            // A file gone before it is reached: its error is shown.
+            File.Delete(Path.Combine(root, "b/bbbb.txt"));
+            Mark("bbbb.txt");
+            shown.Clear();
+            (copy ? main.tCopyFiles : main.tMove).PerformClick();
+            Assert.Contains(shown, s => s.StartsWith("MessageBoxForm:"));
         }
 
         [Theory]

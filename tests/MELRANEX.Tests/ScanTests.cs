@@ -45,6 +45,7 @@ namespace MELRANEX.Tests
             Mp3("song1.mp3", "Yesterday", "The Beatles", 6);
             Mp3("song1 copy.mp3", "yesterday", "The Beatles", 7);
             Mp3("song2.mp3", "Yesterdays", "The Beatles", 8);
+            Mp3("song3.mp3", "Yesterday, all my troubles", "The Beatles", 14);
             Mp3("untagged1.mp3", null, null, 9);
             Mp3("untagged2.mp3", null, null, 10);
             Write("music/bad.mp3", Bytes(9, 11));
@@ -236,6 +237,11 @@ namespace MELRANEX.Tests
             DataRow error = main.ErrorDb.Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { ST.re(146610), Path.Combine(root, "music", "bad.mp3") }, error.ItemArray.Skip(1));
             Assert.Equal(1, UI.Get<int>(main, "errorCount"));
+            // A title below the threshold between two that match leaves the later one in the group.
+            main.txt_title.Value = 90;
+            shown.Clear();
+            Scan(main.opt_music, "music");
+            Assert.Equal(new[] { "music/song1 copy.mp3 music/song1.mp3 music/song2.mp3" }, Groups());
         }
 
         [Fact]
