@@ -44,6 +44,7 @@ namespace MELRANEX
                     frmMsg.Cancel_Button.Text = StringTable.StringTable.re(32202);
                     frmMsg.TopMost = this.TopMost;
                     frmMsg.ShowDialog();
+                    frmMsg.Dispose();
                     btn_lAddPath.PerformClick();
                     return;
                 }
@@ -282,10 +283,9 @@ namespace MELRANEX
                 ActiveEngine.BODpw9P4q(Conversions.ToString(dateFilterMode));
                 ActiveEngine.fg(dateFrom);
                 ActiveEngine.b3ZO7KdsD(dateTo);
-                // minSize is rounded to an int in a checked context. A limit of 2 GiB or more
-                // throws OverflowException here. maxSize is passed as a double and has no such
-                // limit.
-                ActiveEngine.fk(checked((int)Math.Round(minSize)));
+                // minSize is rounded to a long, so a limit of 2 GiB or more passes as it is.
+                // maxSize is passed as a double.
+                ActiveEngine.fk(checked((long)Math.Round(minSize)));
                 ActiveEngine.d6uFYbVql(maxSize);
                 ActiveEngine.fj(chk_sysfiles.Checked);
                 ActiveEngine.gPseOiDqs(chk_sysfolders.Checked);

@@ -260,7 +260,7 @@ namespace MELRANEX
 
                 try
                 {
-                    string[] fields = inputFile.ReadLine().ToString().Split('=');
+                    string[] fields = inputFile.ReadLine().ToString().Split(new[] { '=' }, 2);
                     list = fields[1].ToString().Split('|');
                     txt_lpaths.Text = "";
                     for (int i = 0; i <= Information.UBound(list) - 1; i++)
@@ -270,7 +270,7 @@ namespace MELRANEX
                         else
                             txt_lpaths.AppendText(StringTable.StringTable.re(41630) + list[i]);
                     }
-                    fields = inputFile.ReadLine().ToString().Split('=');
+                    fields = inputFile.ReadLine().ToString().Split(new[] { '=' }, 2);
                     cmb_fmask.Text = fields[1];
                     fields = inputFile.ReadLine().ToString().Split('=');
                     cmb_dt.Text = fields[1];
@@ -294,7 +294,7 @@ namespace MELRANEX
                     chk_SubFolders.Checked = Conversions.ToBoolean(fields[1]);
                     try
                     {
-                        string[] excludeFields = inputFile.ReadLine().ToString().Split('=');
+                        string[] excludeFields = inputFile.ReadLine().ToString().Split(new[] { '=' }, 2);
                         string[] excludeEntries = Strings.Split(excludeFields[1], "~", -1, CompareMethod.Binary);
                         lst_Exclude.Items.Clear();
                         for (int j = 0; j < excludeEntries.Length; j++)
@@ -314,7 +314,7 @@ namespace MELRANEX
                         Exception ex = projectError;
                         ProjectData.ClearProjectError();
                     }
-                    fields = inputFile.ReadLine().ToString().Split('=');
+                    fields = inputFile.ReadLine().ToString().Split(new[] { '=' }, 2);
                     list = fields[1].ToString().Split('|');
                     lst_pDir.Items.Clear();
                     for (int i = 0; i <= Information.UBound(list) - 1; i++)
@@ -363,9 +363,9 @@ namespace MELRANEX
                     chk_album.Checked = Conversions.ToBoolean(fields[1]);
                     fields = inputFile.ReadLine().ToString().Split('=');
                     txt_album.Value = Conversions.ToDecimal(fields[1]);
-                    fields = inputFile.ReadLine().ToString().Split('=');
+                    fields = inputFile.ReadLine().ToString().Split(new[] { '=' }, 2);
                     lbl_tsStatus1.Text = fields[1];
-                    fields = inputFile.ReadLine().ToString().Split('=');
+                    fields = inputFile.ReadLine().ToString().Split(new[] { '=' }, 2);
                     lbl_tsStatus2.Text = fields[1];
                     int rowCount = 0;
                     while (!inputFile.EndOfStream)

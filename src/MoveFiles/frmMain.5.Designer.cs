@@ -81,6 +81,7 @@ namespace MELRANEX
                 {
                     ProjectData.SetProjectError(ex);
                     Exception ex2 = ex;
+                    Interaction.MsgBox(ex2.Message, MsgBoxStyle.Information, StringTable.StringTable.GetString(41616));
                     ProjectData.ClearProjectError();
                 }
             }
@@ -194,6 +195,7 @@ namespace MELRANEX
                             {
                                 groupcnt = 0;
                                 rcm = groupcnt + 1;
+                                frm.Dispose();
                                 break;
                             }
                             frm.Dispose();
@@ -413,7 +415,7 @@ namespace MELRANEX
                 MyProject.MyProject2.Forms.GetRegisterForm().ShowDialog();
                 return;
             }
-            if (DupesDb.Rows.Count == 0)
+            if (DupesDb.Rows.Count == 0 || dgv_result.SelectedRows.Count == 0)
                 return;
             int i;
             int ci_id;
@@ -446,7 +448,7 @@ namespace MELRANEX
                 MyProject.MyProject2.Forms.GetRegisterForm().ShowDialog();
                 return;
             }
-            if (DupesDb.Rows.Count == 0)
+            if (DupesDb.Rows.Count == 0 || dgv_result.SelectedRows.Count == 0)
                 return;
             int i;
             int ci_id;
@@ -574,6 +576,7 @@ namespace MELRANEX
             var f = new FrmMarking();
             f.TopMost = TopMost;
             f.ShowDialog();
+            f.Dispose();
         }
         private void AdvanceMarkingToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -584,6 +587,7 @@ namespace MELRANEX
             var f = new FrmExport();
             f.TopMost = TopMost;
             f.ShowDialog();
+            f.Dispose();
         }
         private void mEnglish_Click(object sender, EventArgs e)
         {

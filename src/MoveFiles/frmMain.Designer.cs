@@ -1271,7 +1271,7 @@ namespace MELRANEX
             tbl_filters.Controls.Add(lbl_filesize, 0, 3);
             tbl_filters.Controls.Add(cmb_dt, 1, 1);
             tbl_filters.Controls.Add(gb_filters1, 2, 3);
-            tbl_filters.Controls.Add(chk_sysfiles, 3, 5);
+            tbl_filters.Controls.Add(chk_sysfiles, 0, 6);
             tbl_filters.Controls.Add(chk_sysfolders, 0, 5);
             tbl_filters.Controls.Add(chk_hidden, 3, 6);
             tbl_filters.Controls.Add(chk_SubFolders, 3, 5);
@@ -1528,7 +1528,7 @@ namespace MELRANEX
             // btn_ExAdd
             // 
             btn_ExAdd.BackColor = System.Drawing.Color.Transparent;
-            btn_ExAdd.ContextMenuStrip = cMenu;
+            btn_ExAdd.ContextMenuStrip = exMenu;
             btn_ExAdd.FlatStyle = FlatStyle.System;
             btn_ExAdd.Location = new System.Drawing.Point(7, -2);
             btn_ExAdd.Margin = new Padding(0, 3, 3, 0);

@@ -30,7 +30,7 @@ namespace O7slMqXJ4mICwoCbM3
 
         private DateTime dateTo;
 
-        private int minSize;
+        private long minSize;
 
         private double maxSize;
 
@@ -83,7 +83,7 @@ namespace O7slMqXJ4mICwoCbM3
         /// <summary>
         /// Minimum size in bytes.
         /// </summary>
-        public void fk(int size)
+        public void fk(long size)
         {
             minSize = size;
         }

@@ -213,6 +213,13 @@ namespace MELRANEX.Tests
             Scan(main.opt_b, "dupes");
             Assert.Equal(new[] { "dupes/a.txt dupes/b.txt" }, Groups());
             Assert.Equal(3, main.FilesDb.Rows.Count);
+            // A minimum of 3 GB: the seven files are looked at, and all are too small.
+            main.txt_size1.Text = "3";
+            main.cmb_fs.SelectedIndex = 2;
+            shown.Clear();
+            Scan(main.opt_b, "dupes");
+            Assert.Equal(main.vLangMsg[33] + ST.re(33050) + "7", main.lblTotFilesScan.Text);
+            Assert.Empty(Groups());
         }
 
         [Fact]
