@@ -97,8 +97,8 @@ namespace MELRANEX
 		}
 
 		///<summary>Best match: groups files whose names agree by at least the set percentage and,
-		///when checked, whose extension, size and date are equal. As in SearchMp3orWma the rows
-		///come sorted on the checked keys, so the first row that fails ends the candidates.</summary>
+		///when checked, whose extension, size and date are equal. As in SearchMp3orWma a pair that
+		///fails is skipped and the later candidates are still compared.</summary>
 		private void Search_Similar_Names(DataRow[] vTable)
 		{
 			bool[] array = new bool[checked(vTable.Length + 1)];
@@ -139,7 +139,7 @@ namespace MELRANEX
 					}
 					if (!flag2)
 					{
-						break;
+						continue;
 					}
 					if (flag)
 					{

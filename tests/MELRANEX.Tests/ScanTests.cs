@@ -42,6 +42,9 @@ namespace MELRANEX.Tests
             Write("dupes/sub/red copy.png", png);
             Write("Photos/x.jpg", Bytes(20, 13));
             Write("Photos/y.jpg", Bytes(20, 13));
+            Write("names/song.txt", Bytes(7, 15));
+            Write("names/song1.doc", Bytes(8, 16));
+            Write("names/song5.txt", Bytes(9, 17));
             Mp3("song1.mp3", "Yesterday", "The Beatles", 6);
             Mp3("song1 copy.mp3", "yesterday", "The Beatles", 7);
             Mp3("song2.mp3", "Yesterdays", "The Beatles", 8);
@@ -233,6 +236,11 @@ namespace MELRANEX.Tests
             Scan(main.opt_sfn, "dupes");
             Assert.Equal(new[] { "dupes/a.txt sub/a.txt", "dupes/report2020.doc dupes/report2021.doc" }, Groups());
             Assert.Equal("93", main.DupesDb.Rows[3][ST.re(37844)]);
+            // A name of another extension between two that match leaves the later one in the group.
+            main.txt_sfn.Value = 80;
+            shown.Clear();
+            Scan(main.opt_sfn, "names");
+            Assert.Equal(new[] { "names/song.txt names/song5.txt" }, Groups());
         }
 
         [Fact]
