@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using Microsoft.VisualBasic.CompilerServices;
 using System.Windows.Forms;
-using O7slMqXJ4mICwoCbM3;
+using Scanning;
 
 namespace MELRANEX
 {
@@ -664,7 +664,7 @@ namespace MELRANEX
 		private const int DefaultShowCommand = 12;
 
 		[AccessedThroughProperty("ActiveEngine")]
-		private EjH2ZNcakiluri34TN activeEngine;
+		private ScanEngine activeEngine;
 
 		/// <summary>
 		/// FilesDb, DupesDb and ErrorDb are public so that code outside the form can read and fill

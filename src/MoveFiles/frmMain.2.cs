@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using O7slMqXJ4mICwoCbM3;
+using Scanning;
 using MyProject;
 
 namespace MELRANEX
@@ -277,21 +277,21 @@ namespace MELRANEX
         {
             if (StringTable.StringTable.iJGjEcc1W(152))
             {
-                ActiveEngine = new EjH2ZNcakiluri34TN();
+                ActiveEngine = new ScanEngine();
                 // The masks go to the engine joined again with the separator it splits on.
-                ActiveEngine.fh(Strings.Join(fileMasks, StringTable.StringTable.re(32382)));
-                ActiveEngine.BODpw9P4q(Conversions.ToString(dateFilterMode));
-                ActiveEngine.fg(dateFrom);
-                ActiveEngine.b3ZO7KdsD(dateTo);
+                ActiveEngine.SetFileMasks(Strings.Join(fileMasks, StringTable.StringTable.re(32382)));
+                ActiveEngine.SetDateMode(Conversions.ToString(dateFilterMode));
+                ActiveEngine.SetDateFrom(dateFrom);
+                ActiveEngine.SetDateTo(dateTo);
                 // minSize is rounded to a long, so a limit of 2 GiB or more passes as it is.
                 // maxSize is passed as a double.
-                ActiveEngine.fk(checked((long)Math.Round(minSize)));
-                ActiveEngine.d6uFYbVql(maxSize);
-                ActiveEngine.fj(chk_sysfiles.Checked);
-                ActiveEngine.gPseOiDqs(chk_sysfolders.Checked);
-                ActiveEngine.fi(chk_hidden.Checked);
-                ActiveEngine.imDm2b2Qg(excludedFolders);
-                ActiveEngine.DLilVMt20(excludedFiles);
+                ActiveEngine.SetMinSize(checked((long)Math.Round(minSize)));
+                ActiveEngine.SetMaxSize(maxSize);
+                ActiveEngine.SetSystemFiles(chk_sysfiles.Checked);
+                ActiveEngine.SetSystemFolders(chk_sysfolders.Checked);
+                ActiveEngine.SetHiddenItems(chk_hidden.Checked);
+                ActiveEngine.SetExcludedFolders(excludedFolders);
+                ActiveEngine.SetExcludedFiles(excludedFiles);
                 foreach (var p in (System.Collections.IEnumerable)e.Argument)
                 {
                     try
@@ -381,7 +381,7 @@ namespace MELRANEX
             // Cuts the TimeSpan text just after the two-digit seconds and drops the fraction. For
             // example, "00:01:05.1234567" becomes "00:01:05".
             lblTime.Text = scanEndTime.Subtract(scanStartTime).ToString().Substring(0, scanEndTime.Subtract(scanStartTime).ToString().LastIndexOf(':') + 3);
-            lblTotFilesScan.Text = vLangMsg[33] + StringTable.StringTable.re(33050) + Conversions.ToString(ActiveEngine.BvYSlNgH3());
+            lblTotFilesScan.Text = vLangMsg[33] + StringTable.StringTable.re(33050) + Conversions.ToString(ActiveEngine.FilesLookedAt());
             string str = string.Empty;
             if (opt_b.Checked)
             {

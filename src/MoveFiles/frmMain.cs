@@ -56,7 +56,7 @@ namespace MELRANEX
             }
         }
 
-        private O7slMqXJ4mICwoCbM3.EjH2ZNcakiluri34TN ActiveEngine
+        private Scanning.ScanEngine ActiveEngine
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
             get
@@ -69,8 +69,8 @@ namespace MELRANEX
             {
                 // Delegates are rebuilt on each set; removal still works because delegate equality
                 // compares the target and method, not the instance.
-                var handler = new O7slMqXJ4mICwoCbM3.EjH2ZNcakiluri34TN.FileSkipsHandler(sp_FileSkips);
-                var handler1 = new O7slMqXJ4mICwoCbM3.EjH2ZNcakiluri34TN.FileMatchExHandler(sp_FileMatchEx);
+                var handler = new Scanning.ScanEngine.FileSkipsHandler(sp_FileSkips);
+                var handler1 = new Scanning.ScanEngine.FileMatchExHandler(sp_FileMatchEx);
                 // Handlers are detached from the old engine first, so a replaced engine no longer
                 // raises events into this form.
                 if (activeEngine != null)

@@ -4,7 +4,7 @@ namespace MELRANEX.Tests
     using System.Collections.Generic;
     using System.IO;
     using System.Runtime.InteropServices;
-    using O7slMqXJ4mICwoCbM3;
+    using Scanning;
     using Xunit;
 
     public class ScanEngineTests : IDisposable
@@ -28,26 +28,26 @@ namespace MELRANEX.Tests
         }
 
         // Engine set up as the form does it: mask box text, date mode, sizes in bytes, flags, lists.
-        private EjH2ZNcakiluri34TN Engine(string mask = "*.*", string dateMode = "0", int min = 0, double max = 0, bool hidden = false, string exFolders = "", string exFiles = "")
+        private ScanEngine Engine(string mask = "*.*", string dateMode = "0", int min = 0, double max = 0, bool hidden = false, string exFolders = "", string exFiles = "")
         {
-            EjH2ZNcakiluri34TN engine = new EjH2ZNcakiluri34TN();
-            engine.fh(mask);
-            engine.BODpw9P4q(dateMode);
-            engine.fg(new DateTime(2020, 1, 1));
-            engine.b3ZO7KdsD(new DateTime(2020, 12, 31));
-            engine.fk(min);
-            engine.d6uFYbVql(max);
-            engine.fj(true);
-            engine.gPseOiDqs(true);
-            engine.fi(hidden);
-            engine.imDm2b2Qg(exFolders);
-            engine.DLilVMt20(exFiles);
+            ScanEngine engine = new ScanEngine();
+            engine.SetFileMasks(mask);
+            engine.SetDateMode(dateMode);
+            engine.SetDateFrom(new DateTime(2020, 1, 1));
+            engine.SetDateTo(new DateTime(2020, 12, 31));
+            engine.SetMinSize(min);
+            engine.SetMaxSize(max);
+            engine.SetSystemFiles(true);
+            engine.SetSystemFolders(true);
+            engine.SetHiddenItems(hidden);
+            engine.SetExcludedFolders(exFolders);
+            engine.SetExcludedFiles(exFiles);
             engine.FileMatchEx += (ref string name, ref string path, ref double size, ref DateTime date) => found.Add(path + name);
             engine.FileSkips += (ref string name, ref string path, ref double size, ref DateTime date) => skipped.Add(path + name);
             return engine;
         }
 
-        private List<string> Scan(EjH2ZNcakiluri34TN engine, bool subFolders = true)
+        private List<string> Scan(ScanEngine engine, bool subFolders = true)
         {
             string path = root;
             engine.StartScan(ref path, ref subFolders);
@@ -88,9 +88,9 @@ namespace MELRANEX.Tests
             Make(Path.Combine("sub", "x.tmp"), 1);
             Make(Path.Combine("sub", "Thumbs.db"), 1);
             string folderSep = StringTable.StringTable.re(32440), fileSep = StringTable.StringTable.re(32478);
-            EjH2ZNcakiluri34TN engine = Engine(exFolders: Path.Combine(root, "skip") + folderSep, exFiles: "tmp" + fileSep + "thumbs.db");
+            ScanEngine engine = Engine(exFolders: Path.Combine(root, "skip") + folderSep, exFiles: "tmp" + fileSep + "thumbs.db");
             Assert.Equal(new[] { sub, top }, Scan(engine));
-            Assert.Equal(5, engine.BvYSlNgH3());
+            Assert.Equal(5, engine.FilesLookedAt());
             found.Clear();
             Assert.Equal(new[] { top }, Scan(Engine(), false));
             found.Clear();
@@ -116,7 +116,7 @@ namespace MELRANEX.Tests
             {
                 Make(Path.Combine("d" + i, "f.txt"), 1);
             }
-            EjH2ZNcakiluri34TN engine = Engine();
+            ScanEngine engine = Engine();
             engine.FileMatchEx += (ref string name, ref string path, ref double size, ref DateTime date) => engine.StopScan();
             Scan(engine);
             Scan(engine);

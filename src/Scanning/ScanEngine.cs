@@ -3,7 +3,7 @@ using System.IO;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 
-namespace O7slMqXJ4mICwoCbM3
+namespace Scanning
 {
     /// <summary>
     /// The scan engine. The main window creates one instance a scan, sets the filters, then calls
@@ -12,7 +12,7 @@ namespace O7slMqXJ4mICwoCbM3
     /// a directory separator, so Path + FileName is the full name; a folder is reported with an
     /// empty FileName.
     /// </summary>
-    public class EjH2ZNcakiluri34TN
+    public class ScanEngine
     {
         public delegate void FileSkipsHandler(ref string FileName, ref string Path, ref double FileSize, ref DateTime LastWriteTime);
 
@@ -56,7 +56,7 @@ namespace O7slMqXJ4mICwoCbM3
         /// File masks joined with the mask box's separator, e.g. "*.jpg|*.png". "*.*" takes every
         /// file, as it does in the shell, also one without an extension.
         /// </summary>
-        public void fh(string mask)
+        public void SetFileMasks(string mask)
         {
             fileMasks = SplitList(mask, StringTable.StringTable.re(32382));
         }
@@ -65,17 +65,17 @@ namespace O7slMqXJ4mICwoCbM3
         /// The date combo's index: 0 no date filter, 1 modified between from and to, 2 created
         /// between from and to, 3 modified before from or after to.
         /// </summary>
-        public void BODpw9P4q(string mode)
+        public void SetDateMode(string mode)
         {
             dateMode = Conversions.ToInteger(mode);
         }
 
-        public void fg(DateTime from)
+        public void SetDateFrom(DateTime from)
         {
             dateFrom = from;
         }
 
-        public void b3ZO7KdsD(DateTime to)
+        public void SetDateTo(DateTime to)
         {
             dateTo = to;
         }
@@ -83,7 +83,7 @@ namespace O7slMqXJ4mICwoCbM3
         /// <summary>
         /// Minimum size in bytes.
         /// </summary>
-        public void fk(long size)
+        public void SetMinSize(long size)
         {
             minSize = size;
         }
@@ -91,7 +91,7 @@ namespace O7slMqXJ4mICwoCbM3
         /// <summary>
         /// Maximum size in bytes; 0 sets no maximum.
         /// </summary>
-        public void d6uFYbVql(double size)
+        public void SetMaxSize(double size)
         {
             maxSize = size;
         }
@@ -99,7 +99,7 @@ namespace O7slMqXJ4mICwoCbM3
         /// <summary>
         /// Include files that have the system attribute.
         /// </summary>
-        public void fj(bool include)
+        public void SetSystemFiles(bool include)
         {
             systemFiles = include;
         }
@@ -107,7 +107,7 @@ namespace O7slMqXJ4mICwoCbM3
         /// <summary>
         /// Enter folders that have the system attribute.
         /// </summary>
-        public void gPseOiDqs(bool include)
+        public void SetSystemFolders(bool include)
         {
             systemFolders = include;
         }
@@ -115,7 +115,7 @@ namespace O7slMqXJ4mICwoCbM3
         /// <summary>
         /// Include hidden files and enter hidden folders.
         /// </summary>
-        public void fi(bool include)
+        public void SetHiddenItems(bool include)
         {
             hiddenItems = include;
         }
@@ -124,7 +124,7 @@ namespace O7slMqXJ4mICwoCbM3
         /// Full folder paths joined (and ended) with the exclusion list's folder separator. An
         /// excluded folder is neither scanned nor entered.
         /// </summary>
-        public void imDm2b2Qg(string folders)
+        public void SetExcludedFolders(string folders)
         {
             excludedFolders = SplitList(folders, StringTable.StringTable.re(32440));
         }
@@ -133,7 +133,7 @@ namespace O7slMqXJ4mICwoCbM3
         /// File names, extensions (with or without the dot) or masks joined with the exclusion
         /// list's file separator.
         /// </summary>
-        public void DLilVMt20(string files)
+        public void SetExcludedFiles(string files)
         {
             excludedFiles = SplitList(files, StringTable.StringTable.re(32478));
         }
@@ -158,7 +158,7 @@ namespace O7slMqXJ4mICwoCbM3
         /// <summary>
         /// The number of files looked at by all StartScan calls, filtered out or not.
         /// </summary>
-        public int BvYSlNgH3()
+        public int FilesLookedAt()
         {
             return filesLookedAt;
         }
