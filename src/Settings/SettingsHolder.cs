@@ -22,11 +22,11 @@ namespace Settings
         {
             public string Name;
             public int Count;
-            public string[] Labels;
-            public short Mode;
-            public string[] Tags;
-            public int[] Ids;
-            public short[] Codes;
+            public string[] Lines;
+            public short SectionCount;
+            public string[] SectionNames;
+            public int[] HeaderLines;
+            public short[] ItemCounts;
         }
     }
 }

@@ -1,18 +1,13 @@
 using System;
-using System.Web.Services.Protocols;
-using System.Net.Security;
-using System.Windows.Forms;
-using System.Management;
 using System.Runtime.InteropServices;
-using ICSharpCode.SharpZipLib.Zip;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 namespace IniFiles
 {
     /// <summary>
-    /// The record is 1-based and slot 0 is unused. Labels[1..Count] are the lines. Section s
-    /// (1..Mode) has its header at Labels[Ids[s]], its bracketed name in Tags[s] and Codes[s] item
-    /// lines directly after the header.
+    /// The record is 1-based and slot 0 is unused. Lines[1..Count] are the lines. Section s
+    /// (1..SectionCount) has its header at Lines[HeaderLines[s]], its bracketed name in
+    /// SectionNames[s] and ItemCounts[s] item lines directly after the header.
     /// </summary>
     class IniFile
     {
@@ -23,8 +18,8 @@ namespace IniFiles
         {
             // Stays null if an exception is thrown before a value is assigned. The default is
             // returned only when the section or key is missing.
-            string Value_Renamed = default;
-            Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
+            string value = default;
+            ProjectData.ClearProjectError();
             int ItemNdx;
             int SectionNdx;
             try
@@ -35,22 +30,22 @@ namespace IniFiles
                 SectionNdx = SectionExists(ref Ini, ref Section);
                 if (SectionNdx == -1)
                 {
-                    Value_Renamed = standard;
+                    value = standard;
                 }
                 else
                 {
                     ItemNdx = ItemExists(ref Ini, ref SectionNdx, ref ItemKey);
                     if (ItemNdx == -1)
                     {
-                        Value_Renamed = standard;
+                        value = standard;
                     }
                     else
                     {
                         // Keeps the text after the separator's position: a 10-character line with
                         // the separator at position 4 yields its last 6 characters.
-                        Value_Renamed =
+                        value =
                             Utilities.NavigationHelper.RemoveNull(
-                                Strings.Right(Ini.Labels[ItemNdx], checked(Strings.Len(Ini.Labels[ItemNdx]) - Strings.InStr(Ini.Labels[ItemNdx], StringTable.StringTable.re(1300), CompareMethod.Binary))));
+                                Strings.Right(Ini.Lines[ItemNdx], checked(Strings.Len(Ini.Lines[ItemNdx]) - Strings.InStr(Ini.Lines[ItemNdx], StringTable.StringTable.re(1300), CompareMethod.Binary))));
                     }
                 }
             }
@@ -59,7 +54,7 @@ namespace IniFiles
                 // SetProjectError loads exc into the VB Err object so Err().Number and Description
                 // below describe this exception. Clearing it afterwards keeps it out of later Err
                 // checks.
-                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(exc);
+                ProjectData.SetProjectError(exc);
 
                 errorMessage = StringTable.StringTable.re(1306) +
                             Conversions.ToString(Information.Err().Number) +
@@ -70,10 +65,10 @@ namespace IniFiles
 
                 string procedureName = StringTable.StringTable.re(1548);
                 DisplayErrorMessage(ref errorMessage, ref procedureName);
-                Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
+                ProjectData.ClearProjectError();
             }
 
-            return Value_Renamed;
+            return value;
         }
 
         /// <summary>
@@ -89,24 +84,24 @@ namespace IniFiles
                 return;
             }
             string[] lines = System.IO.File.ReadAllLines(Ini.Name);
-            Ini.Labels = new string[checked(lines.Length + 1)];
+            Ini.Lines = new string[checked(lines.Length + 1)];
             foreach (string line in lines)
             {
                 string IniLine = line.Trim();
                 Ini.Count = checked(Ini.Count + 1);
-                Ini.Labels[Ini.Count] = IniLine;
+                Ini.Lines[Ini.Count] = IniLine;
                 if (IsSectionHeader(ref IniLine))
                 {
-                    Ini.Mode = checked((short)(Ini.Mode + 1));
-                    Ini.Codes = (short[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(Ini.Codes, new short[checked(Ini.Mode + 1)]);
-                    Ini.Ids = (int[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(Ini.Ids, new int[checked(Ini.Mode + 1)]);
-                    Ini.Tags = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(Ini.Tags, new string[checked(Ini.Mode + 1)]);
-                    Ini.Tags[Ini.Mode] = IniLine;
-                    Ini.Ids[Ini.Mode] = Ini.Count;
+                    Ini.SectionCount = checked((short)(Ini.SectionCount + 1));
+                    Ini.ItemCounts = (short[])Utils.CopyArray(Ini.ItemCounts, new short[checked(Ini.SectionCount + 1)]);
+                    Ini.HeaderLines = (int[])Utils.CopyArray(Ini.HeaderLines, new int[checked(Ini.SectionCount + 1)]);
+                    Ini.SectionNames = (string[])Utils.CopyArray(Ini.SectionNames, new string[checked(Ini.SectionCount + 1)]);
+                    Ini.SectionNames[Ini.SectionCount] = IniLine;
+                    Ini.HeaderLines[Ini.SectionCount] = Ini.Count;
                 }
-                else if (Ini.Mode > 0 && IniLine.Length > 0)
+                else if (Ini.SectionCount > 0 && IniLine.Length > 0)
                 {
-                    Ini.Codes[Ini.Mode] = checked((short)(Ini.Count - Ini.Ids[Ini.Mode]));
+                    Ini.ItemCounts[Ini.SectionCount] = checked((short)(Ini.Count - Ini.HeaderLines[Ini.SectionCount]));
                 }
             }
         }
@@ -122,25 +117,25 @@ namespace IniFiles
             if (SectionNdx == -1)
             {
                 CreateNewSection(ref Ini, ref Section);
-                SectionNdx = Ini.Mode;
+                SectionNdx = Ini.SectionCount;
             }
             int ItemNdx = ItemExists(ref Ini, ref SectionNdx, ref ItemKey);
             if (ItemNdx == -1)
             {
-                ItemNdx = checked(Ini.Ids[SectionNdx] + Ini.Codes[SectionNdx] + 1);
+                ItemNdx = checked(Ini.HeaderLines[SectionNdx] + Ini.ItemCounts[SectionNdx] + 1);
                 Ini.Count = checked(Ini.Count + 1);
-                Ini.Labels = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(Ini.Labels, new string[checked(Ini.Count + 1)]);
+                Ini.Lines = (string[])Utils.CopyArray(Ini.Lines, new string[checked(Ini.Count + 1)]);
                 for (int ct = Ini.Count; ct > ItemNdx; ct = checked(ct - 1))
                 {
-                    Ini.Labels[ct] = Ini.Labels[checked(ct - 1)];
+                    Ini.Lines[ct] = Ini.Lines[checked(ct - 1)];
                 }
-                Ini.Codes[SectionNdx] = checked((short)(Ini.Codes[SectionNdx] + 1));
-                for (int ct = checked(SectionNdx + 1); ct <= Ini.Mode; ct = checked(ct + 1))
+                Ini.ItemCounts[SectionNdx] = checked((short)(Ini.ItemCounts[SectionNdx] + 1));
+                for (int ct = checked(SectionNdx + 1); ct <= Ini.SectionCount; ct = checked(ct + 1))
                 {
-                    Ini.Ids[ct] = checked(Ini.Ids[ct] + 1);
+                    Ini.HeaderLines[ct] = checked(Ini.HeaderLines[ct] + 1);
                 }
             }
-            Ini.Labels[ItemNdx] = ItemKey + StringTable.StringTable.re(2136) + Value;
+            Ini.Lines[ItemNdx] = ItemKey + StringTable.StringTable.re(2136) + Value;
         }
 
         /// <summary>
@@ -149,7 +144,7 @@ namespace IniFiles
         internal void WriteIniFile(ref Settings.SettingsHolder.SettingsRecord Ini)
         {
             string[] lines = new string[Ini.Count];
-            System.Array.Copy(Ini.Labels, 1, lines, 0, Ini.Count);
+            System.Array.Copy(Ini.Lines, 1, lines, 0, Ini.Count);
             System.IO.File.WriteAllLines(Ini.Name, lines);
         }
 
@@ -157,16 +152,12 @@ namespace IniFiles
         {
             // Arrays restart at length 2 because slot 0 is unused and slot 1 holds the first
             // entry.
-            Ini.Labels = null;
-            Ini.Labels = new string[2];
-            Ini.Ids = null;
-            Ini.Ids = new int[2];
-            Ini.Codes = null;
-            Ini.Codes = new short[2];
-            Ini.Tags = null;
-            Ini.Tags = new string[2];
+            Ini.Lines = new string[2];
+            Ini.HeaderLines = new int[2];
+            Ini.ItemCounts = new short[2];
+            Ini.SectionNames = new string[2];
             Ini.Count = 0;
-            Ini.Mode = 0;
+            Ini.SectionCount = 0;
         }
 
         /// <summary>
@@ -177,32 +168,32 @@ namespace IniFiles
         {
             // A blank line goes before the new header when the record already has lines and the
             // last one is not blank.
-            if (Ini.Count > 0 && Operators.CompareString(Ini.Labels[Ini.Count], "", false) != 0)
+            if (Ini.Count > 0 && Operators.CompareString(Ini.Lines[Ini.Count], "", false) != 0)
             {
                 Ini.Count = checked(Ini.Count + 1);
-                Ini.Labels = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(Ini.Labels, new string[checked(Ini.Count + 1)]);
-                Ini.Labels[Ini.Count] = "";
+                Ini.Lines = (string[])Utils.CopyArray(Ini.Lines, new string[checked(Ini.Count + 1)]);
+                Ini.Lines[Ini.Count] = "";
             }
             Bracketize(ref Section);
             Ini.Count = checked(Ini.Count + 1);
-            Ini.Labels = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(Ini.Labels, new string[checked(Ini.Count + 1)]);
-            Ini.Labels[Ini.Count] = Section;
-            // Mode is a short, so the checked arithmetic throws OverflowException past 32767
-            // sections.
-            Ini.Mode = checked((short)(Ini.Mode + 1));
-            Ini.Codes = (short[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(Ini.Codes, new short[checked(Ini.Mode + 1)]);
-            Ini.Ids = (int[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(Ini.Ids, new int[checked(Ini.Mode + 1)]);
-            Ini.Tags = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(Ini.Tags, new string[checked(Ini.Mode + 1)]);
-            Ini.Codes[Ini.Mode] = 0;
-            Ini.Tags[Ini.Mode] = Section;
-            Ini.Ids[Ini.Mode] = Ini.Count;
+            Ini.Lines = (string[])Utils.CopyArray(Ini.Lines, new string[checked(Ini.Count + 1)]);
+            Ini.Lines[Ini.Count] = Section;
+            // SectionCount is a short, so the checked arithmetic throws OverflowException past
+            // 32767 sections.
+            Ini.SectionCount = checked((short)(Ini.SectionCount + 1));
+            Ini.ItemCounts = (short[])Utils.CopyArray(Ini.ItemCounts, new short[checked(Ini.SectionCount + 1)]);
+            Ini.HeaderLines = (int[])Utils.CopyArray(Ini.HeaderLines, new int[checked(Ini.SectionCount + 1)]);
+            Ini.SectionNames = (string[])Utils.CopyArray(Ini.SectionNames, new string[checked(Ini.SectionCount + 1)]);
+            Ini.ItemCounts[Ini.SectionCount] = 0;
+            Ini.SectionNames[Ini.SectionCount] = Section;
+            Ini.HeaderLines[Ini.SectionCount] = Ini.Count;
         }
 
         internal void DeleteSection(ref Settings.SettingsHolder.SettingsRecord Ini, ref string Section)
         {
             int StartingNdx;
             int ct;
-            int ct2;
+            int linesAfterHeader;
             int ItemNdx;
             int SectionNdx;
             Bracketize(ref Section);
@@ -212,53 +203,49 @@ namespace IniFiles
                 return;
             }
             // Deleting the only section clears the whole record, including any lines outside it.
-            if (Ini.Mode == 1)
+            if (Ini.SectionCount == 1)
             {
                 ClearIni(ref Ini);
                 return;
             }
-            // For the last section the lines are cut just before its header, so no other Ids need
-            // adjusting.
-            if (SectionNdx == Ini.Mode)
+            // For the last section the lines are cut just before its header, so no other
+            // HeaderLines need adjusting.
+            if (SectionNdx == Ini.SectionCount)
             {
-                Ini.Count = checked(Ini.Ids[SectionNdx] - 1);
-                Ini.Labels = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(Ini.Labels, new string[checked(Ini.Count + 1)]);
-                Ini.Mode = checked((short)(Ini.Mode - 1));
-                Ini.Codes = (short[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(Ini.Codes, new short[checked(Ini.Mode + 1)]);
-                Ini.Ids = (int[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(Ini.Ids, new int[checked(Ini.Mode + 1)]);
-                Ini.Tags = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(Ini.Tags, new string[checked(Ini.Mode + 1)]);
+                Ini.Count = checked(Ini.HeaderLines[SectionNdx] - 1);
+                Ini.Lines = (string[])Utils.CopyArray(Ini.Lines, new string[checked(Ini.Count + 1)]);
+                Ini.SectionCount = checked((short)(Ini.SectionCount - 1));
+                Ini.ItemCounts = (short[])Utils.CopyArray(Ini.ItemCounts, new short[checked(Ini.SectionCount + 1)]);
+                Ini.HeaderLines = (int[])Utils.CopyArray(Ini.HeaderLines, new int[checked(Ini.SectionCount + 1)]);
+                Ini.SectionNames = (string[])Utils.CopyArray(Ini.SectionNames, new string[checked(Ini.SectionCount + 1)]);
             }
             else
             {
-                StartingNdx = Ini.Ids[SectionNdx];
-                ct2 = checked(Ini.Ids[SectionNdx + 1] - StartingNdx - 1);
-                ItemNdx = Ini.Ids[checked(SectionNdx + 1)];
-                int loopStart = ItemNdx;
-                int loopEnd = Ini.Count;
-                for (ct = loopStart; ct <= loopEnd; ct = checked(ct + 1))
+                StartingNdx = Ini.HeaderLines[SectionNdx];
+                linesAfterHeader = checked(Ini.HeaderLines[SectionNdx + 1] - StartingNdx - 1);
+                ItemNdx = Ini.HeaderLines[checked(SectionNdx + 1)];
+                for (ct = ItemNdx; ct <= Ini.Count; ct = checked(ct + 1))
                 {
-                    Ini.Labels[StartingNdx] = Ini.Labels[ct];
+                    Ini.Lines[StartingNdx] = Ini.Lines[ct];
                     StartingNdx = checked(StartingNdx + 1);
                 }
-                Ini.Count = checked(Ini.Count - (ct2 + 1));
-                Ini.Labels = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(Ini.Labels, new string[checked(Ini.Count + 1)]);
-                int loopStart2 = SectionNdx;
-                int loopEnd2 = checked(Ini.Mode - 1);
-                for (ct = loopStart2; ct <= loopEnd2; ct = checked(ct + 1))
+                Ini.Count = checked(Ini.Count - (linesAfterHeader + 1));
+                Ini.Lines = (string[])Utils.CopyArray(Ini.Lines, new string[checked(Ini.Count + 1)]);
+                for (ct = SectionNdx; ct <= checked(Ini.SectionCount - 1); ct = checked(ct + 1))
                 {
-                    Ini.Codes[ct] = Ini.Codes[checked(ct + 1)];
-                    Ini.Ids[ct] = Ini.Ids[checked(ct + 1)];
-                    // ct2 holds the removed section's lines after its header, items and any blank
-                    // separator before the next header. Each later header moves up by ct2 + 1
-                    // lines: with headers at 1, 5 and 9 and three items in section 2, deleting
-                    // section 2 moves section 3's header from 9 to 5.
-                    Ini.Ids[ct] = checked(Ini.Ids[ct] - ct2 - 1);
-                    Ini.Tags[ct] = Ini.Tags[checked(ct + 1)];
+                    Ini.ItemCounts[ct] = Ini.ItemCounts[checked(ct + 1)];
+                    Ini.HeaderLines[ct] = Ini.HeaderLines[checked(ct + 1)];
+                    // linesAfterHeader holds the removed section's lines after its header, items
+                    // and any blank separator before the next header. Each later header moves up
+                    // by linesAfterHeader + 1 lines: with headers at 1, 5 and 9 and three items in
+                    // section 2, deleting section 2 moves section 3's header from 9 to 5.
+                    Ini.HeaderLines[ct] = checked(Ini.HeaderLines[ct] - linesAfterHeader - 1);
+                    Ini.SectionNames[ct] = Ini.SectionNames[checked(ct + 1)];
                 }
-                Ini.Mode = checked((short)(Ini.Mode - 1));
-                Ini.Codes = (short[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(Ini.Codes, new short[checked(Ini.Mode + 1)]);
-                Ini.Ids = (int[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(Ini.Ids, new int[checked(Ini.Mode + 1)]);
-                Ini.Tags = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(Ini.Tags, new string[checked(Ini.Mode + 1)]);
+                Ini.SectionCount = checked((short)(Ini.SectionCount - 1));
+                Ini.ItemCounts = (short[])Utils.CopyArray(Ini.ItemCounts, new short[checked(Ini.SectionCount + 1)]);
+                Ini.HeaderLines = (int[])Utils.CopyArray(Ini.HeaderLines, new int[checked(Ini.SectionCount + 1)]);
+                Ini.SectionNames = (string[])Utils.CopyArray(Ini.SectionNames, new string[checked(Ini.SectionCount + 1)]);
             }
         }
 
@@ -281,30 +268,26 @@ namespace IniFiles
             // The last line overall belongs to the last section, so no later header moves.
             if (ItemNdx == Ini.Count)
             {
-                Ini.Codes[SectionNdx] = checked((short)(Ini.Codes[SectionNdx] - 1));
+                Ini.ItemCounts[SectionNdx] = checked((short)(Ini.ItemCounts[SectionNdx] - 1));
                 Ini.Count = checked(Ini.Count - 1);
-                Ini.Labels = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(Ini.Labels, new string[checked(Ini.Count + 1)]);
+                Ini.Lines = (string[])Utils.CopyArray(Ini.Lines, new string[checked(Ini.Count + 1)]);
             }
             else
             {
-                int loopStart = ItemNdx;
-                int loopEnd = checked(Ini.Count - 1);
-                for (ct = loopStart; ct <= loopEnd; ct = checked(ct + 1))
+                for (ct = ItemNdx; ct <= checked(Ini.Count - 1); ct = checked(ct + 1))
                 {
-                    Ini.Labels[ct] = Ini.Labels[checked(ct + 1)];
+                    Ini.Lines[ct] = Ini.Lines[checked(ct + 1)];
                 }
                 Ini.Count = checked(Ini.Count - 1);
-                Ini.Labels = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(Ini.Labels, new string[checked(Ini.Count + 1)]);
-                Ini.Codes[SectionNdx] = checked((short)(Ini.Codes[SectionNdx] - 1));
-                if (SectionNdx != Ini.Mode)
+                Ini.Lines = (string[])Utils.CopyArray(Ini.Lines, new string[checked(Ini.Count + 1)]);
+                Ini.ItemCounts[SectionNdx] = checked((short)(Ini.ItemCounts[SectionNdx] - 1));
+                if (SectionNdx != Ini.SectionCount)
                 {
-                    int loopStart2 = checked(SectionNdx + 1);
-                    int loopEnd2 = Ini.Mode;
-                    for (ct = loopStart2; ct <= loopEnd2; ct = checked(ct + 1))
+                    for (ct = checked(SectionNdx + 1); ct <= Ini.SectionCount; ct = checked(ct + 1))
                     {
                         // Every later header moves up one line because one line above it was
                         // removed.
-                        Ini.Ids[ct] = checked(Ini.Ids[ct] - 1);
+                        Ini.HeaderLines[ct] = checked(Ini.HeaderLines[ct] - 1);
                     }
                 }
             }
@@ -314,8 +297,7 @@ namespace IniFiles
         {
             // True only when the first character and the last character equal the two marker
             // strings from the string table.
-            bool functionReturnValue = Operators.CompareString(Strings.Left(IniLine, 1), StringTable.StringTable.re(2100), false) == 0 & Operators.CompareString(Strings.Right(IniLine, 1), StringTable.StringTable.re(2106), false) == 0;
-            return functionReturnValue;
+            return Operators.CompareString(Strings.Left(IniLine, 1), StringTable.StringTable.re(2100), false) == 0 & Operators.CompareString(Strings.Right(IniLine, 1), StringTable.StringTable.re(2106), false) == 0;
         }
 
         /// <summary>
@@ -336,17 +318,15 @@ namespace IniFiles
 
         private int SectionExists(ref Settings.SettingsHolder.SettingsRecord Ini, ref string Section)
         {
-            int a;
-            // Names compare case-insensitively. The first match in 1..Mode wins, and -1 means not
-            // found.
+            int Ndx;
+            // Names compare case-insensitively. The first match in 1..SectionCount wins, and -1
+            // means not found.
             string SectionName = Strings.UCase(Section);
-            int loopStart = 1;
-            int loopEnd = Ini.Mode;
-            for (a = loopStart; a <= loopEnd; a = checked(a + 1))
+            for (Ndx = 1; Ndx <= Ini.SectionCount; Ndx = checked(Ndx + 1))
             {
-                if (Operators.CompareString(SectionName, Strings.UCase(Ini.Tags[a]), false) == 0)
+                if (Operators.CompareString(SectionName, Strings.UCase(Ini.SectionNames[Ndx]), false) == 0)
                 {
-                    return a;
+                    return Ndx;
                 }
             }
             return -1;
@@ -357,14 +337,12 @@ namespace IniFiles
             int ItemNdx;
             int Ndx;
             string lItemKey = Strings.UCase(ItemKey);
-            int loopStart = checked(Ini.Ids[SectionNdx] + 1);
-            int loopEnd = checked(Ini.Ids[SectionNdx] + Ini.Codes[SectionNdx]);
-            for (ItemNdx = loopStart; ItemNdx <= loopEnd; ItemNdx = checked(ItemNdx + 1))
+            for (ItemNdx = checked(Ini.HeaderLines[SectionNdx] + 1); ItemNdx <= checked(Ini.HeaderLines[SectionNdx] + Ini.ItemCounts[SectionNdx]); ItemNdx = checked(ItemNdx + 1))
             {
-                Ndx = Strings.InStr(Ini.Labels[ItemNdx], StringTable.StringTable.re(2136), CompareMethod.Binary);
+                Ndx = Strings.InStr(Ini.Lines[ItemNdx], StringTable.StringTable.re(2136), CompareMethod.Binary);
                 // Lines without the separator never match. The key is the text before its first
                 // occurrence, compared case-insensitively and untrimmed.
-                if (Ndx > 0 && Operators.CompareString(lItemKey, Strings.UCase(Strings.Left(Ini.Labels[ItemNdx], checked(Ndx - 1))), false) == 0)
+                if (Ndx > 0 && Operators.CompareString(lItemKey, Strings.UCase(Strings.Left(Ini.Lines[ItemNdx], checked(Ndx - 1))), false) == 0)
                 {
                     return ItemNdx;
                 }
