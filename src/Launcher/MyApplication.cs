@@ -17,13 +17,7 @@ namespace Launcher
         internal static void Main(string[] Args)
         {
             LicenseManager.Validate(typeof(MyApplication));
-            try
-            {
-                System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(UseCompatibleTextRendering);
-            }
-            finally
-            {
-            }
+            System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(UseCompatibleTextRendering);
             MyProject.MyProject2.Application.Run(Args);
         }
 
