@@ -25,8 +25,8 @@ namespace MELRANEX
 		[AccessedThroughProperty("MessageLabel")]
 		private Label _MessageLabel;
 
-		[AccessedThroughProperty("ConfirmCheckBox")]
-		private CheckBox _ConfirmCheckBox;
+		[AccessedThroughProperty("RecycleCheckBox")]
+		private CheckBox _RecycleCheckBox;
 
 		[AccessedThroughProperty("OptionTwoCheckBox")]
 		private CheckBox _OptionTwoCheckBox;
@@ -113,7 +113,7 @@ namespace MELRANEX
 			this.components = new Container();
 			this.Panel1 = new Panel();
 			this.MessageLabel = new Label();
-			this.ConfirmCheckBox = new CheckBox();
+			this.RecycleCheckBox = new CheckBox();
 			this.OptionTwoCheckBox = new CheckBox();
 			this.OptionThreeCheckBox = new CheckBox();
 			this.btn_Start = new Button();
@@ -146,15 +146,15 @@ namespace MELRANEX
 			this.MessageLabel.Size = new Size(507, 29);
 			this.MessageLabel.TabIndex = 0;
 			this.MessageLabel.Text = "Main Lang. Msg.";
-			this.ConfirmCheckBox.AutoSize = true;
-			this.ConfirmCheckBox.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-			this.ConfirmCheckBox.ForeColor = Color.SeaGreen;
-			this.ConfirmCheckBox.Location = new Point(11, 12);
-			this.ConfirmCheckBox.Name = "chk1";
-			this.ConfirmCheckBox.Size = new Size(339, 17);
-			this.ConfirmCheckBox.TabIndex = 1;
-			this.ConfirmCheckBox.Text = "Lang. Msg. 1";
-			this.ConfirmCheckBox.UseVisualStyleBackColor = true;
+			this.RecycleCheckBox.AutoSize = true;
+			this.RecycleCheckBox.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+			this.RecycleCheckBox.ForeColor = Color.SeaGreen;
+			this.RecycleCheckBox.Location = new Point(11, 12);
+			this.RecycleCheckBox.Name = "chk1";
+			this.RecycleCheckBox.Size = new Size(339, 17);
+			this.RecycleCheckBox.TabIndex = 1;
+			this.RecycleCheckBox.Text = "Lang. Msg. 1";
+			this.RecycleCheckBox.UseVisualStyleBackColor = true;
 			this.OptionTwoCheckBox.AutoSize = true;
 			this.OptionTwoCheckBox.Location = new Point(11, 35);
 			this.OptionTwoCheckBox.Name = "chk2";
@@ -184,7 +184,7 @@ namespace MELRANEX
 			this.btn_Cancel.TabIndex = 1;
 			this.btn_Cancel.Text = "Cancel";
 			this.Panel2.BackColor = Color.White;
-			this.Panel2.Controls.Add(this.ConfirmCheckBox);
+			this.Panel2.Controls.Add(this.RecycleCheckBox);
 			this.Panel2.Controls.Add(this.OptionTwoCheckBox);
 			this.Panel2.Controls.Add(this.OptionThreeCheckBox);
 			this.Panel2.Dock = DockStyle.Fill;
@@ -289,17 +289,17 @@ namespace MELRANEX
 			}
 		}
 
-		internal virtual CheckBox ConfirmCheckBox
+		internal virtual CheckBox RecycleCheckBox
 		{
 			[CompilerGenerated]
 			get
 			{
-				return this._ConfirmCheckBox;
+				return this._RecycleCheckBox;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				this._ConfirmCheckBox = value;
+				this._RecycleCheckBox = value;
 			}
 		}
 
@@ -533,9 +533,9 @@ namespace MELRANEX
 			// WriteTo takes the key and value by ref, and the value is then read back into the
 			// checkbox, so any change WriteTo makes to it is what the box ends up showing.
 			string key = "1";
-			string value = Conversions.ToString(this.ConfirmCheckBox.Checked);
+			string value = Conversions.ToString(this.RecycleCheckBox.Checked);
 			SettingsHolder.Settings.WriteTo(ref SettingsHolder.Config, "Options", ref key, ref value);
-			this.ConfirmCheckBox.Checked = Conversions.ToBoolean(value);
+			this.RecycleCheckBox.Checked = Conversions.ToBoolean(value);
 			key = "2";
 			value = Conversions.ToString(this.OptionTwoCheckBox.Checked);
 			SettingsHolder.Settings.WriteTo(ref SettingsHolder.Config, "Options", ref key, ref value);
@@ -552,9 +552,9 @@ namespace MELRANEX
 		private void DeleteFrm_Load(object sender, EventArgs e)
 		{
 			SettingsHolder.Settings.LoadIniFile(ref SettingsHolder.Config);
-			// The confirm box always starts checked and ignores saved key "1"; only keys "2" and
+			// The recycle box always starts checked and ignores saved key "1"; only keys "2" and
 			// "3" come back from the settings file.
-			this.ConfirmCheckBox.Checked = true;
+			this.RecycleCheckBox.Checked = true;
 			string key = "2";
 			// When key "2" or "3" is missing, the default is the string form of true, so those
 			// options start checked.
@@ -568,7 +568,7 @@ namespace MELRANEX
 			// Captions come from vLangMsg entries 0 to 5 of the home form, so that array must hold
 			// at least six entries before this dialog loads.
 			this.MessageLabel.Text = MyProject2.Forms.GetHomeForm().vLangMsg[0];
-			this.ConfirmCheckBox.Text = MyProject2.Forms.GetHomeForm().vLangMsg[1];
+			this.RecycleCheckBox.Text = MyProject2.Forms.GetHomeForm().vLangMsg[1];
 			this.OptionTwoCheckBox.Text = MyProject2.Forms.GetHomeForm().vLangMsg[2];
 			this.OptionThreeCheckBox.Text = MyProject2.Forms.GetHomeForm().vLangMsg[3];
 			this.btn_Start.Text = MyProject2.Forms.GetHomeForm().vLangMsg[4];
@@ -588,9 +588,9 @@ namespace MELRANEX
 			this.drw = MyProject2.Forms.GetHomeForm().DupesDb.Select(StringTable.StringTable.re(39262));
 			if (this.drw.Length > 0)
 			{
-				// The confirmation prompt appears only when the confirm box is unchecked. With it
+				// The confirmation prompt appears only when the recycle box is unchecked. With it
 				// checked, deletion starts at once.
-				if (!this.ConfirmCheckBox.Checked)
+				if (!this.RecycleCheckBox.Checked)
 				{
 					frmMsg expr_6D = new frmMsg();
 					expr_6D.PictureBox1.Image = MELRANEX.My.Resources.Resources.Alert2;
@@ -642,7 +642,7 @@ namespace MELRANEX
 		/// </summary>
 		private void BackgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
 		{
-			bool recycle = this.ConfirmCheckBox.Checked;
+			bool recycle = this.RecycleCheckBox.Checked;
 			this.kk = 0;
 			foreach (DataRow row in this.drw)
 			{

@@ -261,7 +261,7 @@ namespace MELRANEX.Tests
             drive[typeof(frmDelete)] = f =>
             {
                 frmDelete delete = (frmDelete)f;
-                delete.ConfirmCheckBox.Checked = recycle;
+                delete.RecycleCheckBox.Checked = recycle;
                 delete.btn_Start.PerformClick();
                 while (delete.btn_Start.Visible)
                 {
