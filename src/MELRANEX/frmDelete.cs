@@ -70,11 +70,11 @@ namespace MELRANEX
 
 		private string sFile;
 
-		private int kk;
+		private int doneCount;
 
 		private bool bCompleted;
 
-		private DataRow[] drw;
+		private DataRow[] markedRows;
 
 		private StringBuilder sbRES;
 
@@ -85,7 +85,7 @@ namespace MELRANEX
 			this.Load += new EventHandler(this.DeleteFrm_Load);
 			this.bCancel = false;
 			this.nn = 0;
-			this.kk = 0;
+			this.doneCount = 0;
 			this.bCompleted = false;
 			this.sbRES = new StringBuilder();
 			this.InitializeComponent();
@@ -583,39 +583,39 @@ namespace MELRANEX
 
 		private void btn_Start_Click(object sender, EventArgs e)
 		{
-			// The rows are kept in drw. Its length sets the progress bar maximum and the count
+			// The rows are kept in markedRows. Its length sets the progress bar maximum and the count
 			// shown in the confirmation text.
-			this.drw = MyProject2.Forms.GetHomeForm().DupesDb.Select(StringTable.StringTable.re(39262));
-			if (this.drw.Length > 0)
+			this.markedRows = MyProject2.Forms.GetHomeForm().DupesDb.Select(StringTable.StringTable.re(39262));
+			if (this.markedRows.Length > 0)
 			{
 				// The confirmation prompt appears only when the recycle box is unchecked. With it
 				// checked, deletion starts at once.
 				if (!this.RecycleCheckBox.Checked)
 				{
-					frmMsg expr_6D = new frmMsg();
-					expr_6D.PictureBox1.Image = MELRANEX.My.Resources.Resources.Alert2;
-					expr_6D.lbl_Msg.Text = "Are you really sure that you want to remove your last " + Conversions.ToString(this.drw.Length) + " scans?\r\n         (This cannot be undone at this time.)";
-					expr_6D.lbl_Msg.SelectionStart = 0;
+					frmMsg msg = new frmMsg();
+					msg.PictureBox1.Image = MELRANEX.My.Resources.Resources.Alert2;
+					msg.lbl_Msg.Text = "Are you really sure that you want to remove your last " + Conversions.ToString(this.markedRows.Length) + " scans?\r\n         (This cannot be undone at this time.)";
+					msg.lbl_Msg.SelectionStart = 0;
 					// InStr is 1-based, so the selection runs from the first character up to that
 					// position. If the note begins at zero-based index 60, InStr returns 61 and 61
 					// characters get the bold dark blue style.
-					expr_6D.lbl_Msg.SelectionLength = Strings.InStr(expr_6D.lbl_Msg.Text, "(This cannot be undone at this time.)", CompareMethod.Binary);
-					expr_6D.lbl_Msg.SelectionFont = new Font("Microsoft Sans Serif", 10f, FontStyle.Bold);
-					expr_6D.lbl_Msg.SelectionColor = Color.DarkBlue;
-					expr_6D.OK_Button.Text = "OK";
-					expr_6D.Cancel_Button.Text = "Cancel";
+					msg.lbl_Msg.SelectionLength = Strings.InStr(msg.lbl_Msg.Text, "(This cannot be undone at this time.)", CompareMethod.Binary);
+					msg.lbl_Msg.SelectionFont = new Font("Microsoft Sans Serif", 10f, FontStyle.Bold);
+					msg.lbl_Msg.SelectionColor = Color.DarkBlue;
+					msg.OK_Button.Text = "OK";
+					msg.Cancel_Button.Text = "Cancel";
 					// Closing the prompt with Cancel leaves the grid, the buttons and the log
 					// untouched.
-					if (expr_6D.ShowDialog() == DialogResult.Cancel)
+					if (msg.ShowDialog() == DialogResult.Cancel)
 					{
-						expr_6D.Dispose();
+						msg.Dispose();
 						return;
 					}
-					expr_6D.Dispose();
+					msg.Dispose();
 				}
-				// This must be set before the worker starts, because the timer compares kk with
+				// This must be set before the worker starts, because the timer compares doneCount with
 				// Maximum on every tick.
-				this.pBar.Maximum = this.drw.Length;
+				this.pBar.Maximum = this.markedRows.Length;
 				// The results grid is detached from its data before the background deletion
 				// begins.
 				MyProject2.Forms.GetHomeForm().dgv_result.DataSource = null;
@@ -635,22 +635,22 @@ namespace MELRANEX
 		}
 
 		/// <summary>
-		/// Deletes the files of the marked rows that btn_Start_Click handed over in drw: to the
+		/// Deletes the files of the marked rows that btn_Start_Click handed over in markedRows: to the
 		/// recycle bin when the first option is checked, otherwise for good (the prompt above has
-		/// asked). It reads only drw and its own fields; kk, sFile and sbRES are what the timer
+		/// asked). It reads only markedRows and its own fields; doneCount, sFile and sbRES are what the timer
 		/// shows, and the log holds the files that could not be deleted.
 		/// </summary>
 		private void BackgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
 		{
 			bool recycle = this.RecycleCheckBox.Checked;
-			this.kk = 0;
-			foreach (DataRow row in this.drw)
+			this.doneCount = 0;
+			foreach (DataRow row in this.markedRows)
 			{
 				if (this.bCancel)
 				{
 					break;
 				}
-				this.kk = checked(this.kk + 1);
+				this.doneCount = checked(this.doneCount + 1);
 				this.sFile = Conversions.ToString(row[StringTable.StringTable.re(37892)]);
 				try
 				{
@@ -674,17 +674,17 @@ namespace MELRANEX
 		}
 
 		/// <summary>
-		/// The worker never touches controls itself. This UI-thread timer copies sFile, kk and
+		/// The worker never touches controls itself. This UI-thread timer copies sFile, doneCount and
 		/// sbRES into the label, bar and text box.
 		/// </summary>
 		private void Timer1_Tick(object sender, EventArgs e)
 		{
 			this.lblFile.Text = this.sFile;
 			// This guard keeps Value from going past Maximum, where ProgressBar would throw. The
-			// last step, kk equal to Maximum, is never shown on the bar.
-			if (this.kk < this.pBar.Maximum)
+			// last step, doneCount equal to Maximum, is never shown on the bar.
+			if (this.doneCount < this.pBar.Maximum)
 			{
-				this.pBar.Value = this.kk;
+				this.pBar.Value = this.doneCount;
 			}
 			this.TextBox1.Text = this.sbRES.ToString();
 		}
@@ -704,10 +704,10 @@ namespace MELRANEX
 			{
 				this.Close();
 			}
-			frmDeadEntries expr_5A = new frmDeadEntries();
+			frmDeadEntries deadEntries = new frmDeadEntries();
 			// The new dialog copies TopMost so it does not open behind this form.
-			expr_5A.TopMost = this.TopMost;
-			expr_5A.ShowDialog();
+			deadEntries.TopMost = this.TopMost;
+			deadEntries.ShowDialog();
 		}
 	}
 }
