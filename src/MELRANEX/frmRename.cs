@@ -13,11 +13,11 @@ namespace MELRANEX
     public partial class frmRename : Form
     {
 
-        private DataRow[] RsTagsDb;
-        private int iTotalRecs = 0;
-        private string strTagFrom;
-        private string strTagTo;
-        private string sTempName;
+        private DataRow[] markedRows;
+        private int renamedCount = 0;
+        private string strNewPath;
+        private string strNewName;
+        private string strOldPath;
         private int UpdateCnt;
         private bool AbortOp = false;
         private string strReqName;
@@ -100,10 +100,10 @@ namespace MELRANEX
 
         private void btn_Start_Click(object sender, EventArgs e)
         {
-            RsTagsDb = MyProject.MyProject2.Forms.GetMainForm().DupesDb.Select(StringTable.StringTable.re(39262));
-            if (RsTagsDb.Length > 0)
+            markedRows = MyProject.MyProject2.Forms.GetMainForm().DupesDb.Select(StringTable.StringTable.re(39262));
+            if (markedRows.Length > 0)
             {
-                pbar.Maximum = RsTagsDb.Length;
+                pbar.Maximum = markedRows.Length;
                 btn_Start.Enabled = false;
                 Timer1.Enabled = true;
                 strReqName = txt_Fix.Text;
@@ -117,44 +117,43 @@ namespace MELRANEX
 
         /// <summary>
         /// Inlining and optimization are turned off for this handler, so the loop keeps reading the
-        /// field values rather than holding a cached copy of AbortOp or iTotalRecs.
+        /// field values rather than holding a cached copy of AbortOp or renamedCount.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         private void BackgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            foreach (DataRow rec in RsTagsDb)
+            foreach (DataRow rec in markedRows)
             {
                 // Cancel only sets this flag. The file being renamed at that moment still
                 // finishes, and the loop stops before the next row.
                 if (AbortOp)
                     break;
-                iTotalRecs += 1;
+                renamedCount += 1;
                 if (Opt1.Checked)
                 {
                     // Opt1 puts the text before the file name: with "_1" and "Song.mp3" the new
                     // name is "_1Song.mp3".
-                    strTagTo = Conversions.ToString(Operators.ConcatenateObject(strReqName, rec[StringTable.StringTable.re(37654)]));
+                    strNewName = Conversions.ToString(Operators.ConcatenateObject(strReqName, rec[StringTable.StringTable.re(37654)]));
                 }
                 else
                 {
                     // The Opt2 branch builds name without extension + text + "." + extension.
                     // With "_" and "Song.mp3" the result is "Song_.mp3".
-                    strTagTo = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(System.IO.Path.GetFileNameWithoutExtension(Conversions.ToString(rec[StringTable.StringTable.re(37654)])), strReqName), "."), rec[StringTable.StringTable.re(37676)]));
+                    strNewName = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(System.IO.Path.GetFileNameWithoutExtension(Conversions.ToString(rec[StringTable.StringTable.re(37654)])), strReqName), "."), rec[StringTable.StringTable.re(37676)]));
                 }
 
-                sTempName = Conversions.ToString(rec[StringTable.StringTable.re(37892)]);
+                strOldPath = Conversions.ToString(rec[StringTable.StringTable.re(37892)]);
                 // The folder is joined to the new name with no separator added, so each folder
                 // value has to end with its own path separator.
-                strTagFrom = Conversions.ToString(Operators.ConcatenateObject(rec[StringTable.StringTable.re(37870)], strTagTo));
-                // The old path comes first and the new path second. The variable names read the
-                // other way round.
-                FileSystem.Rename(sTempName, strTagFrom);
+                strNewPath = Conversions.ToString(Operators.ConcatenateObject(rec[StringTable.StringTable.re(37870)], strNewName));
+                // The old path comes first and the new path second.
+                FileSystem.Rename(strOldPath, strNewPath);
                 // This row is flagged as soon as its rename returns. The frmDeadEntries dialog
                 // opens after the loop has finished.
                 rec[StringTable.StringTable.re(37914)] = 1;
             }
 
-            RsTagsDb = null;
+            markedRows = null;
         }
 
         private void BackgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -177,8 +176,8 @@ namespace MELRANEX
             // The guard keeps Value below Maximum, so the bar stops one step short instead of
             // throwing. The timer runs on the UI thread and polls the counter that the worker
             // advances.
-            if (iTotalRecs < pbar.Maximum)
-                pbar.Value = iTotalRecs;
+            if (renamedCount < pbar.Maximum)
+                pbar.Value = renamedCount;
         }
     }
 }
