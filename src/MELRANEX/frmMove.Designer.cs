@@ -507,33 +507,33 @@ namespace MELRANEX
 				}
 				this.processedCount++;
 				this.localDupe = Conversions.ToString(dataRow[StringTable.StringTable.re(37892)]);
-				string target = Conversions.ToString(dataRow[StringTable.StringTable.re(37892)]);
-				string target2;
+				string source = Conversions.ToString(dataRow[StringTable.StringTable.re(37892)]);
+				string destination;
 				if (this.chk1.Checked)
 				{
 					this.targetFolder = this.CreateFolderStructure(Conversions.ToString(dataRow[StringTable.StringTable.re(37870)]), this.vPath);
-					target2 = Conversions.ToString(Operators.ConcatenateObject(this.targetFolder + "", dataRow[StringTable.StringTable.re(37654)]));
+					destination = Conversions.ToString(Operators.ConcatenateObject(this.targetFolder + "", dataRow[StringTable.StringTable.re(37654)]));
 				}
 				else
 				{
 					this.targetFolder = this.vPath;
-					target2 = Conversions.ToString(Operators.ConcatenateObject(this.vPath + "\\", dataRow[StringTable.StringTable.re(37654)]));
+					destination = Conversions.ToString(Operators.ConcatenateObject(this.vPath + "\\", dataRow[StringTable.StringTable.re(37654)]));
 				}
 				this.dupeIndex = 0;
-				while (File.Exists(target2))
+				while (File.Exists(destination))
 				{
 					this.dupeIndex++;
-					target2 = Conversions.ToString(Operators.ConcatenateObject(this.targetFolder + "" + "\\" + "(dupe_" + Conversions.ToString(this.dupeIndex) + ")_", dataRow[StringTable.StringTable.re(37654)]));
+					destination = Conversions.ToString(Operators.ConcatenateObject(this.targetFolder + "" + "\\" + "(dupe_" + Conversions.ToString(this.dupeIndex) + ")_", dataRow[StringTable.StringTable.re(37654)]));
 				}
 				if (this.chk3.Checked || Operators.ConditionalCompareObjectEqual(this.Tag, "COPY", false))
 				{
-					Microsoft.VisualBasic.FileIO.FileSystem.CopyFile(target, target2, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
+					Microsoft.VisualBasic.FileIO.FileSystem.CopyFile(source, destination, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
 				}
 				else
 				{
-					MyProject.MyProject2.Computer.FileSystem.MoveFile(target, target2, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
+					MyProject.MyProject2.Computer.FileSystem.MoveFile(source, destination, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
 				}
-				if (File.Exists(target2))
+				if (File.Exists(destination))
 				{
 					dataRow[StringTable.StringTable.re(37640)] = false;
 				}
@@ -548,13 +548,13 @@ namespace MELRANEX
 		/// </summary>
 		private string CreateFolderStructure(string dir, string path)
 		{
-			string text = Strings.Mid(dir, checked(Strings.Len(Path.GetPathRoot(dir)) + 1));
-			string text2 = path.TrimEnd('\\', Path.DirectorySeparatorChar) + "\\" + text;
-			if (!Directory.Exists(text2))
+			string relativeDir = Strings.Mid(dir, checked(Strings.Len(Path.GetPathRoot(dir)) + 1));
+			string targetDir = path.TrimEnd('\\', Path.DirectorySeparatorChar) + "\\" + relativeDir;
+			if (!Directory.Exists(targetDir))
 			{
-				Directory.CreateDirectory(text2);
+				Directory.CreateDirectory(targetDir);
 			}
-			return text2;
+			return targetDir;
 		}
 
 		private void Timer1_Tick(object sender, EventArgs e)
