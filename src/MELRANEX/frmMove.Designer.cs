@@ -575,12 +575,11 @@ namespace MELRANEX
 			if (this.chk2.Checked)
 			{
 				Process process = new Process();
-				Process process2 = process;
-				process2.StartInfo.UseShellExecute = true;
-				process2.StartInfo.Arguments = "\"" + this.vPath + "\"";
-				process2.StartInfo.FileName = "explorer.exe";
-				process2.Start();
-				process2 = null;
+				process.StartInfo.UseShellExecute = true;
+				process.StartInfo.Arguments = "\"" + this.vPath + "\"";
+				process.StartInfo.FileName = "explorer.exe";
+				process.Start();
+				process = null;
 			}
 			base.Close();
 			frmDeadEntries frmDeadEntries = new frmDeadEntries();
