@@ -156,7 +156,7 @@ namespace MELRANEX
                                 return;
                             }
                         }
-                        MyProject.MyProject2.Forms.frmDownload.DownFilePatha = str[1];
+                        MyProject.MyProject2.Forms.frmDownload.DownloadUrl = str[1];
                         MyProject.MyProject2.Forms.frmDownload.ShowDialog();
                     }
                 }

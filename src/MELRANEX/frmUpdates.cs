@@ -185,14 +185,14 @@ namespace MELRANEX
             }
         }
 
-        public string DownFilePatha;
-        private string _Button1File;
+        public string DownloadUrl;
+        private string _downloadFile;
 
         public frmUpdates()
         {
             InitializeComponent();
             Load += new EventHandler(frmUpdates_Load);
-            _Button1File = MyProject2.Computer.FileSystem.GetTempFileName();
+            _downloadFile = MyProject2.Computer.FileSystem.GetTempFileName();
         }
 
         private void frmUpdates_Load(object sender, EventArgs e)
@@ -211,9 +211,9 @@ namespace MELRANEX
             }
             else
             {
-                string var = Strings.Replace("org", "tsol", "ct", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary) + ("From " + Application.ProductVersion);
-                FileSystem.Rename(_Button1File, _Button1File + ("to ") + var + (".exe"));
-                Process.Start(_Button1File + ("to ") + var + (".exe"));
+                string suffix = Strings.Replace("org", "tsol", "ct", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary) + ("From " + Application.ProductVersion);
+                FileSystem.Rename(_downloadFile, _downloadFile + ("to ") + suffix + (".exe"));
+                Process.Start(_downloadFile + ("to ") + suffix + (".exe"));
                 ProjectData.EndApp();
             }
             ProgressBar1.Value = 0;
@@ -239,11 +239,11 @@ namespace MELRANEX
             long length;
             byte[] downBuffer;
             ChangeTextsSafe safe;
-            short hmm;
+            short percent;
             try
             {
                 WebRequest.DefaultWebProxy = null;
-                HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(DownFilePatha);
+                HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(DownloadUrl);
                 webResponse = (HttpWebResponse)httpWebRequest.GetResponse();
             }
             catch (Exception ex)
@@ -259,7 +259,7 @@ namespace MELRANEX
             length = webResponse.ContentLength;
             safe = ChangeTexts;
             Invoke(safe, length, 0, 0, 0);
-            fileStream = new FileStream(_Button1File, FileMode.Create);
+            fileStream = new FileStream(_downloadFile, FileMode.Create);
             stopwatch = new Stopwatch();
             speed = -1d;
             frequency = 0; while (!BackgroundWorker1.CancellationPending)
@@ -268,8 +268,8 @@ namespace MELRANEX
                 downBuffer = new byte[4096 - 1 + 1];
                 bytesSize = webResponse.GetResponseStream().Read(downBuffer, 0, 4096);
                 count = checked(count + bytesSize);
-                hmm = checked((short)System.Math.Round(((count * 100.0) / length)));
-                Invoke(safe, length, count, hmm, speed);
+                percent = checked((short)System.Math.Round(((count * 100.0) / length)));
+                Invoke(safe, length, count, percent, speed);
                 if (bytesSize == 0)
                 {
                     break;
@@ -288,7 +288,7 @@ namespace MELRANEX
             fileStream.Close();
             if (BackgroundWorker1.CancellationPending)
             {
-                File.Delete(_Button1File);
+                File.Delete(_downloadFile);
                 DownloadCompleteSafe d3;
                 d3 = DownloadComplete;
                 Invoke(d3, true);
