@@ -205,15 +205,15 @@ namespace MELRANEX
         {
             if (cancelled)
             {
-                Label4.Text = ("Process Cancelled");
-                MessageBox.Show("Program terminating due to user cancellation of Software update.", ("Program Terminating"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                Label4.Text = "Process Cancelled";
+                MessageBox.Show("Program terminating due to user cancellation of Software update.", "Program Terminating", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 Close();
             }
             else
             {
                 string suffix = Strings.Replace("org", "tsol", "ct", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary) + ("From " + Application.ProductVersion);
-                FileSystem.Rename(_downloadFile, _downloadFile + ("to ") + suffix + (".exe"));
-                Process.Start(_downloadFile + ("to ") + suffix + (".exe"));
+                FileSystem.Rename(_downloadFile, _downloadFile + "to " + suffix + ".exe");
+                Process.Start(_downloadFile + "to " + suffix + ".exe");
                 ProjectData.EndApp();
             }
             ProgressBar1.Value = 0;
@@ -231,7 +231,6 @@ namespace MELRANEX
             int count = default;
             FileStream fileStream;
             int bytesSize;
-            DownloadCompleteSafe d2;
             double speed;
             int frequency;
             HttpWebResponse webResponse;
@@ -249,10 +248,8 @@ namespace MELRANEX
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                MessageBox.Show("Unable to process your request.", ("Error"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                DownloadCompleteSafe d1;
-                d1 = DownloadComplete;
-                Invoke(d1, true);
+                MessageBox.Show("Unable to process your request.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                Invoke(new DownloadCompleteSafe(DownloadComplete), true);
                 ProjectData.ClearProjectError();
                 return;
             }
@@ -265,7 +262,7 @@ namespace MELRANEX
             frequency = 0; while (!BackgroundWorker1.CancellationPending)
             {
                 stopwatch.Start();
-                downBuffer = new byte[4096 - 1 + 1];
+                downBuffer = new byte[4096];
                 bytesSize = webResponse.GetResponseStream().Read(downBuffer, 0, 4096);
                 count = checked(count + bytesSize);
                 percent = checked((short)System.Math.Round(((count * 100.0) / length)));
@@ -289,15 +286,12 @@ namespace MELRANEX
             if (BackgroundWorker1.CancellationPending)
             {
                 File.Delete(_downloadFile);
-                DownloadCompleteSafe d3;
-                d3 = DownloadComplete;
-                Invoke(d3, true);
+                Invoke(new DownloadCompleteSafe(DownloadComplete), true);
                 return;
             }
             else
             {
-                d2 = DownloadComplete;
-                Invoke(d2, false);
+                Invoke(new DownloadCompleteSafe(DownloadComplete), false);
             }
         }
 
