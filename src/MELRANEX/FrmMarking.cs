@@ -19,10 +19,10 @@ namespace MELRANEX
 		{
 			base.Load += new EventHandler(this.FrmMarking_Load);
 			// Each array holds three texts, one for each sort mode in ComboBox1.
-			this.Strs1 = new string[3];
-			this.Strs2 = new string[3];
-			this.Strs3 = new string[3];
-			this.Strs4 = new string[3];
+			this.Opt1Texts = new string[3];
+			this.FirstHintTexts = new string[3];
+			this.Opt2Texts = new string[3];
+			this.SecondHintTexts = new string[3];
 			// Scanning begins at the first DupesDb row with no group open.
 			this.idxRow = 0;
 			this.OldGroup = 0;
@@ -372,18 +372,18 @@ namespace MELRANEX
 		private void FrmMarking_Load(object sender, EventArgs e)
 		{
 			this.Label2.Text = MyProject2.Forms.GetMainForm().vLangMsg[12];
-			this.Strs1[0] = MyProject2.Forms.GetMainForm().vLangMsg[13];
-			this.Strs2[0] = MyProject2.Forms.GetMainForm().vLangMsg[14];
-			this.Strs3[0] = MyProject2.Forms.GetMainForm().vLangMsg[15];
-			this.Strs4[0] = MyProject2.Forms.GetMainForm().vLangMsg[16];
-			this.Strs1[1] = MyProject2.Forms.GetMainForm().vLangMsg[17];
-			this.Strs2[1] = MyProject2.Forms.GetMainForm().vLangMsg[18];
-			this.Strs3[1] = MyProject2.Forms.GetMainForm().vLangMsg[19];
-			this.Strs4[1] = MyProject2.Forms.GetMainForm().vLangMsg[20];
-			this.Strs1[2] = MyProject2.Forms.GetMainForm().vLangMsg[21];
-			this.Strs2[2] = MyProject2.Forms.GetMainForm().vLangMsg[22];
-			this.Strs3[2] = MyProject2.Forms.GetMainForm().vLangMsg[23];
-			this.Strs4[2] = MyProject2.Forms.GetMainForm().vLangMsg[24];
+			this.Opt1Texts[0] = MyProject2.Forms.GetMainForm().vLangMsg[13];
+			this.FirstHintTexts[0] = MyProject2.Forms.GetMainForm().vLangMsg[14];
+			this.Opt2Texts[0] = MyProject2.Forms.GetMainForm().vLangMsg[15];
+			this.SecondHintTexts[0] = MyProject2.Forms.GetMainForm().vLangMsg[16];
+			this.Opt1Texts[1] = MyProject2.Forms.GetMainForm().vLangMsg[17];
+			this.FirstHintTexts[1] = MyProject2.Forms.GetMainForm().vLangMsg[18];
+			this.Opt2Texts[1] = MyProject2.Forms.GetMainForm().vLangMsg[19];
+			this.SecondHintTexts[1] = MyProject2.Forms.GetMainForm().vLangMsg[20];
+			this.Opt1Texts[2] = MyProject2.Forms.GetMainForm().vLangMsg[21];
+			this.FirstHintTexts[2] = MyProject2.Forms.GetMainForm().vLangMsg[22];
+			this.Opt2Texts[2] = MyProject2.Forms.GetMainForm().vLangMsg[23];
+			this.SecondHintTexts[2] = MyProject2.Forms.GetMainForm().vLangMsg[24];
 			// Setting the index raises SelectedIndexChanged, so the arrays must already be filled
 			// before this line.
 			this.ComboBox1.SelectedIndex = 0;
@@ -404,10 +404,10 @@ namespace MELRANEX
 		/// </summary>
 		private void ComboBox1_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			this.Opt1.Text = this.Strs1[this.ComboBox1.SelectedIndex];
-			this.FirstHintLabel.Text = this.Strs2[this.ComboBox1.SelectedIndex];
-			this.Opt2.Text = this.Strs3[this.ComboBox1.SelectedIndex];
-			this.SecondHintLabel.Text = this.Strs4[this.ComboBox1.SelectedIndex];
+			this.Opt1.Text = this.Opt1Texts[this.ComboBox1.SelectedIndex];
+			this.FirstHintLabel.Text = this.FirstHintTexts[this.ComboBox1.SelectedIndex];
+			this.Opt2.Text = this.Opt2Texts[this.ComboBox1.SelectedIndex];
+			this.SecondHintLabel.Text = this.SecondHintTexts[this.ComboBox1.SelectedIndex];
 		}
 
 		/// <summary>
@@ -517,19 +517,19 @@ namespace MELRANEX
 							// differs between the older/newer, smaller/bigger and shorter/longer
 							// pairs. Ties go to whichever row Select returns first.
 							this.DataRows = this.dt.Select("", StringTable.StringTable.Get(55378));
-							// The second dt column holds the DupesDb row index, so R points back
+							// The second dt column holds the DupesDb row index, so idxKept points back
 							// to the source row and not to a position in dt.
-							this.R = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(55410)]);
+							this.idxKept = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(55410)]);
 							// Every row was first marked with DelCount and DelTotalSize increased.
 							// Unmarking the kept row here takes its size back out. Example: a
 							// group of three 10 MB files marks all three (3, 30 MB), and keeping
 							// one leaves 2 and 20 MB.
-							MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(55426)] = false;
+							MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(55426)] = false;
 							// A kept row of status 3 was never counted, so nothing is taken out.
-							if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(55540)], 3, false))
+							if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(55540)], 3, false))
 							{
 								this.DelCount--;
-								this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(55440)]);
+								this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(55440)]);
 							}
 						}
 						this.OldGroup = Conversions.ToInteger(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxRow][StringTable.StringTable.Get(55464)]);
@@ -557,12 +557,12 @@ namespace MELRANEX
 				if (this.dt.Rows.Count > 0)
 				{
 					this.DataRows = this.dt.Select("", StringTable.StringTable.Get(55600));
-					this.R = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(55632)]);
-					MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(55648)] = false;
-					if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(55540)], 3, false))
+					this.idxKept = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(55632)]);
+					MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(55648)] = false;
+					if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(55540)], 3, false))
 					{
 						this.DelCount--;
-						this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(55662)]);
+						this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(55662)]);
 					}
 				}
 				// dt is disposed and set to null once the pass is done. A second Mark call on this
@@ -597,12 +597,12 @@ namespace MELRANEX
 						if (this.dt.Rows.Count > 0)
 						{
 							this.DataRows = this.dt.Select("", StringTable.StringTable.Get(55850));
-							this.R = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(55880)]);
-							MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(55896)] = false;
-							if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56010)], 3, false))
+							this.idxKept = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(55880)]);
+							MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(55896)] = false;
+							if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(56010)], 3, false))
 							{
 								this.DelCount--;
-								this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(55910)]);
+								this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(55910)]);
 							}
 						}
 						this.OldGroup = Conversions.ToInteger(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxRow][StringTable.StringTable.Get(55934)]);
@@ -624,12 +624,12 @@ namespace MELRANEX
 				if (this.dt.Rows.Count > 0)
 				{
 					this.DataRows = this.dt.Select("", StringTable.StringTable.Get(56070));
-					this.R = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(56100)]);
-					MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56116)] = false;
-					if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56010)], 3, false))
+					this.idxKept = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(56100)]);
+					MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(56116)] = false;
+					if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(56010)], 3, false))
 					{
 						this.DelCount--;
-						this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56130)]);
+						this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(56130)]);
 					}
 				}
 				this.dt.Dispose();
@@ -658,12 +658,12 @@ namespace MELRANEX
 						if (this.dt.Rows.Count > 0)
 						{
 							this.DataRows = this.dt.Select("", StringTable.StringTable.Get(56310));
-							this.R = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(56334)]);
-							MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56350)] = false;
-							if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56458)], 3, false))
+							this.idxKept = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(56334)]);
+							MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(56350)] = false;
+							if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(56458)], 3, false))
 							{
 								this.DelCount--;
-								this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56364)]);
+								this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(56364)]);
 							}
 						}
 						this.OldGroup = Conversions.ToInteger(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxRow][StringTable.StringTable.Get(56388)]);
@@ -685,12 +685,12 @@ namespace MELRANEX
 				if (this.dt.Rows.Count > 0)
 				{
 					this.DataRows = this.dt.Select("", StringTable.StringTable.Get(56518));
-					this.R = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(56542)]);
-					MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56558)] = false;
-					if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56458)], 3, false))
+					this.idxKept = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(56542)]);
+					MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(56558)] = false;
+					if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(56458)], 3, false))
 					{
 						this.DelCount--;
-						this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56572)]);
+						this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(56572)]);
 					}
 				}
 				this.dt.Dispose();
@@ -718,12 +718,12 @@ namespace MELRANEX
 						if (this.dt.Rows.Count > 0)
 						{
 							this.DataRows = this.dt.Select("", StringTable.StringTable.Get(56752));
-							this.R = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(56774)]);
-							MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56790)] = false;
-							if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56898)], 3, false))
+							this.idxKept = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(56774)]);
+							MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(56790)] = false;
+							if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(56898)], 3, false))
 							{
 								this.DelCount--;
-								this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56804)]);
+								this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(56804)]);
 							}
 						}
 						this.OldGroup = Conversions.ToInteger(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxRow][StringTable.StringTable.Get(56828)]);
@@ -745,12 +745,12 @@ namespace MELRANEX
 				if (this.dt.Rows.Count > 0)
 				{
 					this.DataRows = this.dt.Select("", StringTable.StringTable.Get(56958));
-					this.R = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(56980)]);
-					MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56996)] = false;
-					if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(56898)], 3, false))
+					this.idxKept = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(56980)]);
+					MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(56996)] = false;
+					if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(56898)], 3, false))
 					{
 						this.DelCount--;
-						this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(57010)]);
+						this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(57010)]);
 					}
 				}
 				this.dt.Dispose();
@@ -779,12 +779,12 @@ namespace MELRANEX
 						if (this.dt.Rows.Count > 0)
 						{
 							this.DataRows = this.dt.Select("", StringTable.StringTable.Get(57196));
-							this.R = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(57226)]);
-							MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(57242)] = false;
-							if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(57354)], 3, false))
+							this.idxKept = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(57226)]);
+							MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(57242)] = false;
+							if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(57354)], 3, false))
 							{
 								this.DelCount--;
-								this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(57256)]);
+								this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(57256)]);
 							}
 						}
 						this.OldGroup = Conversions.ToInteger(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxRow][StringTable.StringTable.Get(57280)]);
@@ -806,12 +806,12 @@ namespace MELRANEX
 				if (this.dt.Rows.Count > 0)
 				{
 					this.DataRows = this.dt.Select("", StringTable.StringTable.Get(57414));
-					this.R = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(57444)]);
-					MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(57460)] = false;
-					if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(57354)], 3, false))
+					this.idxKept = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(57444)]);
+					MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(57460)] = false;
+					if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(57354)], 3, false))
 					{
 						this.DelCount--;
-						this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(57474)]);
+						this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(57474)]);
 					}
 				}
 				this.dt.Dispose();
@@ -839,12 +839,12 @@ namespace MELRANEX
 						if (this.dt.Rows.Count > 0)
 						{
 							this.DataRows = this.dt.Select("", StringTable.StringTable.Get(57660));
-							this.R = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(57688)]);
-							MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(57704)] = false;
-							if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(57816)], 3, false))
+							this.idxKept = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(57688)]);
+							MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(57704)] = false;
+							if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(57816)], 3, false))
 							{
 								this.DelCount--;
-								this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(57718)]);
+								this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(57718)]);
 							}
 						}
 						this.OldGroup = Conversions.ToInteger(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxRow][StringTable.StringTable.Get(57742)]);
@@ -866,12 +866,12 @@ namespace MELRANEX
 				if (this.dt.Rows.Count > 0)
 				{
 					this.DataRows = this.dt.Select("", StringTable.StringTable.Get(57876));
-					this.R = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(57904)]);
-					MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(57920)] = false;
-					if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(57816)], 3, false))
+					this.idxKept = Conversions.ToInteger(this.DataRows[0][StringTable.StringTable.Get(57904)]);
+					MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(57920)] = false;
+					if (Operators.ConditionalCompareObjectNotEqual(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(57816)], 3, false))
 					{
 						this.DelCount--;
-						this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.R][StringTable.StringTable.Get(57934)]);
+						this.DelTotalSize -= Conversions.ToDouble(MyProject2.Forms.GetMainForm().DupesDb.Rows[this.idxKept][StringTable.StringTable.Get(57934)]);
 					}
 				}
 				this.dt.Dispose();
@@ -920,16 +920,15 @@ namespace MELRANEX
 		private Label _lblFree;
 
 		/// <summary>
-		/// Strs1 and Strs3 are the two radio texts, Strs2 and Strs4 their hints, each indexed by
-		/// the combo selection.
+		/// The two radio texts and their hints, each indexed by the combo selection.
 		/// </summary>
-		private string[] Strs1;
+		private string[] Opt1Texts;
 
-		private string[] Strs2;
+		private string[] FirstHintTexts;
 
-		private string[] Strs3;
+		private string[] Opt2Texts;
 
-		private string[] Strs4;
+		private string[] SecondHintTexts;
 
 		private int idxRow;
 
@@ -938,7 +937,7 @@ namespace MELRANEX
 		/// </summary>
 		private int OldGroup;
 
-		private int R;
+		private int idxKept;
 
 		private int DelCount;
 
