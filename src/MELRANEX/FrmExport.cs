@@ -76,19 +76,19 @@ namespace MELRANEX
 			SettingsHolder.Settings.LoadIniFile(ref SettingsHolder.Config);
 			string key = "Remember_NoHTMLD";
 			string defaultValue = "0";
-			string text = SettingsHolder.Settings.ReadFrom(ref SettingsHolder.Config, "Export", ref key, ref defaultValue);
+			string format = SettingsHolder.Settings.ReadFrom(ref SettingsHolder.Config, "Export", ref key, ref defaultValue);
 
 			// Only "0", "1" and "2" pick a format. Any other stored value leaves all three options
 			// unchecked, and then Start writes no file but still shows the success message.
-			if (Operators.CompareString(text, Conversions.ToString(0), false) == 0)
+			if (Operators.CompareString(format, Conversions.ToString(0), false) == 0)
 			{
 				this.HtmlOption.Checked = true;
 			}
-			else if (Operators.CompareString(text, Conversions.ToString(1), false) == 0)
+			else if (Operators.CompareString(format, Conversions.ToString(1), false) == 0)
 			{
 				this.XmlOption.Checked = true;
 			}
-			else if (Operators.CompareString(text, Conversions.ToString(2), false) == 0)
+			else if (Operators.CompareString(format, Conversions.ToString(2), false) == 0)
 			{
 				this.CsvOption.Checked = true;
 			}
@@ -188,8 +188,8 @@ namespace MELRANEX
 				int num = 0;
 				checked
 				{
-					int num2 = global::MyProject.MyProject2.AppContext.Get().DupesDb.Rows.Count - 1;
-					for (int i = num; i <= num2; i++)
+					int lastRow = global::MyProject.MyProject2.AppContext.Get().DupesDb.Rows.Count - 1;
+					for (int i = num; i <= lastRow; i++)
 					{
 						this.pBar.Value = i;
 						// Same scope filter as the HTML and CSV exports: 1 means duplicated rows
@@ -208,8 +208,8 @@ namespace MELRANEX
 								{
 									if (global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[j].Visible)
 									{
-										string @string = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("<" + global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[j].HeaderText.Replace("&", "&amp;"), ">"), HtmlText(global::MyProject.MyProject2.AppContext.Get().dgv_result[j, i].Value)), "</"), global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[j].HeaderText.Replace("&", "&amp;")), ">"));
-										streamWriter.WriteLine(@string);
+										string line = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("<" + global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[j].HeaderText.Replace("&", "&amp;"), ">"), HtmlText(global::MyProject.MyProject2.AppContext.Get().dgv_result[j, i].Value)), "</"), global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[j].HeaderText.Replace("&", "&amp;")), ">"));
+										streamWriter.WriteLine(line);
 									}
 								}
 								streamWriter.WriteLine("</DUPE>");
@@ -325,7 +325,7 @@ namespace MELRANEX
 		{
 			using (StreamWriter streamWriter = new StreamWriter(this.fileName))
 			{
-				string text = "";
+				string line = "";
 				checked
 				{
 					int num = 1;
@@ -334,13 +334,13 @@ namespace MELRANEX
 					{
 						if (global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[i].Visible)
 						{
-							text = text + "\"" + global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[i].HeaderText + "\"" + this.txt_sep.Text;
+							line = line + "\"" + global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[i].HeaderText + "\"" + this.txt_sep.Text;
 						}
 					}
 					// Drops the trailing separator; with no visible column past index 0 the header
 					// is empty and Substring throws for a separator of one character or more.
-					text = text.Substring(0, text.Length - this.txt_sep.Text.Length);
-					streamWriter.WriteLine(text);
+					line = line.Substring(0, line.Length - this.txt_sep.Text.Length);
+					streamWriter.WriteLine(line);
 					int num2 = 0;
 					int rowCount = global::MyProject.MyProject2.AppContext.Get().dgv_result.RowCount - 1;
 					for (int j = num2; j <= rowCount; j++)
@@ -350,19 +350,19 @@ namespace MELRANEX
 						{
 							if (this.ScopeComboBox.SelectedIndex != 2 || global::MyProject.MyProject2.AppContext.Get().dgv_result[StringTable.StringTable.re(37640), j].Selected)
 							{
-								text = "";
+								line = "";
 								int num3 = 1;
 								int columnCount2 = global::MyProject.MyProject2.AppContext.Get().dgv_result.ColumnCount - 1;
 								for (int k = num3; k <= columnCount2; k++)
 								{
 									if (global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[k].Visible)
 									{
-										text = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(text + "\"", global::MyProject.MyProject2.AppContext.Get().dgv_result[k, j].Value), "\""), this.txt_sep.Text));
+										line = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(line + "\"", global::MyProject.MyProject2.AppContext.Get().dgv_result[k, j].Value), "\""), this.txt_sep.Text));
 									}
 								}
 								// Same trim of the trailing separator as the header line.
-								text = text.Substring(0, text.Length - this.txt_sep.Text.Length);
-								streamWriter.WriteLine(text);
+								line = line.Substring(0, line.Length - this.txt_sep.Text.Length);
+								streamWriter.WriteLine(line);
 							}
 						}
 					}
