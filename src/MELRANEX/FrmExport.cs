@@ -185,11 +185,10 @@ namespace MELRANEX
 			{
 				streamWriter.WriteLine("<DUPEFINER>");
 				streamWriter.WriteLine("<DATA>");
-				int num = 0;
 				checked
 				{
 					int lastRow = global::MyProject.MyProject2.AppContext.Get().DupesDb.Rows.Count - 1;
-					for (int i = num; i <= lastRow; i++)
+					for (int i = 0; i <= lastRow; i++)
 					{
 						this.pBar.Value = i;
 						// Same scope filter as the HTML and CSV exports: 1 means duplicated rows
@@ -199,12 +198,11 @@ namespace MELRANEX
 							if (this.ScopeComboBox.SelectedIndex != 2 || global::MyProject.MyProject2.AppContext.Get().dgv_result[StringTable.StringTable.re(37640), i].Selected)
 							{
 								streamWriter.WriteLine("<DUPE>");
-								int num3 = 1;
 								int columnCount = global::MyProject.MyProject2.AppContext.Get().dgv_result.ColumnCount - 1;
 								// Column 0 is skipped in every export, and hidden columns are left
 								// out, so each output matches what the grid shows beyond its first
 								// column.
-								for (int j = num3; j <= columnCount; j++)
+								for (int j = 1; j <= columnCount; j++)
 								{
 									if (global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[j].Visible)
 									{
@@ -256,9 +254,8 @@ namespace MELRANEX
 				streamWriter.WriteLine("<tr class='od'>");
 				checked
 				{
-					int num = 1;
 					int columnCount = global::MyProject.MyProject2.AppContext.Get().dgv_result.ColumnCount - 1;
-					for (int i = num; i <= columnCount; i++)
+					for (int i = 1; i <= columnCount; i++)
 					{
 						if (global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[i].Visible)
 						{
@@ -266,12 +263,11 @@ namespace MELRANEX
 						}
 					}
 					streamWriter.WriteLine("</tr>");
-					int num2 = 0;
 					// The loop bound comes from the grid's RowCount while pBar.Maximum comes from
 					// DupesDb.Rows.Count. If the grid has more rows than the table, setting
 					// pBar.Value past Maximum throws.
 					int rowCount = global::MyProject.MyProject2.AppContext.Get().dgv_result.RowCount - 1;
-					for (int j = num2; j <= rowCount; j++)
+					for (int j = 0; j <= rowCount; j++)
 					{
 						this.pBar.Value = j;
 						// Scope index 1 keeps only rows whose mark cell is true. Index 2
@@ -281,9 +277,8 @@ namespace MELRANEX
 							if (this.ScopeComboBox.SelectedIndex != 2 || global::MyProject.MyProject2.AppContext.Get().dgv_result[StringTable.StringTable.re(37640), j].Selected)
 							{
 								streamWriter.WriteLine("<tr class='ev'> ");
-								int num3 = 1;
 								int columnCount2 = global::MyProject.MyProject2.AppContext.Get().dgv_result.ColumnCount - 1;
-								for (int k = num3; k <= columnCount2; k++)
+								for (int k = 1; k <= columnCount2; k++)
 								{
 									if (global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[k].Visible)
 									{
@@ -328,9 +323,8 @@ namespace MELRANEX
 				string line = "";
 				checked
 				{
-					int num = 1;
 					int columnCount = global::MyProject.MyProject2.AppContext.Get().dgv_result.ColumnCount - 1;
-					for (int i = num; i <= columnCount; i++)
+					for (int i = 1; i <= columnCount; i++)
 					{
 						if (global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[i].Visible)
 						{
@@ -341,9 +335,8 @@ namespace MELRANEX
 					// is empty and Substring throws for a separator of one character or more.
 					line = line.Substring(0, line.Length - this.txt_sep.Text.Length);
 					streamWriter.WriteLine(line);
-					int num2 = 0;
 					int rowCount = global::MyProject.MyProject2.AppContext.Get().dgv_result.RowCount - 1;
-					for (int j = num2; j <= rowCount; j++)
+					for (int j = 0; j <= rowCount; j++)
 					{
 						this.pBar.Value = j;
 						if (this.ScopeComboBox.SelectedIndex != 1 || !Conversions.ToBoolean(Operators.NotObject(global::MyProject.MyProject2.AppContext.Get().dgv_result[StringTable.StringTable.re(37640), j].Value)))
@@ -351,9 +344,8 @@ namespace MELRANEX
 							if (this.ScopeComboBox.SelectedIndex != 2 || global::MyProject.MyProject2.AppContext.Get().dgv_result[StringTable.StringTable.re(37640), j].Selected)
 							{
 								line = "";
-								int num3 = 1;
 								int columnCount2 = global::MyProject.MyProject2.AppContext.Get().dgv_result.ColumnCount - 1;
-								for (int k = num3; k <= columnCount2; k++)
+								for (int k = 1; k <= columnCount2; k++)
 								{
 									if (global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[k].Visible)
 									{
