@@ -126,7 +126,7 @@ namespace MELRANEX
             //PictureBox1
             //
             this.PictureBox1.BackColor = Color.Transparent;
-            this.PictureBox1.Image = (Image)Resources.Mark;
+            this.PictureBox1.Image = Resources.Mark;
             this.PictureBox1.Location = new Point(9, 9);
             this.PictureBox1.Name = "PictureBox1";
             this.PictureBox1.Size = new Size(24, 24);
