@@ -21,17 +21,17 @@ namespace MELRANEX
 		[AccessedThroughProperty("Panel2")]
 		private Panel _Panel2;
 
-		[AccessedThroughProperty("chk1")]
-		private CheckBox _chk1;
+		[AccessedThroughProperty("KeepFoldersCheckBox")]
+		private CheckBox _KeepFoldersCheckBox;
 
 		[AccessedThroughProperty("pBar")]
 		private ProgressBar _pBar;
 
-		[AccessedThroughProperty("chk2")]
-		private CheckBox _chk2;
+		[AccessedThroughProperty("OpenFolderCheckBox")]
+		private CheckBox _OpenFolderCheckBox;
 
-		[AccessedThroughProperty("chk3")]
-		private CheckBox _chk3;
+		[AccessedThroughProperty("CopyCheckBox")]
+		private CheckBox _CopyCheckBox;
 
 		[AccessedThroughProperty("Panel1")]
 		private Panel _Panel1;
@@ -114,10 +114,10 @@ namespace MELRANEX
 			this.components = new Container();
 			this.Panel2 = new Panel();
 			this.lbl_folder = new Label();
-			this.chk1 = new CheckBox();
+			this.KeepFoldersCheckBox = new CheckBox();
 			this.pBar = new ProgressBar();
-			this.chk2 = new CheckBox();
-			this.chk3 = new CheckBox();
+			this.OpenFolderCheckBox = new CheckBox();
+			this.CopyCheckBox = new CheckBox();
 			this.Panel1 = new Panel();
 			this.Label1 = new Label();
 			this.TableLayoutPanel1 = new TableLayoutPanel();
@@ -131,10 +131,10 @@ namespace MELRANEX
 			base.SuspendLayout();
 			this.Panel2.BackColor = Color.White;
 			this.Panel2.Controls.Add(this.lbl_folder);
-			this.Panel2.Controls.Add(this.chk1);
+			this.Panel2.Controls.Add(this.KeepFoldersCheckBox);
 			this.Panel2.Controls.Add(this.pBar);
-			this.Panel2.Controls.Add(this.chk2);
-			this.Panel2.Controls.Add(this.chk3);
+			this.Panel2.Controls.Add(this.OpenFolderCheckBox);
+			this.Panel2.Controls.Add(this.CopyCheckBox);
 			this.Panel2.Dock = DockStyle.Top;
 			this.Panel2.Location = new Point(0, 45);
 			this.Panel2.Name = "Panel2";
@@ -147,31 +147,31 @@ namespace MELRANEX
 			this.lbl_folder.Size = new Size(117, 13);
 			this.lbl_folder.TabIndex = 7;
 			this.lbl_folder.Text = "Folder";
-			this.chk1.AutoSize = true;
-			this.chk1.Location = new Point(10, 34);
-			this.chk1.Name = "chk1";
-			this.chk1.Size = new Size(223, 17);
-			this.chk1.TabIndex = 1;
-			this.chk1.Text = "Create subfolders from VPS";
-			this.chk1.UseVisualStyleBackColor = true;
+			this.KeepFoldersCheckBox.AutoSize = true;
+			this.KeepFoldersCheckBox.Location = new Point(10, 34);
+			this.KeepFoldersCheckBox.Name = "chk1";
+			this.KeepFoldersCheckBox.Size = new Size(223, 17);
+			this.KeepFoldersCheckBox.TabIndex = 1;
+			this.KeepFoldersCheckBox.Text = "Create subfolders from VPS";
+			this.KeepFoldersCheckBox.UseVisualStyleBackColor = true;
 			this.pBar.Location = new Point(10, 104);
 			this.pBar.Name = "pBar";
 			this.pBar.Size = new Size(444, 20);
 			this.pBar.TabIndex = 6;
-			this.chk2.AutoSize = true;
-			this.chk2.Location = new Point(10, 57);
-			this.chk2.Name = "chk2";
-			this.chk2.Size = new Size(260, 17);
-			this.chk2.TabIndex = 2;
-			this.chk2.Text = "Open the target folder after completion";
-			this.chk2.UseVisualStyleBackColor = true;
-			this.chk3.AutoSize = true;
-			this.chk3.Location = new Point(10, 80);
-			this.chk3.Name = "chk3";
-			this.chk3.Size = new Size(321, 17);
-			this.chk3.TabIndex = 3;
-			this.chk3.Text = "Copy files instead of moving. Keep original files.";
-			this.chk3.UseVisualStyleBackColor = true;
+			this.OpenFolderCheckBox.AutoSize = true;
+			this.OpenFolderCheckBox.Location = new Point(10, 57);
+			this.OpenFolderCheckBox.Name = "chk2";
+			this.OpenFolderCheckBox.Size = new Size(260, 17);
+			this.OpenFolderCheckBox.TabIndex = 2;
+			this.OpenFolderCheckBox.Text = "Open the target folder after completion";
+			this.OpenFolderCheckBox.UseVisualStyleBackColor = true;
+			this.CopyCheckBox.AutoSize = true;
+			this.CopyCheckBox.Location = new Point(10, 80);
+			this.CopyCheckBox.Name = "chk3";
+			this.CopyCheckBox.Size = new Size(321, 17);
+			this.CopyCheckBox.TabIndex = 3;
+			this.CopyCheckBox.Text = "Copy files instead of moving. Keep original files.";
+			this.CopyCheckBox.UseVisualStyleBackColor = true;
 			this.Panel1.BackColor = Color.SteelBlue;
 			this.Panel1.Controls.Add(this.Label1);
 			this.Panel1.Dock = DockStyle.Top;
@@ -246,16 +246,16 @@ namespace MELRANEX
 			}
 		}
 
-		internal virtual CheckBox chk1
+		internal virtual CheckBox KeepFoldersCheckBox
 		{
 			get
 			{
-				return this._chk1;
+				return this._KeepFoldersCheckBox;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				this._chk1 = value;
+				this._KeepFoldersCheckBox = value;
 			}
 		}
 
@@ -272,29 +272,29 @@ namespace MELRANEX
 			}
 		}
 
-		internal virtual CheckBox chk2
+		internal virtual CheckBox OpenFolderCheckBox
 		{
 			get
 			{
-				return this._chk2;
+				return this._OpenFolderCheckBox;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				this._chk2 = value;
+				this._OpenFolderCheckBox = value;
 			}
 		}
 
-		internal virtual CheckBox chk3
+		internal virtual CheckBox CopyCheckBox
 		{
 			get
 			{
-				return this._chk3;
+				return this._CopyCheckBox;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				this._chk3 = value;
+				this._CopyCheckBox = value;
 			}
 		}
 
@@ -444,17 +444,17 @@ namespace MELRANEX
 		private void MoveFrm_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			string key = "keep";
-			string value = Conversions.ToString(this.chk1.Checked);
+			string value = Conversions.ToString(this.KeepFoldersCheckBox.Checked);
 			SettingsHolder.Settings.WriteTo(ref SettingsHolder.Config, "move", ref key, ref value);
-			this.chk1.Checked = Conversions.ToBoolean(value);
+			this.KeepFoldersCheckBox.Checked = Conversions.ToBoolean(value);
 			key = "open";
-			value = Conversions.ToString(this.chk2.Checked);
+			value = Conversions.ToString(this.OpenFolderCheckBox.Checked);
 			SettingsHolder.Settings.WriteTo(ref SettingsHolder.Config, "move", ref key, ref value);
-			this.chk2.Checked = Conversions.ToBoolean(value);
+			this.OpenFolderCheckBox.Checked = Conversions.ToBoolean(value);
 			key = "copy";
-			value = Conversions.ToString(this.chk3.Checked);
+			value = Conversions.ToString(this.CopyCheckBox.Checked);
 			SettingsHolder.Settings.WriteTo(ref SettingsHolder.Config, "move", ref key, ref value);
-			this.chk3.Checked = Conversions.ToBoolean(value);
+			this.CopyCheckBox.Checked = Conversions.ToBoolean(value);
 			SettingsHolder.Settings.WriteIniFile(ref SettingsHolder.Config);
 		}
 
@@ -463,17 +463,17 @@ namespace MELRANEX
 			SettingsHolder.Settings.LoadIniFile(ref SettingsHolder.Config);
 			string key = "keep";
 			string defaultValue = Conversions.ToString(true);
-			this.chk1.Checked = Conversions.ToBoolean(SettingsHolder.Settings.ReadFrom(ref SettingsHolder.Config, "move", ref key, ref defaultValue));
+			this.KeepFoldersCheckBox.Checked = Conversions.ToBoolean(SettingsHolder.Settings.ReadFrom(ref SettingsHolder.Config, "move", ref key, ref defaultValue));
 			key = "open";
 			defaultValue = Conversions.ToString(true);
-			this.chk2.Checked = Conversions.ToBoolean(SettingsHolder.Settings.ReadFrom(ref SettingsHolder.Config, "move", ref key, ref defaultValue));
+			this.OpenFolderCheckBox.Checked = Conversions.ToBoolean(SettingsHolder.Settings.ReadFrom(ref SettingsHolder.Config, "move", ref key, ref defaultValue));
 			key = "copy";
 			defaultValue = Conversions.ToString(true);
-			this.chk3.Checked = Conversions.ToBoolean(SettingsHolder.Settings.ReadFrom(ref SettingsHolder.Config, "move", ref key, ref defaultValue));
+			this.CopyCheckBox.Checked = Conversions.ToBoolean(SettingsHolder.Settings.ReadFrom(ref SettingsHolder.Config, "move", ref key, ref defaultValue));
 			this.Label1.Text = MyProject.MyProject2.Forms.GetMainForm().vLangMsg[6];
-			this.chk1.Text = MyProject.MyProject2.Forms.GetMainForm().vLangMsg[7];
-			this.chk2.Text = MyProject.MyProject2.Forms.GetMainForm().vLangMsg[8];
-			this.chk3.Text = MyProject.MyProject2.Forms.GetMainForm().vLangMsg[3];
+			this.KeepFoldersCheckBox.Text = MyProject.MyProject2.Forms.GetMainForm().vLangMsg[7];
+			this.OpenFolderCheckBox.Text = MyProject.MyProject2.Forms.GetMainForm().vLangMsg[8];
+			this.CopyCheckBox.Text = MyProject.MyProject2.Forms.GetMainForm().vLangMsg[3];
 			this.btn_Start.Text = MyProject.MyProject2.Forms.GetMainForm().vLangMsg[4];
 			this.btn_Cancel.Text = MyProject.MyProject2.Forms.GetMainForm().vLangMsg[5];
 		}
@@ -509,7 +509,7 @@ namespace MELRANEX
 				this.localDupe = Conversions.ToString(dataRow[StringTable.StringTable.re(37892)]);
 				string source = Conversions.ToString(dataRow[StringTable.StringTable.re(37892)]);
 				string destination;
-				if (this.chk1.Checked)
+				if (this.KeepFoldersCheckBox.Checked)
 				{
 					this.targetFolder = this.CreateFolderStructure(Conversions.ToString(dataRow[StringTable.StringTable.re(37870)]), this.vPath);
 					destination = Conversions.ToString(Operators.ConcatenateObject(this.targetFolder + "", dataRow[StringTable.StringTable.re(37654)]));
@@ -525,7 +525,7 @@ namespace MELRANEX
 					this.dupeIndex++;
 					destination = Conversions.ToString(Operators.ConcatenateObject(this.targetFolder + "" + "\\" + "(dupe_" + Conversions.ToString(this.dupeIndex) + ")_", dataRow[StringTable.StringTable.re(37654)]));
 				}
-				if (this.chk3.Checked || Operators.ConditionalCompareObjectEqual(this.Tag, "COPY", false))
+				if (this.CopyCheckBox.Checked || Operators.ConditionalCompareObjectEqual(this.Tag, "COPY", false))
 				{
 					Microsoft.VisualBasic.FileIO.FileSystem.CopyFile(source, destination, UIOption.OnlyErrorDialogs, UICancelOption.DoNothing);
 				}
@@ -572,7 +572,7 @@ namespace MELRANEX
 			{
 				Interaction.MsgBox(e.Error.Message, MsgBoxStyle.Critical, this.Text);
 			}
-			if (this.chk2.Checked)
+			if (this.OpenFolderCheckBox.Checked)
 			{
 				Process process = new Process();
 				process.StartInfo.UseShellExecute = true;

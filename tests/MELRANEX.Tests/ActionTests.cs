@@ -222,9 +222,9 @@ namespace MELRANEX.Tests
             drive[typeof(frmMove)] = f =>
             {
                 frmMove m = (frmMove)f;
-                m.chk1.Checked = keepFolders;
-                m.chk2.Checked = openFolder;
-                m.chk3.Checked = copyTicked;
+                m.KeepFoldersCheckBox.Checked = keepFolders;
+                m.OpenFolderCheckBox.Checked = openFolder;
+                m.CopyCheckBox.Checked = copyTicked;
                 m.btn_Start.PerformClick();
             };
             (copy ? main.tCopyFiles : main.tMove).PerformClick();
