@@ -23,8 +23,8 @@ namespace MELRANEX
 		private System.Windows.Forms.PictureBox _PictureBox1;
 		[System.Runtime.CompilerServices.AccessedThroughProperty("Button2")]
 		private System.Windows.Forms.Button _Button2;
-		[System.Runtime.CompilerServices.AccessedThroughProperty("txt1")]
-		private System.Windows.Forms.TextBox _txt1;
+		[System.Runtime.CompilerServices.AccessedThroughProperty("txtDetails")]
+		private System.Windows.Forms.TextBox _txtDetails;
 		[System.Runtime.CompilerServices.AccessedThroughProperty("Label5")]
 		private System.Windows.Forms.Label _Label5;
 		[System.Runtime.CompilerServices.AccessedThroughProperty("lblVersion")]
@@ -65,7 +65,7 @@ namespace MELRANEX
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AboutFrm));
 			this.Panel1 = new System.Windows.Forms.Panel();
-			this.txt1 = new System.Windows.Forms.TextBox();
+			this.txtDetails = new System.Windows.Forms.TextBox();
 			this.Label5 = new System.Windows.Forms.Label();
 			this.lblVersion = new System.Windows.Forms.Label();
 			this.Label3 = new System.Windows.Forms.Label();
@@ -79,7 +79,7 @@ namespace MELRANEX
 			((System.ComponentModel.ISupportInitialize)(this.PictureBox1)).BeginInit();
 			this.SuspendLayout();
 			this.Panel1.BackColor = System.Drawing.Color.White;
-			this.Panel1.Controls.Add(this.txt1);
+			this.Panel1.Controls.Add(this.txtDetails);
 			this.Panel1.Controls.Add(this.Label5);
 			this.Panel1.Controls.Add(this.lblVersion);
 			this.Panel1.Controls.Add(this.Label3);
@@ -88,14 +88,14 @@ namespace MELRANEX
 			this.Panel1.Name = StringTable.StringTable.Get(2696);
 			this.Panel1.Size = new System.Drawing.Size(444, 180);
 			this.Panel1.TabIndex = 6;
-			this.txt1.BackColor = System.Drawing.Color.White;
-			this.txt1.Font = new System.Drawing.Font(StringTable.StringTable.Get(2712), 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.txt1.Location = new System.Drawing.Point(14, 57);
-			this.txt1.Multiline = true;
-			this.txt1.Name = StringTable.StringTable.Get(2730);
-			this.txt1.ReadOnly = true;
-			this.txt1.Size = new System.Drawing.Size(418, 50);
-			this.txt1.TabIndex = 4;
+			this.txtDetails.BackColor = System.Drawing.Color.White;
+			this.txtDetails.Font = new System.Drawing.Font(StringTable.StringTable.Get(2712), 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.txtDetails.Location = new System.Drawing.Point(14, 57);
+			this.txtDetails.Multiline = true;
+			this.txtDetails.Name = StringTable.StringTable.Get(2730);
+			this.txtDetails.ReadOnly = true;
+			this.txtDetails.Size = new System.Drawing.Size(418, 50);
+			this.txtDetails.TabIndex = 4;
 			this.Label5.AutoSize = true;
 			this.Label5.Location = new System.Drawing.Point(12, 31);
 			this.Label5.Name = StringTable.StringTable.Get(2742);
@@ -224,14 +224,14 @@ namespace MELRANEX
 				_Button2 = value;
 			}
 		}
-		internal virtual System.Windows.Forms.TextBox txt1
+		internal virtual System.Windows.Forms.TextBox txtDetails
 		{
 			get {
-				return _txt1;
+				return _txtDetails;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			set {
-				_txt1 = value;
+				_txtDetails = value;
 			}
 		}
 		internal virtual System.Windows.Forms.Label Label5
@@ -291,12 +291,12 @@ namespace MELRANEX
 			this.lblVersion.Text = StringTable.StringTable.Get(3204) + System.Windows.Forms.Application.ProductVersion;
 			// The details box is built by concatenation: computer name, then machine key, then
 			// licence text when present.
-			this.txt1.Text = StringTable.StringTable.Get(3228) + MyProject.MyProject2.Computer.Name + StringTable.StringTable.Get(3260);
-			this.txt1.Text = this.txt1.Text + StringTable.StringTable.Get(3268) + ProductActivation.Activation.GetMachineKey(false) + StringTable.StringTable.Get(3296);
+			this.txtDetails.Text = StringTable.StringTable.Get(3228) + MyProject.MyProject2.Computer.Name + StringTable.StringTable.Get(3260);
+			this.txtDetails.Text = this.txtDetails.Text + StringTable.StringTable.Get(3268) + ProductActivation.Activation.GetMachineKey(false) + StringTable.StringTable.Get(3296);
 			// With binary comparison, CompareString treats null as an empty string, so a null or
 			// empty LicensePartTwo adds nothing.
 			if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(Licensing2.LicenseChecker.LicensePartTwo, string.Empty, false) != 0) {
-				this.txt1.Text = this.txt1.Text + StringTable.StringTable.Get(3304) + Licensing2.LicenseChecker.LicensePartTwo;
+				this.txtDetails.Text = this.txtDetails.Text + StringTable.StringTable.Get(3304) + Licensing2.LicenseChecker.LicensePartTwo;
 			}
 		}
 

@@ -99,7 +99,7 @@ namespace MELRANEX.Tests
         {
             frmMain main = UI.OpenMain();
             string text = null;
-            UI.OnNextDialog(about => { text = UI.Get<TextBox>(about, "txt1").Text; about.Close(); });
+            UI.OnNextDialog(about => { text = UI.Get<TextBox>(about, "txtDetails").Text; about.Close(); });
             UI.Click(main, "m_AboutUs_Click");
             Assert.Contains(Environment.MachineName, text);
             Assert.Contains(ProductActivation.Activation.GetMachineKey(false), text);
