@@ -104,14 +104,12 @@ namespace MELRANEX
 			this.Panel1.TabIndex = 6;
 			this.ComboBox1.DropDownStyle = ComboBoxStyle.DropDownList;
 			this.ComboBox1.FormattingEnabled = true;
-			ComboBox.ObjectCollection items = this.ComboBox1.Items;
-			object[] items2 = new object[]
+			this.ComboBox1.Items.AddRange(new object[]
 			{
 				StringTable.StringTable.Get(54100),
 				StringTable.StringTable.Get(54122),
 				StringTable.StringTable.Get(54144)
-			};
-			items.AddRange(items2);
+			});
 			this.ComboBox1.Location = new Point(77, 11);
 			this.ComboBox1.Name = StringTable.StringTable.Get(54180);
 			this.ComboBox1.Size = new Size(177, 21);
