@@ -76,19 +76,19 @@ namespace MELRANEX
 			SettingsHolder.Settings.LoadIniFile(ref SettingsHolder.Config);
 			string key = "Remember_NoHTMLD";
 			string defaultValue = "0";
-			string text = SettingsHolder.Settings.ReadFrom(ref SettingsHolder.Config, "Export", ref key, ref defaultValue);
+			string format = SettingsHolder.Settings.ReadFrom(ref SettingsHolder.Config, "Export", ref key, ref defaultValue);
 
 			// Only "0", "1" and "2" pick a format. Any other stored value leaves all three options
 			// unchecked, and then Start writes no file but still shows the success message.
-			if (Operators.CompareString(text, Conversions.ToString(0), false) == 0)
+			if (Operators.CompareString(format, Conversions.ToString(0), false) == 0)
 			{
 				this.HtmlOption.Checked = true;
 			}
-			else if (Operators.CompareString(text, Conversions.ToString(1), false) == 0)
+			else if (Operators.CompareString(format, Conversions.ToString(1), false) == 0)
 			{
 				this.XmlOption.Checked = true;
 			}
-			else if (Operators.CompareString(text, Conversions.ToString(2), false) == 0)
+			else if (Operators.CompareString(format, Conversions.ToString(2), false) == 0)
 			{
 				this.CsvOption.Checked = true;
 			}
@@ -185,11 +185,10 @@ namespace MELRANEX
 			{
 				streamWriter.WriteLine("<DUPEFINER>");
 				streamWriter.WriteLine("<DATA>");
-				int num = 0;
 				checked
 				{
-					int num2 = global::MyProject.MyProject2.AppContext.Get().DupesDb.Rows.Count - 1;
-					for (int i = num; i <= num2; i++)
+					int lastRow = global::MyProject.MyProject2.AppContext.Get().DupesDb.Rows.Count - 1;
+					for (int i = 0; i <= lastRow; i++)
 					{
 						this.pBar.Value = i;
 						// Same scope filter as the HTML and CSV exports: 1 means duplicated rows
@@ -199,17 +198,16 @@ namespace MELRANEX
 							if (this.ScopeComboBox.SelectedIndex != 2 || global::MyProject.MyProject2.AppContext.Get().dgv_result[StringTable.StringTable.re(37640), i].Selected)
 							{
 								streamWriter.WriteLine("<DUPE>");
-								int num3 = 1;
 								int columnCount = global::MyProject.MyProject2.AppContext.Get().dgv_result.ColumnCount - 1;
 								// Column 0 is skipped in every export, and hidden columns are left
 								// out, so each output matches what the grid shows beyond its first
 								// column.
-								for (int j = num3; j <= columnCount; j++)
+								for (int j = 1; j <= columnCount; j++)
 								{
 									if (global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[j].Visible)
 									{
-										string @string = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("<" + global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[j].HeaderText.Replace("&", "&amp;"), ">"), HtmlText(global::MyProject.MyProject2.AppContext.Get().dgv_result[j, i].Value)), "</"), global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[j].HeaderText.Replace("&", "&amp;")), ">"));
-										streamWriter.WriteLine(@string);
+										string line = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("<" + global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[j].HeaderText.Replace("&", "&amp;"), ">"), HtmlText(global::MyProject.MyProject2.AppContext.Get().dgv_result[j, i].Value)), "</"), global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[j].HeaderText.Replace("&", "&amp;")), ">"));
+										streamWriter.WriteLine(line);
 									}
 								}
 								streamWriter.WriteLine("</DUPE>");
@@ -256,9 +254,8 @@ namespace MELRANEX
 				streamWriter.WriteLine("<tr class='od'>");
 				checked
 				{
-					int num = 1;
 					int columnCount = global::MyProject.MyProject2.AppContext.Get().dgv_result.ColumnCount - 1;
-					for (int i = num; i <= columnCount; i++)
+					for (int i = 1; i <= columnCount; i++)
 					{
 						if (global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[i].Visible)
 						{
@@ -266,12 +263,11 @@ namespace MELRANEX
 						}
 					}
 					streamWriter.WriteLine("</tr>");
-					int num2 = 0;
 					// The loop bound comes from the grid's RowCount while pBar.Maximum comes from
 					// DupesDb.Rows.Count. If the grid has more rows than the table, setting
 					// pBar.Value past Maximum throws.
 					int rowCount = global::MyProject.MyProject2.AppContext.Get().dgv_result.RowCount - 1;
-					for (int j = num2; j <= rowCount; j++)
+					for (int j = 0; j <= rowCount; j++)
 					{
 						this.pBar.Value = j;
 						// Scope index 1 keeps only rows whose mark cell is true. Index 2
@@ -281,9 +277,8 @@ namespace MELRANEX
 							if (this.ScopeComboBox.SelectedIndex != 2 || global::MyProject.MyProject2.AppContext.Get().dgv_result[StringTable.StringTable.re(37640), j].Selected)
 							{
 								streamWriter.WriteLine("<tr class='ev'> ");
-								int num3 = 1;
 								int columnCount2 = global::MyProject.MyProject2.AppContext.Get().dgv_result.ColumnCount - 1;
-								for (int k = num3; k <= columnCount2; k++)
+								for (int k = 1; k <= columnCount2; k++)
 								{
 									if (global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[k].Visible)
 									{
@@ -325,44 +320,41 @@ namespace MELRANEX
 		{
 			using (StreamWriter streamWriter = new StreamWriter(this.fileName))
 			{
-				string text = "";
+				string line = "";
 				checked
 				{
-					int num = 1;
 					int columnCount = global::MyProject.MyProject2.AppContext.Get().dgv_result.ColumnCount - 1;
-					for (int i = num; i <= columnCount; i++)
+					for (int i = 1; i <= columnCount; i++)
 					{
 						if (global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[i].Visible)
 						{
-							text = text + "\"" + global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[i].HeaderText + "\"" + this.txt_sep.Text;
+							line = line + "\"" + global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[i].HeaderText + "\"" + this.txt_sep.Text;
 						}
 					}
 					// Drops the trailing separator; with no visible column past index 0 the header
 					// is empty and Substring throws for a separator of one character or more.
-					text = text.Substring(0, text.Length - this.txt_sep.Text.Length);
-					streamWriter.WriteLine(text);
-					int num2 = 0;
+					line = line.Substring(0, line.Length - this.txt_sep.Text.Length);
+					streamWriter.WriteLine(line);
 					int rowCount = global::MyProject.MyProject2.AppContext.Get().dgv_result.RowCount - 1;
-					for (int j = num2; j <= rowCount; j++)
+					for (int j = 0; j <= rowCount; j++)
 					{
 						this.pBar.Value = j;
 						if (this.ScopeComboBox.SelectedIndex != 1 || !Conversions.ToBoolean(Operators.NotObject(global::MyProject.MyProject2.AppContext.Get().dgv_result[StringTable.StringTable.re(37640), j].Value)))
 						{
 							if (this.ScopeComboBox.SelectedIndex != 2 || global::MyProject.MyProject2.AppContext.Get().dgv_result[StringTable.StringTable.re(37640), j].Selected)
 							{
-								text = "";
-								int num3 = 1;
+								line = "";
 								int columnCount2 = global::MyProject.MyProject2.AppContext.Get().dgv_result.ColumnCount - 1;
-								for (int k = num3; k <= columnCount2; k++)
+								for (int k = 1; k <= columnCount2; k++)
 								{
 									if (global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[k].Visible)
 									{
-										text = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(text + "\"", global::MyProject.MyProject2.AppContext.Get().dgv_result[k, j].Value), "\""), this.txt_sep.Text));
+										line = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(line + "\"", global::MyProject.MyProject2.AppContext.Get().dgv_result[k, j].Value), "\""), this.txt_sep.Text));
 									}
 								}
 								// Same trim of the trailing separator as the header line.
-								text = text.Substring(0, text.Length - this.txt_sep.Text.Length);
-								streamWriter.WriteLine(text);
+								line = line.Substring(0, line.Length - this.txt_sep.Text.Length);
+								streamWriter.WriteLine(line);
 							}
 						}
 					}

@@ -185,14 +185,14 @@ namespace MELRANEX
             }
         }
 
-        public string DownFilePatha;
-        private string _Button1File;
+        public string DownloadUrl;
+        private string _downloadFile;
 
         public frmUpdates()
         {
             InitializeComponent();
             Load += new EventHandler(frmUpdates_Load);
-            _Button1File = MyProject2.Computer.FileSystem.GetTempFileName();
+            _downloadFile = MyProject2.Computer.FileSystem.GetTempFileName();
         }
 
         private void frmUpdates_Load(object sender, EventArgs e)
@@ -205,15 +205,15 @@ namespace MELRANEX
         {
             if (cancelled)
             {
-                Label4.Text = ("Process Cancelled");
-                MessageBox.Show("Program terminating due to user cancellation of Software update.", ("Program Terminating"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                Label4.Text = "Process Cancelled";
+                MessageBox.Show("Program terminating due to user cancellation of Software update.", "Program Terminating", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 Close();
             }
             else
             {
-                string var = Strings.Replace("org", "tsol", "ct", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary) + ("From " + Application.ProductVersion);
-                FileSystem.Rename(_Button1File, _Button1File + ("to ") + var + (".exe"));
-                Process.Start(_Button1File + ("to ") + var + (".exe"));
+                string suffix = Strings.Replace("org", "tsol", "ct", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary) + ("From " + Application.ProductVersion);
+                FileSystem.Rename(_downloadFile, _downloadFile + "to " + suffix + ".exe");
+                Process.Start(_downloadFile + "to " + suffix + ".exe");
                 ProjectData.EndApp();
             }
             ProgressBar1.Value = 0;
@@ -231,7 +231,6 @@ namespace MELRANEX
             int count = default;
             FileStream fileStream;
             int bytesSize;
-            DownloadCompleteSafe d2;
             double speed;
             int frequency;
             HttpWebResponse webResponse;
@@ -239,37 +238,35 @@ namespace MELRANEX
             long length;
             byte[] downBuffer;
             ChangeTextsSafe safe;
-            short hmm;
+            short percent;
             try
             {
                 WebRequest.DefaultWebProxy = null;
-                HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(DownFilePatha);
+                HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(DownloadUrl);
                 webResponse = (HttpWebResponse)httpWebRequest.GetResponse();
             }
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                MessageBox.Show("Unable to process your request.", ("Error"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                DownloadCompleteSafe d1;
-                d1 = DownloadComplete;
-                Invoke(d1, true);
+                MessageBox.Show("Unable to process your request.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                Invoke(new DownloadCompleteSafe(DownloadComplete), true);
                 ProjectData.ClearProjectError();
                 return;
             }
             length = webResponse.ContentLength;
             safe = ChangeTexts;
             Invoke(safe, length, 0, 0, 0);
-            fileStream = new FileStream(_Button1File, FileMode.Create);
+            fileStream = new FileStream(_downloadFile, FileMode.Create);
             stopwatch = new Stopwatch();
             speed = -1d;
             frequency = 0; while (!BackgroundWorker1.CancellationPending)
             {
                 stopwatch.Start();
-                downBuffer = new byte[4096 - 1 + 1];
+                downBuffer = new byte[4096];
                 bytesSize = webResponse.GetResponseStream().Read(downBuffer, 0, 4096);
                 count = checked(count + bytesSize);
-                hmm = checked((short)System.Math.Round(((count * 100.0) / length)));
-                Invoke(safe, length, count, hmm, speed);
+                percent = checked((short)System.Math.Round(((count * 100.0) / length)));
+                Invoke(safe, length, count, percent, speed);
                 if (bytesSize == 0)
                 {
                     break;
@@ -288,16 +285,13 @@ namespace MELRANEX
             fileStream.Close();
             if (BackgroundWorker1.CancellationPending)
             {
-                File.Delete(_Button1File);
-                DownloadCompleteSafe d3;
-                d3 = DownloadComplete;
-                Invoke(d3, true);
+                File.Delete(_downloadFile);
+                Invoke(new DownloadCompleteSafe(DownloadComplete), true);
                 return;
             }
             else
             {
-                d2 = DownloadComplete;
-                Invoke(d2, false);
+                Invoke(new DownloadCompleteSafe(DownloadComplete), false);
             }
         }
 
