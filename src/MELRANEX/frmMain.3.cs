@@ -65,10 +65,10 @@ namespace MELRANEX
 			}
 			else
 			{
-				lblTotDuplicates.Text = vLangMsg[34] + ":   " + Conversions.ToString(duplicateCount2);
+				lblTotDuplicates.Text = vLangMsg[34] + ":   " + Conversions.ToString(duplicateFileCount);
 				lblTotFileReadErr.Text = vLangMsg[35] + ":  " + Conversions.ToString(errorCount);
 				lblTotDiskSpace.Text = vLangMsg[36] + ":   " + ConvertSize(diskSpace);
-				lbl_tsStatus2.Text = vLangMsg[34] + " :   " + Conversions.ToString(duplicateCount2) + "   -   " + vLangMsg[36] + " :   " + ConvertSize(diskSpace);
+				lbl_tsStatus2.Text = vLangMsg[34] + " :   " + Conversions.ToString(duplicateFileCount) + "   -   " + vLangMsg[36] + " :   " + ConvertSize(diskSpace);
 			}
 			UnLockCtrls();
 			tScan.Enabled = true;
@@ -97,8 +97,8 @@ namespace MELRANEX
 					text = text.Replace("{11}", Conversions.ToString(DupesDb.Rows.Count));
 					text = text.Replace("{12}", "\r\n");
 					text = text.Replace("{13}", "\t\t");
-					text = text.Replace("{14}", Conversions.ToString(duplicateSize));
-					text = text.Replace("{15}", Conversions.ToString(duplicateCount2));
+					text = text.Replace("{14}", Conversions.ToString(groupCount));
+					text = text.Replace("{15}", Conversions.ToString(duplicateFileCount));
 					text = text.Replace("{16}", ConvertSize(diskSpace));
 					frmMsg.lbl_Msg.Text = text;
 				}
@@ -201,15 +201,15 @@ namespace MELRANEX
 					if (flag)
 					{
 						flag = false;
-						duplicateSize += 1.0;
-						AddToList(vTable[num3], StringTable.StringTable.re(33876), checked((int)Math.Round(duplicateSize)));
-						AddToList(vTable[num7], Conversions.ToString((int)num5), checked((int)Math.Round(duplicateSize)));
+						groupCount += 1.0;
+						AddToList(vTable[num3], StringTable.StringTable.re(33876), checked((int)Math.Round(groupCount)));
+						AddToList(vTable[num7], Conversions.ToString((int)num5), checked((int)Math.Round(groupCount)));
 					}
 					else
 					{
-						AddToList(vTable[num7], Conversions.ToString((int)num5), checked((int)Math.Round(duplicateSize)));
+						AddToList(vTable[num7], Conversions.ToString((int)num5), checked((int)Math.Round(groupCount)));
 					}
-					duplicateCount2 += 1.0;
+					duplicateFileCount += 1.0;
 					diskSpace = Conversions.ToDouble(Operators.AddObject(diskSpace, vTable[num7]["FileSize"]));
 					array[num7] = true;
 				}
@@ -357,15 +357,15 @@ namespace MELRANEX
 								{
 									if (flag)
 									{
-										duplicateSize += 1.0;
+										groupCount += 1.0;
 										// The first match opens a new group numbered by
-										// duplicateSize. Later matches for the same num7 join that
+										// groupCount. Later matches for the same num7 join that
 										// group.
-										AddToList(vTable[checked((int)num9)], StringTable.StringTable.re(34510), checked((int)Math.Round(duplicateSize)));
+										AddToList(vTable[checked((int)num9)], StringTable.StringTable.re(34510), checked((int)Math.Round(groupCount)));
 										flag = false;
 									}
-									AddToList(vTable[checked((int)num8)], Conversions.ToString(num), checked((int)Math.Round(duplicateSize)));
-									duplicateCount2 += 1.0;
+									AddToList(vTable[checked((int)num8)], Conversions.ToString(num), checked((int)Math.Round(groupCount)));
+									duplicateFileCount += 1.0;
 									// All files in a run have the same size, so adding the first
 									// file's size counts the same bytes as adding the duplicate's.
 									diskSpace = Conversions.ToDouble(Operators.AddObject(diskSpace, vTable[checked((int)num9)]["FileSize"]));

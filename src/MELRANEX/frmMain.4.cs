@@ -269,9 +269,9 @@ namespace MELRANEX
             lblTime.Text = (scanEndTime - scanStartTime).ToString().Substring(0, (scanEndTime - scanStartTime).ToString().LastIndexOf(':') + 3);
             if (opt_nonduplicates.Checked)
             {
-                // If duplicateCount is 0 the double division gives NaN or infinity, not an
+                // If rowsToCompare is 0 the double division gives NaN or infinity, not an
                 // exception, so the percentage text is odd but the tick still runs.
-                lblProgress.Text = "   " + Conversions.ToString(currentIndex) + " / " + Conversions.ToString(duplicateCount) + " - " + string.Format("{0:0.00}", ((double) currentIndex / (double) duplicateCount) * 100) + " %";
+                lblProgress.Text = "   " + Conversions.ToString(currentIndex) + " / " + Conversions.ToString(rowsToCompare) + " - " + string.Format("{0:0.00}", ((double) currentIndex / (double) rowsToCompare) * 100) + " %";
                 // pbar.Value throws if currentIndex is outside the bar's Minimum..Maximum range.
                 pbar.Value = currentIndex;
                 lblTotDuplicates.Text = "Non-duplicate files: " + Conversions.ToString(DupesDb.Rows.Count);
@@ -280,9 +280,9 @@ namespace MELRANEX
             }
             else
             {
-                lblProgress.Text = "   " + Conversions.ToString(currentIndex) + " / " + Conversions.ToString(duplicateCount) + " - " + string.Format("{0:0.00}", ((double) currentIndex / (double) duplicateCount) * 100) + " %";
+                lblProgress.Text = "   " + Conversions.ToString(currentIndex) + " / " + Conversions.ToString(rowsToCompare) + " - " + string.Format("{0:0.00}", ((double) currentIndex / (double) rowsToCompare) * 100) + " %";
                 pbar.Value = currentIndex;
-                lblTotDuplicates.Text = vLangMsg[34] + " " + Conversions.ToString(duplicateCount2);
+                lblTotDuplicates.Text = vLangMsg[34] + " " + Conversions.ToString(duplicateFileCount);
                 lblTotFileReadErr.Text = vLangMsg[35] + " " + Conversions.ToString(errorCount);
                 lblTotDiskSpace.Text = vLangMsg[36] + " " + ConvertSize(diskSpace);
             }

@@ -144,11 +144,11 @@ namespace MELRANEX
 					if (flag)
 					{
 						flag = false;
-						duplicateSize += 1.0;
-						AddToList(vTable[num3], StringTable.StringTable.re(33876), checked((int)Math.Round(duplicateSize)));
+						groupCount += 1.0;
+						AddToList(vTable[num3], StringTable.StringTable.re(33876), checked((int)Math.Round(groupCount)));
 					}
-					AddToList(vTable[num7], Conversions.ToString(num4), checked((int)Math.Round(duplicateSize)));
-					duplicateCount2 += 1.0;
+					AddToList(vTable[num7], Conversions.ToString(num4), checked((int)Math.Round(groupCount)));
+					duplicateFileCount += 1.0;
 					diskSpace = Conversions.ToDouble(Operators.AddObject(diskSpace, vTable[num7][StringTable.StringTable.re(37362)]));
 					array[num7] = true;
 				}
@@ -174,8 +174,8 @@ namespace MELRANEX
 				}
 				if (num2 == num)
 				{
-					duplicateSize += 1.0;
-					AddToList(vTable[num], "", checked((int)Math.Round(duplicateSize)));
+					groupCount += 1.0;
+					AddToList(vTable[num], "", checked((int)Math.Round(groupCount)));
 				}
 				else
 				{
@@ -196,8 +196,8 @@ namespace MELRANEX
 						}
 						if (flag)
 						{
-							duplicateSize += 1.0;
-							AddToList(vTable[checked(num + i)], "", checked((int)Math.Round(duplicateSize)));
+							groupCount += 1.0;
+							AddToList(vTable[checked(num + i)], "", checked((int)Math.Round(groupCount)));
 						}
 					}
 				}

@@ -710,23 +710,23 @@ namespace MELRANEX
 
 		private int currentIndex;
 
-		private int duplicateCount;
+		private int rowsToCompare;
 
 		private int errorCount;
 
 		/// <summary>
-		/// Held as a double, unlike the int duplicateCount, so that byte totals and counts can be
+		/// Held as a double, unlike the int rowsToCompare, so that byte totals and counts can be
 		/// combined without integer overflow. Exact integers are still kept up to 2^53.
 		/// </summary>
-		private double duplicateCount2;
+		private double duplicateFileCount;
 
 		/// <summary>
-		/// The disk-space and duplicate-size totals are in bytes as doubles. For example, 3 copies
+		/// The disk-space total is in bytes, as a double. For example, 3 copies
 		/// of a 1,048,576-byte file leave 2 × 1,048,576 = 2,097,152 bytes reclaimable.
 		/// </summary>
 		private double diskSpace;
 
-		private double duplicateSize;
+		private double groupCount;
 
 		private bool includeSubFolders;
 

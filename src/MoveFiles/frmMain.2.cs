@@ -438,9 +438,9 @@ namespace MELRANEX
             BackgroundWorker2.RunWorkerAsync(dr);
             // The progress bar maximum is the total number of rows passed to the matcher, not the
             // number of duplicates found.
-            duplicateCount = dr.Length;
+            rowsToCompare = dr.Length;
             pbar.Style = ProgressBarStyle.Continuous;
-            pbar.Maximum = duplicateCount;
+            pbar.Maximum = rowsToCompare;
             // The engine is released here, so it must not be used after the scan completes.
             ActiveEngine = null;
             FlushMemory();

@@ -14,10 +14,10 @@ namespace MELRANEX
 			scanStartTime = DateAndTime.Now;
 			currentIndex = 0;
 			errorCount = 0;
-			duplicateSize = 0d;
-			duplicateCount2 = 0d;
+			groupCount = 0d;
+			duplicateFileCount = 0d;
 			diskSpace = 0d;
-			duplicateCount = 0;
+			rowsToCompare = 0;
 			stopRequested = false;
 
 			if (FilesDb != null)

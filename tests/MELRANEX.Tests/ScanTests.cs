@@ -181,7 +181,7 @@ namespace MELRANEX.Tests
             shown.Clear();
             Scan(main.opt_b, "dupes");
             Assert.Equal(new[] { "dupes/red.png sub/red copy.png", "dupes/a.txt dupes/b.txt sub/a.txt" }, Groups());
-            Assert.Equal(3d, UI.Get<double>(main, "duplicateCount2"));
+            Assert.Equal(3d, UI.Get<double>(main, "duplicateFileCount"));
             Assert.Equal(6000d + new FileInfo(Path.Combine(root, "dupes", "red.png")).Length, UI.Get<double>(main, "diskSpace"));
             // Each row knows its own index, folder and type (3 in the protected folder), read back
             // through the grid.
