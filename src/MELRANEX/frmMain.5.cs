@@ -190,9 +190,7 @@ namespace MELRANEX
 			vLangMsg[9] = ReadLanguageText(clsLanguageIni, ref clsLanguageStruc, strSection, 49192, 49202);
 			vLangMsg[10] = ReadLanguageText(clsLanguageIni, ref clsLanguageStruc, strSection, 49376, 49386);
 			vLangMsg[11] = ReadLanguageText(clsLanguageIni, ref clsLanguageStruc, strSection, 49440, 49450);
-			// This index comes from DefaultShowCommand rather than a literal. Changing that member
-			// moves this message to a different slot.
-			vLangMsg[DefaultShowCommand] = ReadLanguageText(clsLanguageIni, ref clsLanguageStruc, strSection, 49506, 49516);
+			vLangMsg[12] = ReadLanguageText(clsLanguageIni, ref clsLanguageStruc, strSection, 49506, 49516);
 			vLangMsg[13] = ReadLanguageText(clsLanguageIni, ref clsLanguageStruc, strSection, 49566, 49576);
 			vLangMsg[14] = ReadLanguageText(clsLanguageIni, ref clsLanguageStruc, strSection, 49620, 49630);
 			vLangMsg[15] = ReadLanguageText(clsLanguageIni, ref clsLanguageStruc, strSection, 49762, 49772);
