@@ -242,36 +242,36 @@ namespace MELRANEX
         [StructLayout(LayoutKind.Sequential)]
         private class ShellExecuteInfo
         {
-            public int FirstValue;
-            public int SecondValue;
-            public int ThirdValue;
+            public int cbSize;
+            public int fMask;
+            public int hwnd;
             [MarshalAs(UnmanagedType.LPWStr)]
             [VBFixedString(255)]
-            public string Title;
+            public string lpVerb;
             [MarshalAs(UnmanagedType.LPWStr)]
             [VBFixedString(255)]
-            public string Path;
+            public string lpFile;
             [MarshalAs(UnmanagedType.LPWStr)]
             [VBFixedString(255)]
-            public string Name;
+            public string lpParameters;
             [MarshalAs(UnmanagedType.LPWStr)]
             [VBFixedString(255)]
-            public string Extra;
-            public int Flags;
-            public int Size;
-            public int Offset;
-            public string Label;
-            public int Mode;
-            public int Status;
-            public int Reserved;
-            public int Tag;
+            public string lpDirectory;
+            public int nShow;
+            public int hInstApp;
+            public int lpIDList;
+            public string lpClass;
+            public int hkeyClass;
+            public int dwHotKey;
+            public int hIcon;
+            public int hProcess;
 
             public ShellExecuteInfo()
             {
-                this.Title = "";
-                this.Path = "";
-                this.Name = "";
-                this.Extra = "";
+                this.lpVerb = "";
+                this.lpFile = "";
+                this.lpParameters = "";
+                this.lpDirectory = "";
             }
         }
     }

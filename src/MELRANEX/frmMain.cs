@@ -652,16 +652,16 @@ namespace MELRANEX
 		/// 4096 is the base value for list-view messages. Specific list-view messages are this base
 		/// plus an offset.
 		/// </summary>
-		private const int ListMessageBase = 4096;
+		private const int LVM_FIRST = 4096;
 
 		/// <summary>
 		/// This is the list-view message base plus 53 (4096 + 53 = 4149).
 		/// </summary>
-		private const int ListMessageExtended = 4149;
+		private const int LVM_SETICONSPACING = 4149;
 
 		private const int DefaultSpacing = 5;
 
-		private const int DefaultShowCommand = 12;
+		private const int SEE_MASK_INVOKEIDLIST = 12;
 
 		[AccessedThroughProperty("ActiveEngine")]
 		private EjH2ZNcakiluri34TN activeEngine;

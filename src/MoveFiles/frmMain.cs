@@ -37,7 +37,7 @@ namespace MELRANEX
         {
             // The spacing is packed into one value with x in the high word and y in the low word,
             // for example x=100, y=80 gives 6553680.
-            SendMessage(lst.Handle.ToInt32(), ListMessageExtended, 0, (int)Conversion.Int(x * 65536 + y));
+            SendMessage(lst.Handle.ToInt32(), LVM_SETICONSPACING, 0, (int)Conversion.Int(x * 65536 + y));
         }
 
         public static void ShowPropertiesDialog(string Path)
@@ -47,11 +47,11 @@ namespace MELRANEX
                 ShellExecuteInfo SEI = new ShellExecuteInfo();
                 // The struct size must be set before the call so the shell can read the structure
                 // correctly.
-                SEI.FirstValue = Marshal.SizeOf(typeof(ShellExecuteInfo));
-                SEI.Path = Path;
-                SEI.Flags = 5;
-                SEI.SecondValue = DefaultShowCommand;
-                SEI.Title = StringTable.StringTable.re(27708);
+                SEI.cbSize = Marshal.SizeOf(typeof(ShellExecuteInfo));
+                SEI.lpFile = Path;
+                SEI.nShow = 5;
+                SEI.fMask = SEE_MASK_INVOKEIDLIST;
+                SEI.lpVerb = StringTable.StringTable.re(27708);
                 ShellExecuteEX(SEI);
             }
         }
