@@ -132,86 +132,86 @@ namespace MELRANEX
 		{
 			// Marks rows already placed in a group. The array has one spare slot beyond
 			// vTable.Length.
-			bool[] array = new bool[checked(vTable.Length + 1)];
-			short num = 0;
+			bool[] grouped = new bool[checked(vTable.Length + 1)];
+			short criteriaCount = 0;
 			if (chk_title.Checked)
 			{
-				num = checked((short)(num + 1));
+				criteriaCount = checked((short)(criteriaCount + 1));
 			}
 			if (chk_artist.Checked)
 			{
-				num = checked((short)(num + 1));
+				criteriaCount = checked((short)(criteriaCount + 1));
 			}
 			if (chk_album.Checked)
 			{
-				num = checked((short)(num + 1));
+				criteriaCount = checked((short)(criteriaCount + 1));
 			}
-			int num2 = checked(vTable.Length - 2);
-			for (int num3 = 0; num3 <= num2; num3 = checked(num3 + 1))
+			int lastFirst = checked(vTable.Length - 2);
+			for (int first = 0; first <= lastFirst; first = checked(first + 1))
 			{
-				bool flag = true;
-				int num6 = checked(vTable.Length - 1);
-				for (int num7 = checked(num3 + 1); num7 <= num6; num7 = checked(num7 + 1))
+				bool newGroup = true;
+				int last = checked(vTable.Length - 1);
+				for (int other = checked(first + 1); other <= last; other = checked(other + 1))
 				{
-					currentIndex = num7;
-					short num5 = 0;
-					bool flag2 = true;
-					int num4;
+					currentIndex = other;
+					short score = 0;
+					bool isMatch = true;
+					int similarity;
 					// Rows already placed in a group are skipped, so each file appears in at most
 					// one group.
-					if (array[num3] | array[num7])
+					if (grouped[first] | grouped[other])
 					{
 						continue;
 					}
-					if (chk_title.Checked & flag2)
+					if (chk_title.Checked & isMatch)
 					{
-						num4 = GetSimilarity(vTable[num3]["title"].ToString(), vTable[num7]["title"].ToString());
-						if ((double)num4 < Conversions.ToDouble(txt_title.Value.ToString()))
+						similarity = GetSimilarity(vTable[first]["title"].ToString(), vTable[other]["title"].ToString());
+						if ((double)similarity < Conversions.ToDouble(txt_title.Value.ToString()))
 						{
-							flag2 = false;
+							isMatch = false;
 						}
-						num5 = checked((short)(num5 + num4));
+						score = checked((short)(score + similarity));
 					}
-					if (chk_artist.Checked & flag2)
+					if (chk_artist.Checked & isMatch)
 					{
-						num4 = GetSimilarity(vTable[num3]["artist"].ToString(), vTable[num7]["artist"].ToString());
-						if (new decimal(num4) < txt_artist.Value)
+						similarity = GetSimilarity(vTable[first]["artist"].ToString(), vTable[other]["artist"].ToString());
+						if (new decimal(similarity) < txt_artist.Value)
 						{
-							flag2 = false;
+							isMatch = false;
 						}
-						num5 = checked((short)(num5 + num4));
+						score = checked((short)(score + similarity));
 					}
-					if (chk_album.Checked & flag2)
+					if (chk_album.Checked & isMatch)
 					{
-						num4 = GetSimilarity(vTable[num3]["album"].ToString(), vTable[num7]["album"].ToString());
-						if (new decimal(num4) < txt_album.Value)
+						similarity = GetSimilarity(vTable[first]["album"].ToString(), vTable[other]["album"].ToString());
+						if (new decimal(similarity) < txt_album.Value)
 						{
-							flag2 = false;
+							isMatch = false;
 						}
-						num5 = checked((short)(num5 + num4));
+						score = checked((short)(score + similarity));
 					}
 					// The score is the average over the enabled criteria. For example, title 90
 					// and artist 80 give 170 / 2 = 85.
-					num5 = checked((short)Math.Round((double)num5 / (double)num));
-					// A pair that fails is skipped; later candidates for num3 are still compared.
-					if (!flag2)
+					score = checked((short)Math.Round((double)score / (double)criteriaCount));
+					// A pair that fails is skipped; later candidates for the first row are still compared.
+					if (!isMatch)
 					{
 						continue;
 					}
-					if (flag)
+					if (newGroup)
 					{
-						flag = false;
+						newGroup = false;
 						groupCount += 1.0;
-						AddToList(vTable[num3], StringTable.StringTable.re(33876), checked((int)Math.Round(groupCount)));
-						AddToList(vTable[num7], Conversions.ToString((int)num5), checked((int)Math.Round(groupCount)));
+						AddToList(vTable[first], StringTable.StringTable.re(33876), checked((int)Math.Round(groupCount)));
+						AddToList(vTable[other], Conversions.ToString((int)score), checked((int)Math.Round(groupCount)));
 					}
 					else
 					{
-						AddToList(vTable[num7], Conversions.ToString((int)num5), checked((int)Math.Round(groupCount)));
+						AddToList(vTable[other], Conversions.ToString((int)score), checked((int)Math.Round(groupCount)));
 					}
 					duplicateFileCount += 1.0;
-					diskSpace = Conversions.ToDouble(Operators.AddObject(diskSpace, vTable[num7]["FileSize"]));
-					array[num7] = true;
+					diskSpace = Conversions.ToDouble(Operators.AddObject(diskSpace, vTable[other]["FileSize"]));
+					grouped[other] = true;
 				}
 			}
 		}
@@ -228,55 +228,55 @@ namespace MELRANEX
 
 		private string ConvertSeconds(int sec)
 		{
-			string text;
-			string text2;
-			string text3;
+			string minutesText;
+			string secondsText;
+			string hoursText;
 			// Splits the seconds into hours, minutes and seconds. For example, 3725 gives 1 h, 2
 			// m, 5 s, shown as "01:02:05". For 125 the result is "02:05", and hours are dropped
 			// when they are zero.
-			int num = checked((int)Math.Round(Conversion.Int((double)sec / 60.0)));
+			int minutes = checked((int)Math.Round(Conversion.Int((double)sec / 60.0)));
 			sec = Conversion.Int(sec % 60);
-			int num2 = checked((int)Math.Round(Conversion.Int((double)num / 60.0)));
-			num = Conversion.Int(num % 60);
+			int hours = checked((int)Math.Round(Conversion.Int((double)minutes / 60.0)));
+			minutes = Conversion.Int(minutes % 60);
 			if (sec > 9)
 			{
-				text2 = sec.ToString();
+				secondsText = sec.ToString();
 			}
 			else
 			{
-				text2 = "0" + sec.ToString();
+				secondsText = "0" + sec.ToString();
 			}
-			if (num > 9)
+			if (minutes > 9)
 			{
-				text = num.ToString();
+				minutesText = minutes.ToString();
 			}
 			else
 			{
-				text = "0" + num.ToString();
+				minutesText = "0" + minutes.ToString();
 			}
-			if (num2 > 9)
+			if (hours > 9)
 			{
-				text3 = num2.ToString();
+				hoursText = hours.ToString();
 			}
 			else
 			{
-				text3 = "0" + num2.ToString();
+				hoursText = "0" + hours.ToString();
 			}
-			if (num2 > 0)
+			if (hours > 0)
 			{
-				return text3 + ":" + text + ":" + text2;
+				return hoursText + ":" + minutesText + ":" + secondsText;
 			}
-			return text + ":" + text2;
+			return minutesText + ":" + secondsText;
 		}
 
 		private void SearchByteByByte(DataRow[] vTable)
 		{
-			int num = 0;
-			long num3 = 0L;
-			ArrayList arrayList = new ArrayList();
-			ArrayList arrayList2 = new ArrayList();
-			ArrayList arrayList3 = new ArrayList();
-			while (num3 < checked(vTable.Length - 1))
+			int similarity = 0;
+			long row = 0L;
+			ArrayList run = new ArrayList();
+			ArrayList candidates = new ArrayList();
+			ArrayList hashes = new ArrayList();
+			while (row < checked(vTable.Length - 1))
 			{
 				if (stopRequested)
 				{
@@ -284,113 +284,113 @@ namespace MELRANEX
 				}
 				// The group scan runs only when this row's size equals the next row's size.
 				// Otherwise the loop just steps forward one row.
-				if (Operators.ConditionalCompareObjectEqual(vTable[checked((int)num3)][StringTable.StringTable.re(34342)], vTable[checked((int)(num3 + 1L))]["FileSize"], false))
+				if (Operators.ConditionalCompareObjectEqual(vTable[checked((int)row)][StringTable.StringTable.re(34342)], vTable[checked((int)(row + 1L))]["FileSize"], false))
 				{
-					double num4 = Conversions.ToDouble(vTable[checked((int)num3)]["FileSize"]);
-					string text = Conversions.ToString(vTable[checked((int)num3)]["Ext"]);
-					string text2 = Conversions.ToString(vTable[checked((int)num3)]["DateTime"]);
-					arrayList.Clear();
+					double size = Conversions.ToDouble(vTable[checked((int)row)]["FileSize"]);
+					string ext = Conversions.ToString(vTable[checked((int)row)]["Ext"]);
+					string dateTime = Conversions.ToString(vTable[checked((int)row)]["DateTime"]);
+					run.Clear();
 					// Extends the run while the size matches the first row's size, and also the
 					// extension and date when those options are checked. This relies on vTable
-					// being sorted so that rows with equal keys sit next to each other. num3 ends
+					// being sorted so that rows with equal keys sit next to each other. row ends
 					// on the first row that does not match, which then starts the next run.
-					while (Conversions.ToBoolean(Operators.AndObject(Operators.AndObject(num4 == Conversions.ToDouble(vTable[checked((int)num3)]["FileSize"]), Interaction.IIf(chk_bExt.Checked, RuntimeHelpers.GetObjectValue(Operators.CompareObjectEqual(text, vTable[checked((int)num3)]["Ext"], false)), true)), Interaction.IIf(chk_bdt.Checked, RuntimeHelpers.GetObjectValue(Operators.CompareObjectEqual(text2, vTable[checked((int)num3)]["DateTime"], false)), true))))
+					while (Conversions.ToBoolean(Operators.AndObject(Operators.AndObject(size == Conversions.ToDouble(vTable[checked((int)row)]["FileSize"]), Interaction.IIf(chk_bExt.Checked, RuntimeHelpers.GetObjectValue(Operators.CompareObjectEqual(ext, vTable[checked((int)row)]["Ext"], false)), true)), Interaction.IIf(chk_bdt.Checked, RuntimeHelpers.GetObjectValue(Operators.CompareObjectEqual(dateTime, vTable[checked((int)row)]["DateTime"], false)), true))))
 					{
-						arrayList.Add(num3);
-						num3 = checked(num3 + 1L);
-						if (num3 >= vTable.Length)
+						run.Add(row);
+						row = checked(row + 1L);
+						if (row >= vTable.Length)
 						{
 							break;
 						}
 					}
-					// arrayList2 is the same list object as arrayList, not a copy, so the removals
-					// below also shrink arrayList.
-					arrayList2 = arrayList;
-					arrayList3.Clear();
-					long num6 = checked((long)arrayList2.Count - 1L);
-					for (long num7 = 0L; num7 <= num6; num7 = checked(num7 + 1L))
+					// candidates is the same list object as run, not a copy, so the removals
+					// below also shrink run.
+					candidates = run;
+					hashes.Clear();
+					long lastCandidate = checked((long)candidates.Count - 1L);
+					for (long first = 0L; first <= lastCandidate; first = checked(first + 1L))
 					{
-						long num5 = Conversions.ToLong(arrayList2[checked((int)num7)]);
-						// Each file in the run is hashed once, and arrayList3[i] stays paired with
-						// arrayList2[i]. A file that cannot be read gets a null hash, which never
+						long candidateRow = Conversions.ToLong(candidates[checked((int)first)]);
+						// Each file in the run is hashed once, and hashes[i] stays paired with
+						// candidates[i]. A file that cannot be read gets a null hash, which never
 						// matches anything.
-						arrayList3.Add(ComputeFileHash(Conversions.ToString(vTable[checked((int)num5)]["fullpath"])));
-						currentIndex = checked((int)num5);
+						hashes.Add(ComputeFileHash(Conversions.ToString(vTable[checked((int)candidateRow)]["fullpath"])));
+						currentIndex = checked((int)candidateRow);
 					}
-					long num12 = checked((long)arrayList2.Count - 1L);
-					for (long num7 = 0L; num7 <= num12; num7 = checked(num7 + 1L))
+					long lastFirst = checked((long)candidates.Count - 1L);
+					for (long first = 0L; first <= lastFirst; first = checked(first + 1L))
 					{
-						bool flag = true;
-						long num11 = checked(num7 + 1L);
-						while (num11 <= checked((long)arrayList2.Count - 1L))
+						bool newGroup = true;
+						long other = checked(first + 1L);
+						while (other <= checked((long)candidates.Count - 1L))
 						{
 							if (stopRequested)
 							{
 								break;
 							}
-							long num9 = Conversions.ToLong(arrayList2[checked((int)num7)]);
-							long num8 = Conversions.ToLong(arrayList2[checked((int)num11)]);
-							bool flag2;
+							long firstRow = Conversions.ToLong(candidates[checked((int)first)]);
+							long otherRow = Conversions.ToLong(candidates[checked((int)other)]);
+							bool namesMatch;
 							if (chk_bfn.Checked)
 							{
-								num = checked(GetSimilarity(Conversions.ToString(vTable[checked((int)num9)][StringTable.StringTable.re(37332)]), Conversions.ToString(vTable[checked((int)num8)][StringTable.StringTable.re(37332)])));
-								double num10 = num;
-								if (num10 >= Conversions.ToDouble(txt_bfn.Value.ToString()))
+								similarity = checked(GetSimilarity(Conversions.ToString(vTable[checked((int)firstRow)][StringTable.StringTable.re(37332)]), Conversions.ToString(vTable[checked((int)otherRow)][StringTable.StringTable.re(37332)])));
+								double similarityValue = similarity;
+								if (similarityValue >= Conversions.ToDouble(txt_bfn.Value.ToString()))
 								{
-									flag2 = true;
+									namesMatch = true;
 								}
 								else
 								{
-									flag2 = false;
+									namesMatch = false;
 								}
 							}
 							else
 							{
-								flag2 = true;
-								num = 0;
+								namesMatch = true;
+								similarity = 0;
 							}
-							if (flag2)
+							if (namesMatch)
 							{
 								// Only called for same-size files whose names pass the optional
 								// similarity threshold.
-								if (CompareFiles1((byte[])arrayList3[checked((int)num7)], (byte[])arrayList3[checked((int)num11)]))
+								if (CompareFiles1((byte[])hashes[checked((int)first)], (byte[])hashes[checked((int)other)]))
 								{
-									if (flag)
+									if (newGroup)
 									{
 										groupCount += 1.0;
 										// The first match opens a new group numbered by
-										// groupCount. Later matches for the same num7 join that
+										// groupCount. Later matches for the same first row join that
 										// group.
-										AddToList(vTable[checked((int)num9)], StringTable.StringTable.re(34510), checked((int)Math.Round(groupCount)));
-										flag = false;
+										AddToList(vTable[checked((int)firstRow)], StringTable.StringTable.re(34510), checked((int)Math.Round(groupCount)));
+										newGroup = false;
 									}
-									AddToList(vTable[checked((int)num8)], Conversions.ToString(num), checked((int)Math.Round(groupCount)));
+									AddToList(vTable[checked((int)otherRow)], Conversions.ToString(similarity), checked((int)Math.Round(groupCount)));
 									duplicateFileCount += 1.0;
 									// All files in a run have the same size, so adding the first
 									// file's size counts the same bytes as adding the duplicate's.
-									diskSpace = Conversions.ToDouble(Operators.AddObject(diskSpace, vTable[checked((int)num9)]["FileSize"]));
+									diskSpace = Conversions.ToDouble(Operators.AddObject(diskSpace, vTable[checked((int)firstRow)]["FileSize"]));
 									// The matched entry is removed from both lists together so
-									// their indexes stay aligned. num11 is not advanced, because
+									// their indexes stay aligned. other is not advanced, because
 									// the next candidate has shifted into this slot.
-									arrayList2.RemoveAt(checked((int)num11));
-									arrayList3.RemoveAt(checked((int)num11));
+									candidates.RemoveAt(checked((int)other));
+									hashes.RemoveAt(checked((int)other));
 								}
 								else
 								{
-									num11 = checked(num11 + 1L);
+									other = checked(other + 1L);
 								}
 							}
 							else
 							{
-								num11 = checked(num11 + 1L);
+								other = checked(other + 1L);
 							}
 						}
 					}
 				}
 				else
 				{
-					num3 = checked(num3 + 1L);
-					if (num3 >= vTable.Length)
+					row = checked(row + 1L);
+					if (row >= vTable.Length)
 					{
 						break;
 					}
@@ -400,53 +400,53 @@ namespace MELRANEX
 
 		private bool PartialCompare(string path1, string path2)
 		{
-			FileStream fileStream = default(FileStream);
-			byte[] array = new byte[1025];
-			byte[] array2 = new byte[1025];
-			FileStream fileStream2 = default(FileStream);
-			byte[] array3 = new byte[1025];
-			byte[] array4 = new byte[1025];
+			FileStream stream1 = default(FileStream);
+			byte[] head1 = new byte[1025];
+			byte[] tail1 = new byte[1025];
+			FileStream stream2 = default(FileStream);
+			byte[] head2 = new byte[1025];
+			byte[] tail2 = new byte[1025];
 			try
 			{
-				fileStream = new FileStream(path1, FileMode.Open, FileAccess.Read, FileShare.Read);
-				fileStream.Read(array, 0, array.Length);
+				stream1 = new FileStream(path1, FileMode.Open, FileAccess.Read, FileShare.Read);
+				stream1.Read(head1, 0, head1.Length);
 				// Reads the first and last 1024 bytes of the file (a shorter file from its start);
 				// the buffers hold 1025 bytes.
-				fileStream.Seek(Math.Max(0L, checked(fileStream.Length - 1024)), SeekOrigin.Begin);
-				fileStream.Read(array2, 0, array2.Length);
-				fileStream.Close();
+				stream1.Seek(Math.Max(0L, checked(stream1.Length - 1024)), SeekOrigin.Begin);
+				stream1.Read(tail1, 0, tail1.Length);
+				stream1.Close();
 			}
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
 				Exception ex = projectError;
-				fileStream?.Close();
+				stream1?.Close();
 				ProjectData.ClearProjectError();
 				return false;
 			}
 			try
 			{
-				fileStream2 = new FileStream(path2, FileMode.Open, FileAccess.Read, FileShare.Read);
-				fileStream2.Read(array3, 0, array3.Length);
-				fileStream2.Seek(Math.Max(0L, checked(fileStream2.Length - 1024)), SeekOrigin.Begin);
-				fileStream2.Read(array4, 0, array4.Length);
-				fileStream2.Close();
+				stream2 = new FileStream(path2, FileMode.Open, FileAccess.Read, FileShare.Read);
+				stream2.Read(head2, 0, head2.Length);
+				stream2.Seek(Math.Max(0L, checked(stream2.Length - 1024)), SeekOrigin.Begin);
+				stream2.Read(tail2, 0, tail2.Length);
+				stream2.Close();
 			}
 			catch (Exception projectError2)
 			{
 				ProjectData.SetProjectError(projectError2);
 				Exception ex2 = projectError2;
-				fileStream2?.Close();
+				stream2?.Close();
 				ProjectData.ClearProjectError();
 				return false;
 			}
 			// Both the head blocks and the tail blocks must match. The hex text from
 			// BitConverter.ToString is compared ordinally.
-			if (Operators.CompareString(BitConverter.ToString(array), BitConverter.ToString(array3), false) != 0)
+			if (Operators.CompareString(BitConverter.ToString(head1), BitConverter.ToString(head2), false) != 0)
 			{
 				return false;
 			}
-			if (Operators.CompareString(BitConverter.ToString(array2), BitConverter.ToString(array4), false) != 0)
+			if (Operators.CompareString(BitConverter.ToString(tail1), BitConverter.ToString(tail2), false) != 0)
 			{
 				return false;
 			}
@@ -467,19 +467,19 @@ namespace MELRANEX
 				{
 					return false;
 				}
-				bool flag = true;
+				bool equal = true;
 				// Walks the length of the first hash only. Both hashes come from HMACSHA1, so each
 				// is 20 bytes.
-				int num3 = Information.UBound(fileOneHash, 1);
-				for (int num = 0; num <= num3; num = checked(num + 1))
+				int last = Information.UBound(fileOneHash, 1);
+				for (int i = 0; i <= last; i = checked(i + 1))
 				{
-					if (fileOneHash[num] != fileTwoHash[num])
+					if (fileOneHash[i] != fileTwoHash[i])
 					{
-						flag = false;
+						equal = false;
 						break;
 					}
 				}
-				result = flag;
+				result = equal;
 			}
 			catch (Exception projectError)
 			{

@@ -101,56 +101,56 @@ namespace MELRANEX
 		///fails is skipped and the later candidates are still compared.</summary>
 		private void Search_Similar_Names(DataRow[] vTable)
 		{
-			bool[] array = new bool[checked(vTable.Length + 1)];
-			int num2 = checked(vTable.Length - 2);
-			for (int num3 = 0; num3 <= num2; num3 = checked(num3 + 1))
+			bool[] grouped = new bool[checked(vTable.Length + 1)];
+			int lastFirst = checked(vTable.Length - 2);
+			for (int first = 0; first <= lastFirst; first = checked(first + 1))
 			{
 				if (stopRequested)
 				{
 					break;
 				}
-				bool flag = true;
-				int num6 = checked(vTable.Length - 1);
-				for (int num7 = checked(num3 + 1); num7 <= num6; num7 = checked(num7 + 1))
+				bool newGroup = true;
+				int last = checked(vTable.Length - 1);
+				for (int other = checked(first + 1); other <= last; other = checked(other + 1))
 				{
-					currentIndex = num7;
-					if (array[num3] | array[num7])
+					currentIndex = other;
+					if (grouped[first] | grouped[other])
 					{
 						continue;
 					}
-					bool flag2 = true;
-					int num4 = 0;
+					bool isMatch = true;
+					int similarity = 0;
 					if (chk_sfn.Checked)
 					{
-						num4 = GetSimilarity(Conversions.ToString(vTable[num3][StringTable.StringTable.re(37332)]), Conversions.ToString(vTable[num7][StringTable.StringTable.re(37332)]));
-						flag2 = new decimal(num4) >= txt_sfn.Value;
+						similarity = GetSimilarity(Conversions.ToString(vTable[first][StringTable.StringTable.re(37332)]), Conversions.ToString(vTable[other][StringTable.StringTable.re(37332)]));
+						isMatch = new decimal(similarity) >= txt_sfn.Value;
 					}
-					if (chk_sExt.Checked & flag2)
+					if (chk_sExt.Checked & isMatch)
 					{
-						flag2 = Operators.ConditionalCompareObjectEqual(vTable[num3][StringTable.StringTable.re(37352)], vTable[num7][StringTable.StringTable.re(37352)], false);
+						isMatch = Operators.ConditionalCompareObjectEqual(vTable[first][StringTable.StringTable.re(37352)], vTable[other][StringTable.StringTable.re(37352)], false);
 					}
-					if (chk_sfs.Checked & flag2)
+					if (chk_sfs.Checked & isMatch)
 					{
-						flag2 = Operators.ConditionalCompareObjectEqual(vTable[num3][StringTable.StringTable.re(37362)], vTable[num7][StringTable.StringTable.re(37362)], false);
+						isMatch = Operators.ConditionalCompareObjectEqual(vTable[first][StringTable.StringTable.re(37362)], vTable[other][StringTable.StringTable.re(37362)], false);
 					}
-					if (chk_sdt.Checked & flag2)
+					if (chk_sdt.Checked & isMatch)
 					{
-						flag2 = Operators.ConditionalCompareObjectEqual(vTable[num3][StringTable.StringTable.re(37374)], vTable[num7][StringTable.StringTable.re(37374)], false);
+						isMatch = Operators.ConditionalCompareObjectEqual(vTable[first][StringTable.StringTable.re(37374)], vTable[other][StringTable.StringTable.re(37374)], false);
 					}
-					if (!flag2)
+					if (!isMatch)
 					{
 						continue;
 					}
-					if (flag)
+					if (newGroup)
 					{
-						flag = false;
+						newGroup = false;
 						groupCount += 1.0;
-						AddToList(vTable[num3], StringTable.StringTable.re(33876), checked((int)Math.Round(groupCount)));
+						AddToList(vTable[first], StringTable.StringTable.re(33876), checked((int)Math.Round(groupCount)));
 					}
-					AddToList(vTable[num7], Conversions.ToString(num4), checked((int)Math.Round(groupCount)));
+					AddToList(vTable[other], Conversions.ToString(similarity), checked((int)Math.Round(groupCount)));
 					duplicateFileCount += 1.0;
-					diskSpace = Conversions.ToDouble(Operators.AddObject(diskSpace, vTable[num7][StringTable.StringTable.re(37362)]));
-					array[num7] = true;
+					diskSpace = Conversions.ToDouble(Operators.AddObject(diskSpace, vTable[other][StringTable.StringTable.re(37362)]));
+					grouped[other] = true;
 				}
 			}
 		}
@@ -160,49 +160,49 @@ namespace MELRANEX
 		///those are hashed. A file that can't be read is left out (it is in the errors tab).</summary>
 		private void Find_NonDuplicates(DataRow[] vTable)
 		{
-			int num = 0;
-			while (num < vTable.Length)
+			int start = 0;
+			while (start < vTable.Length)
 			{
 				if (stopRequested)
 				{
 					break;
 				}
-				int num2 = num;
-				while (num2 < checked(vTable.Length - 1) && Operators.ConditionalCompareObjectEqual(vTable[checked(num2 + 1)][StringTable.StringTable.re(37362)], vTable[num][StringTable.StringTable.re(37362)], false))
+				int end = start;
+				while (end < checked(vTable.Length - 1) && Operators.ConditionalCompareObjectEqual(vTable[checked(end + 1)][StringTable.StringTable.re(37362)], vTable[start][StringTable.StringTable.re(37362)], false))
 				{
-					num2 = checked(num2 + 1);
+					end = checked(end + 1);
 				}
-				if (num2 == num)
+				if (end == start)
 				{
 					groupCount += 1.0;
-					AddToList(vTable[num], "", checked((int)Math.Round(groupCount)));
+					AddToList(vTable[start], "", checked((int)Math.Round(groupCount)));
 				}
 				else
 				{
-					byte[][] array = new byte[checked(num2 - num + 1)][];
-					for (int i = num; i <= num2; i = checked(i + 1))
+					byte[][] hashes = new byte[checked(end - start + 1)][];
+					for (int i = start; i <= end; i = checked(i + 1))
 					{
-						array[checked(i - num)] = ComputeFileHash(Conversions.ToString(vTable[i][StringTable.StringTable.re(37312)]));
+						hashes[checked(i - start)] = ComputeFileHash(Conversions.ToString(vTable[i][StringTable.StringTable.re(37312)]));
 					}
-					for (int i = 0; i < array.Length; i = checked(i + 1))
+					for (int i = 0; i < hashes.Length; i = checked(i + 1))
 					{
-						bool flag = array[i] != null;
-						for (int j = 0; j < array.Length && flag; j = checked(j + 1))
+						bool unique = hashes[i] != null;
+						for (int j = 0; j < hashes.Length && unique; j = checked(j + 1))
 						{
-							if (j != i && CompareFiles1(array[i], array[j]))
+							if (j != i && CompareFiles1(hashes[i], hashes[j]))
 							{
-								flag = false;
+								unique = false;
 							}
 						}
-						if (flag)
+						if (unique)
 						{
 							groupCount += 1.0;
-							AddToList(vTable[checked(num + i)], "", checked((int)Math.Round(groupCount)));
+							AddToList(vTable[checked(start + i)], "", checked((int)Math.Round(groupCount)));
 						}
 					}
 				}
-				num = checked(num2 + 1);
-				currentIndex = num;
+				start = checked(end + 1);
+				currentIndex = start;
 			}
 		}
 
