@@ -353,7 +353,7 @@ namespace MELRANEX
 							{
 								// Only called for same-size files whose names pass the optional
 								// similarity threshold.
-								if (CompareFiles1((byte[])hashes[checked((int)first)], (byte[])hashes[checked((int)other)]))
+								if (HashesEqual((byte[])hashes[checked((int)first)], (byte[])hashes[checked((int)other)]))
 								{
 									if (newGroup)
 									{
@@ -453,7 +453,7 @@ namespace MELRANEX
 			return true;
 		}
 
-		private bool CompareFiles1(byte[] fileOneHash, byte[] fileTwoHash)
+		private bool HashesEqual(byte[] fileOneHash, byte[] fileTwoHash)
 		{
 			bool result;
 			try

@@ -189,7 +189,7 @@ namespace MELRANEX
 						bool unique = hashes[i] != null;
 						for (int j = 0; j < hashes.Length && unique; j = checked(j + 1))
 						{
-							if (j != i && CompareFiles1(hashes[i], hashes[j]))
+							if (j != i && HashesEqual(hashes[i], hashes[j]))
 							{
 								unique = false;
 							}
