@@ -19,9 +19,9 @@ namespace MELRANEX
 			System.Drawing.Image functionReturnValue = default(System.Drawing.Image);
 			
 			System.Drawing.Image imgin;
-			System.Drawing.Graphics dg;
-			int z=0;
-			double zy=0;
+			System.Drawing.Graphics graphics;
+			int height=0;
+			double top=0;
 			
 			try{
 				// FromFile throws for a missing or unreadable file, and the catch then hands back
@@ -37,22 +37,22 @@ namespace MELRANEX
 			    }
 			    
 			    System.Drawing.Bitmap imgout = new System.Drawing.Bitmap(120,100,System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-			    dg = System.Drawing.Graphics.FromImage(imgout);
-			    dg.Clear(System.Drawing.Color.White);
-			    dg.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
+			    graphics = System.Drawing.Graphics.FromImage(imgout);
+			    graphics.Clear(System.Drawing.Color.White);
+			    graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
 
 			    //Centred Layout
-			    double zw = (120 - imgin.Width) / 2;
+			    double left = (120 - imgin.Width) / 2;
                 // Both sides of the division are int, so an odd margin is truncated before it is
                 // stored as a double; (100 - 41) / 2 gives 29, not 29.5.
-                zy = (100 - imgin.Height) / 2;
-			    z = imgin.Height;
-			    int zhi = imgin.Width; 
+                top = (100 - imgin.Height) / 2;
+			    height = imgin.Height;
+			    int width = imgin.Width; 
                 // Only pictures of at most 120 x 100 reach here, so they are drawn 1:1 and the
                 // offsets are never negative. Example: a 60 x 40 picture lands at (30, 30) inside
                 // the white frame.
-                dg.DrawImage(imgin, new System.Drawing.Rectangle(Convert.ToInt32(zw), Convert.ToInt32(zy), zhi, z), new System.Drawing.Rectangle(0, 0, zhi, z), System.Drawing.GraphicsUnit.Pixel);
-                dg.Dispose();
+                graphics.DrawImage(imgin, new System.Drawing.Rectangle(Convert.ToInt32(left), Convert.ToInt32(top), width, height), new System.Drawing.Rectangle(0, 0, width, height), System.Drawing.GraphicsUnit.Pixel);
+                graphics.Dispose();
                 imgin.Dispose();
 			    functionReturnValue = imgout;
             }

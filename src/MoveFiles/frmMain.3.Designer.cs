@@ -72,10 +72,10 @@ namespace MELRANEX
             this.txt_artist.Enabled = this.chk_artist.Checked;
             this.txt_album.Enabled = this.chk_album.Checked;
             this.lbl_tsStatus2.Text = "";
-            string[] array;
-            string text;
+            string[] entries;
+            string exclusions;
             string[] array3;
-            string[] array5;
+            string[] parts;
             ListViewItem item;
             System.Exception ex;
 
@@ -91,26 +91,26 @@ namespace MELRANEX
             this.chk_hidden.Checked = Conversions.ToBoolean(ReadSetting(StringTable.StringTable.Get(30602), StringTable.StringTable.Get(30620), Conversions.ToString(false)));
             this.chk_sysfolders.Checked = Conversions.ToBoolean(ReadSetting(StringTable.StringTable.Get(30636), StringTable.StringTable.Get(30654), Conversions.ToString(true)));
             this.chk_sysfiles.Checked = Conversions.ToBoolean(ReadSetting(StringTable.StringTable.Get(30680), StringTable.StringTable.Get(30698), Conversions.ToString(true)));
-            string left;
-            left = ReadSetting(StringTable.StringTable.Get(30724), StringTable.StringTable.Get(30752), StringTable.StringTable.Get(30772));
+            string searchMode;
+            searchMode = ReadSetting(StringTable.StringTable.Get(30724), StringTable.StringTable.Get(30752), StringTable.StringTable.Get(30772));
 
-            if (Operators.CompareString(left, StringTable.StringTable.Get(30782), false) == 0)
+            if (Operators.CompareString(searchMode, StringTable.StringTable.Get(30782), false) == 0)
             {
                 this.opt_b.Checked = true;
             }
-            else if (Operators.CompareString(left, StringTable.StringTable.Get(30792), false) == 0)
+            else if (Operators.CompareString(searchMode, StringTable.StringTable.Get(30792), false) == 0)
             {
                 this.opt_sfn.Checked = true;
             }
-            else if (Operators.CompareString(left, StringTable.StringTable.Get(30802), false) == 0)
+            else if (Operators.CompareString(searchMode, StringTable.StringTable.Get(30802), false) == 0)
             {
                 this.opt_music.Checked = true;
             }
-            else if (Operators.CompareString(left, StringTable.StringTable.Get(30812), false) == 0)
+            else if (Operators.CompareString(searchMode, StringTable.StringTable.Get(30812), false) == 0)
             {
                 this.opt_matching.Checked = true;
             }
-            else if (Operators.CompareString(left, StringTable.StringTable.Get(30822), false) == 0)
+            else if (Operators.CompareString(searchMode, StringTable.StringTable.Get(30822), false) == 0)
             {
                 this.opt_nonduplicates.Checked = true;
             }
@@ -132,18 +132,18 @@ namespace MELRANEX
             this.txt_album.Text = ReadSetting(StringTable.StringTable.Get(31424), StringTable.StringTable.Get(31452), StringTable.StringTable.Get(31464));
             try
             {
-                text = ReadSetting(StringTable.StringTable.Get(31472), StringTable.StringTable.Get(31496), "");
-                array = Strings.Split(text, StringTable.StringTable.Get(31514), -1, CompareMethod.Binary);
-                array3 = array;
+                exclusions = ReadSetting(StringTable.StringTable.Get(31472), StringTable.StringTable.Get(31496), "");
+                entries = Strings.Split(exclusions, StringTable.StringTable.Get(31514), -1, CompareMethod.Binary);
+                array3 = entries;
                 int num = 0;
                 while (num < array3.Length)
                 {
-                    string text3 = array3[num];
-                    if (Operators.CompareString(text3, "", false) != 0)
+                    string entry = array3[num];
+                    if (Operators.CompareString(entry, "", false) != 0)
                     {
-                        array5 = Strings.Split(text3, StringTable.StringTable.Get(31520), -1, CompareMethod.Binary);
-                        item = this.lst_Exclude.Items.Add(array5[0]);
-                        item.SubItems.Add(array5[1]);
+                        parts = Strings.Split(entry, StringTable.StringTable.Get(31520), -1, CompareMethod.Binary);
+                        item = this.lst_Exclude.Items.Add(parts[0]);
+                        item.SubItems.Add(parts[1]);
                     }
                     checked { ++num; }
                 }
@@ -155,35 +155,35 @@ namespace MELRANEX
                 ProjectData.ClearProjectError();
             }
 
-            object[] array4 = ReadSetting(StringTable.StringTable.Get(31526), StringTable.StringTable.Get(31550), "").ToString().Split('|');
+            object[] protectedDirs = ReadSetting(StringTable.StringTable.Get(31526), StringTable.StringTable.Get(31550), "").ToString().Split('|');
             this.lst_pDir.Items.Clear();
             int num2 = 0;
-            int num3 = checked(Information.UBound(array4, 1) - 1);
+            int num3 = checked(Information.UBound(protectedDirs, 1) - 1);
             for (int i = num2; i <= num3; i = checked(i + 1))
             {
-                object value2 = array4[i];
+                object value2 = protectedDirs[i];
                 this.lst_pDir.Items.Add(value2);
             }
 
             LangOff();
-            string left2;
-            left2 = ReadSetting(StringTable.StringTable.Get(31572), StringTable.StringTable.Get(31592), StringTable.StringTable.Get(31612));
-            if (Operators.CompareString(left2, StringTable.StringTable.Get(31630), false) == 0)
+            string language;
+            language = ReadSetting(StringTable.StringTable.Get(31572), StringTable.StringTable.Get(31592), StringTable.StringTable.Get(31612));
+            if (Operators.CompareString(language, StringTable.StringTable.Get(31630), false) == 0)
             {
                 this.mEnglish.Checked = true;
                 this.Translate(StringTable.StringTable.Get(31648));
             }
-            else if (Operators.CompareString(left2, StringTable.StringTable.Get(31654), false) == 0)
+            else if (Operators.CompareString(language, StringTable.StringTable.Get(31654), false) == 0)
             {
                 this.mFrench.Checked = true;
                 this.Translate(StringTable.StringTable.Get(31670));
             }
-            else if (Operators.CompareString(left2, StringTable.StringTable.Get(31676), false) == 0)
+            else if (Operators.CompareString(language, StringTable.StringTable.Get(31676), false) == 0)
             {
                 this.mDutch.Checked = true;
                 this.Translate(StringTable.StringTable.Get(31690));
             }
-            else if (Operators.CompareString(left2, StringTable.StringTable.Get(31696), false) == 0)
+            else if (Operators.CompareString(language, StringTable.StringTable.Get(31696), false) == 0)
             {
                 this.mSpanish.Checked = true;
                 this.Translate(StringTable.StringTable.Get(31714));
@@ -193,26 +193,26 @@ namespace MELRANEX
             this.lnk_preview.Visible = !this.m_preview.Checked;
             this.TopMost = this.m_AlwaysOnTop.Checked;
             this.FileSizeFormatOff();
-            string left3;
-            left3 = ReadSetting(StringTable.StringTable.Get(31796), StringTable.StringTable.Get(31814), StringTable.StringTable.Get(31838));
+            string sizeFormat;
+            sizeFormat = ReadSetting(StringTable.StringTable.Get(31796), StringTable.StringTable.Get(31814), StringTable.StringTable.Get(31838));
 
-            if (Operators.CompareString(left3, StringTable.StringTable.Get(31844), false) == 0)
+            if (Operators.CompareString(sizeFormat, StringTable.StringTable.Get(31844), false) == 0)
             {
                 this.m_Automatic.Checked = true;
             }
-            else if (Operators.CompareString(left3, StringTable.StringTable.Get(31850), false) == 0)
+            else if (Operators.CompareString(sizeFormat, StringTable.StringTable.Get(31850), false) == 0)
             {
                 this.m_ShowInGB.Checked = true;
             }
-            else if (Operators.CompareString(left3, StringTable.StringTable.Get(31856), false) == 0)
+            else if (Operators.CompareString(sizeFormat, StringTable.StringTable.Get(31856), false) == 0)
             {
                 this.m_ShowInMB.Checked = true;
             }
-            else if (Operators.CompareString(left3, StringTable.StringTable.Get(31862), false) == 0)
+            else if (Operators.CompareString(sizeFormat, StringTable.StringTable.Get(31862), false) == 0)
             {
                 this.m_ShowInKB.Checked = true;
             }
-            else if (Operators.CompareString(left3, StringTable.StringTable.Get(31868), false) == 0)
+            else if (Operators.CompareString(sizeFormat, StringTable.StringTable.Get(31868), false) == 0)
             {
                 this.m_ShowInBytes.Checked = true;
             }

@@ -107,8 +107,8 @@ namespace MELRANEX
                 return;
 
             string hlString;
-            int myIndex;
-            int rect;
+            int column;
+            int row;
             frmMsg myfrmMsg;
             SaveFileDialog1.FileName = "";
             SaveFileDialog1.Filter = "Search Session(.dpsearch)|*.dpsearch";
@@ -193,15 +193,15 @@ namespace MELRANEX
                     outputFile.WriteLine(@"lblTotalMatches=" + lbl_tsStatus1.Text);
                     outputFile.WriteLine(@"lblStatus=" + lbl_tsStatus2.Text);
                     var DupesDbRowCount = DupesDb.Rows.Count;
-                    for (rect = 0; rect <= DupesDbRowCount - 1; rect++)
+                    for (row = 0; row <= DupesDbRowCount - 1; row++)
                     {
                         Application.DoEvents();
-                        if (rect % 100 == 0)
-                            lbl_tsStatus1.Text = @"Writing Data Grid Table..." + Conversions.ToString(rect) + @"/" + Conversions.ToString(DupesDb.Rows.Count - 1);
+                        if (row % 100 == 0)
+                            lbl_tsStatus1.Text = @"Writing Data Grid Table..." + Conversions.ToString(row) + @"/" + Conversions.ToString(DupesDb.Rows.Count - 1);
                         hlString = string.Empty;
-                        for (myIndex = 0; myIndex <= DupesDb.Columns.Count - 1; myIndex++)
+                        for (column = 0; column <= DupesDb.Columns.Count - 1; column++)
                         {
-                            hlString = hlString + DupesDb.Rows[rect][myIndex].ToString() + "|";
+                            hlString = hlString + DupesDb.Rows[row][column].ToString() + "|";
                         }
                         outputFile.WriteLine(hlString);
                     }

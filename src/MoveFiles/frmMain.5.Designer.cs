@@ -12,36 +12,36 @@ namespace MELRANEX
         {
             if (StringTable.StringTable.CheckFlag(280))
             {
-                string[] aux;
-                System.Collections.ArrayList arrl_files;
-                string[] aux2;
+                string[] lines;
+                System.Collections.ArrayList keptLines;
+                string[] newLines;
                 int d;
                 int i;
                 int i0;
 
                 // The caret's line, counted from the text: EM_LINEFROMCHAR has no answer off Windows.
-                int d0 = txt_lpaths.Text.Substring(0, txt_lpaths.SelectionStart).Split('\n').Length - 1;
-                aux = txt_lpaths.Lines;
-                arrl_files = new System.Collections.ArrayList();
+                int caretLine = txt_lpaths.Text.Substring(0, txt_lpaths.SelectionStart).Split('\n').Length - 1;
+                lines = txt_lpaths.Lines;
+                keptLines = new System.Collections.ArrayList();
                 txt_lpaths.Clear();
                 {
                     i = 0;
-                    int to = aux.Length - 1;
+                    int to = lines.Length - 1;
                     for (i0 = i; i0 <= to; i0++)
                     {
                         i = i0;
-                        if (i != d0)
-                            arrl_files.Add(aux[i]);
+                        if (i != caretLine)
+                            keptLines.Add(lines[i]);
                     }
                 }
-                aux2 = new string[(arrl_files.Count - 1) + 1];
+                newLines = new string[(keptLines.Count - 1) + 1];
                 {
                     d = 0;
-                    int to2 = arrl_files.Count - 1;
+                    int to2 = keptLines.Count - 1;
                     for (d = d; d <= to2; d++)
-                        aux2[d] = Conversions.ToString(arrl_files[d]);
+                        newLines[d] = Conversions.ToString(keptLines[d]);
                 }
-                txt_lpaths.Lines = aux2;
+                txt_lpaths.Lines = newLines;
                 txt_lpaths.SelectionStart = txt_lpaths.Text.Length;
             }
         }
@@ -160,66 +160,66 @@ namespace MELRANEX
                 ImageList1.Tag = 0;
                 ImageList1.Images.Clear();
                 lst_preview.Items.Clear();
-                int d;
-                int rcm = 0;
-                int groupcnt = 0;
-                int pp = 0;
+                int gridRow;
+                int markedInGroup = 0;
+                int groupSize = 0;
+                int groupId = 0;
                 foreach (DataRow row in DupesDb.Select("", StringTable.StringTable.GetString(42064)))
                 {
-                    if (pp == 0)
-                        pp = Conversions.ToInteger(row[StringTable.StringTable.GetString(42088)]);
-                    if (Operators.ConditionalCompareObjectEqual(pp, row[StringTable.StringTable.GetString(42104)], false))
+                    if (groupId == 0)
+                        groupId = Conversions.ToInteger(row[StringTable.StringTable.GetString(42088)]);
+                    if (Operators.ConditionalCompareObjectEqual(groupId, row[StringTable.StringTable.GetString(42104)], false))
                     {
-                        groupcnt = groupcnt + 1;
+                        groupSize = groupSize + 1;
                         if (Operators.ConditionalCompareObjectEqual(row[StringTable.StringTable.GetString(42120)], true, false))
-                            rcm = rcm + 1;
+                            markedInGroup = markedInGroup + 1;
                     }
                     else
                     {
-                        if (groupcnt == rcm)
+                        if (groupSize == markedInGroup)
                         {
                             frmWarning frm = new frmWarning();
                             frm.DataGridView1.Rows.Clear();
-                            d = 0;
-                            foreach (DataRow row2 in DupesDb.Select(StringTable.StringTable.GetString(42134) + pp.ToString()))
+                            gridRow = 0;
+                            foreach (DataRow row2 in DupesDb.Select(StringTable.StringTable.GetString(42134) + groupId.ToString()))
                             {
                                 frm.DataGridView1.Rows.Add();
-                                frm.DataGridView1[0, d].Value = true;
-                                frm.DataGridView1[0, d].Tag = row2[StringTable.StringTable.GetString(42152)];
-                                frm.DataGridView1[1, d].Value = row2[StringTable.StringTable.GetString(42174)];
-                                frm.DataGridView1[2, d].Value = row2[StringTable.StringTable.GetString(42196)];
-                                d = frm.DataGridView1.Rows.Count;
+                                frm.DataGridView1[0, gridRow].Value = true;
+                                frm.DataGridView1[0, gridRow].Tag = row2[StringTable.StringTable.GetString(42152)];
+                                frm.DataGridView1[1, gridRow].Value = row2[StringTable.StringTable.GetString(42174)];
+                                frm.DataGridView1[2, gridRow].Value = row2[StringTable.StringTable.GetString(42196)];
+                                gridRow = frm.DataGridView1.Rows.Count;
                             }
                             frm.ShowDialog();
                             if (frm.CheckBox1.Checked)
                             {
-                                groupcnt = 0;
-                                rcm = groupcnt + 1;
+                                groupSize = 0;
+                                markedInGroup = groupSize + 1;
                                 frm.Dispose();
                                 break;
                             }
                             frm.Dispose();
                         }
-                        pp = Conversions.ToInteger(row[StringTable.StringTable.GetString(42218)]);
-                        groupcnt = 1;
-                        rcm = 0;
+                        groupId = Conversions.ToInteger(row[StringTable.StringTable.GetString(42218)]);
+                        groupSize = 1;
+                        markedInGroup = 0;
                         if (Operators.ConditionalCompareObjectEqual(row[StringTable.StringTable.GetString(42234)], true, false))
-                            rcm = rcm + 1;
+                            markedInGroup = markedInGroup + 1;
                     }
                 }
-                if (groupcnt > 0 && groupcnt == rcm)
+                if (groupSize > 0 && groupSize == markedInGroup)
                 {
                     frmWarning frm = new frmWarning();
                     frm.DataGridView1.Rows.Clear();
-                    d = 0;
-                    foreach (DataRow row2 in DupesDb.Select(StringTable.StringTable.GetString(42248) + pp.ToString()))
+                    gridRow = 0;
+                    foreach (DataRow row2 in DupesDb.Select(StringTable.StringTable.GetString(42248) + groupId.ToString()))
                     {
                         frm.DataGridView1.Rows.Add();
-                        frm.DataGridView1[0, d].Value = true;
-                        frm.DataGridView1[0, d].Tag = row2[StringTable.StringTable.GetString(42266)];
-                        frm.DataGridView1[1, d].Value = row2[StringTable.StringTable.GetString(42288)];
-                        frm.DataGridView1[2, d].Value = row2[StringTable.StringTable.GetString(42310)];
-                        d = frm.DataGridView1.Rows.Count;
+                        frm.DataGridView1[0, gridRow].Value = true;
+                        frm.DataGridView1[0, gridRow].Tag = row2[StringTable.StringTable.GetString(42266)];
+                        frm.DataGridView1[1, gridRow].Value = row2[StringTable.StringTable.GetString(42288)];
+                        frm.DataGridView1[2, gridRow].Value = row2[StringTable.StringTable.GetString(42310)];
+                        gridRow = frm.DataGridView1.Rows.Count;
                     }
                     frm.ShowDialog();
                     frm.Dispose();
@@ -322,55 +322,55 @@ namespace MELRANEX
             if (FreeActionMsg())
                 return;
             DataRow[] foundRows;
-            DataTable dt;
-            int i, ci_id_o, CntDupes, GroupId_o;
-            double MarkedSize;
-            ci_id_o = 0;
-            CntDupes = 0;
-            GroupId_o = 0;
-            MarkedSize = 0.0d;
-            dt = new DataTable();
-            dt.Columns.Add(StringTable.StringTable.GetString(42508), typeof(DateTime));
-            dt.Columns.Add(StringTable.StringTable.GetString(42530), typeof(int));
+            DataTable groupRows;
+            int i, row, markedCount, groupId;
+            double markedSize;
+            row = 0;
+            markedCount = 0;
+            groupId = 0;
+            markedSize = 0.0d;
+            groupRows = new DataTable();
+            groupRows.Columns.Add(StringTable.StringTable.GetString(42508), typeof(DateTime));
+            groupRows.Columns.Add(StringTable.StringTable.GetString(42530), typeof(int));
             do
             {
-                if (GroupId_o != Conversions.ToInteger(DupesDb.Rows[ci_id_o][StringTable.StringTable.GetString(42546)]))
+                if (groupId != Conversions.ToInteger(DupesDb.Rows[row][StringTable.StringTable.GetString(42546)]))
                 {
-                    if (dt.Rows.Count > 0)
+                    if (groupRows.Rows.Count > 0)
                     {
-                        foundRows = dt.Select("", StringTable.StringTable.GetString(42562));
+                        foundRows = groupRows.Select("", StringTable.StringTable.GetString(42562));
                         i = Conversions.ToInteger(foundRows[0][StringTable.StringTable.GetString(42594)]);
                         DupesDb.Rows[i][StringTable.StringTable.GetString(42610)] = false;
-                        CntDupes = CntDupes - 1;
-                        MarkedSize = Conversions.ToDouble(Operators.SubtractObject(MarkedSize, DupesDb.Rows[i][StringTable.StringTable.GetString(42624)]));
+                        markedCount = markedCount - 1;
+                        markedSize = Conversions.ToDouble(Operators.SubtractObject(markedSize, DupesDb.Rows[i][StringTable.StringTable.GetString(42624)]));
                     }
-                    GroupId_o = Conversions.ToInteger(DupesDb.Rows[ci_id_o][StringTable.StringTable.GetString(42648)]);
-                    dt.Clear();
+                    groupId = Conversions.ToInteger(DupesDb.Rows[row][StringTable.StringTable.GetString(42648)]);
+                    groupRows.Clear();
                 }
-                dtrRow = dt.NewRow();
-                dtrRow[StringTable.StringTable.GetString(42664)] = DupesDb.Rows[ci_id_o][StringTable.StringTable.GetString(42686)];
-                dtrRow[StringTable.StringTable.GetString(42708)] = ci_id_o;
-                dt.Rows.Add(dtrRow);
-                if (Operators.ConditionalCompareObjectNotEqual(DupesDb.Rows[ci_id_o][StringTable.StringTable.GetString(42724)], 3, false))
+                dtrRow = groupRows.NewRow();
+                dtrRow[StringTable.StringTable.GetString(42664)] = DupesDb.Rows[row][StringTable.StringTable.GetString(42686)];
+                dtrRow[StringTable.StringTable.GetString(42708)] = row;
+                groupRows.Rows.Add(dtrRow);
+                if (Operators.ConditionalCompareObjectNotEqual(DupesDb.Rows[row][StringTable.StringTable.GetString(42724)], 3, false))
                 {
-                    DupesDb.Rows[ci_id_o][StringTable.StringTable.GetString(42746)] = true;
-                    CntDupes = CntDupes + 1;
-                    MarkedSize = Conversions.ToDouble(Operators.AddObject(MarkedSize, DupesDb.Rows[ci_id_o][StringTable.StringTable.GetString(42760)]));
+                    DupesDb.Rows[row][StringTable.StringTable.GetString(42746)] = true;
+                    markedCount = markedCount + 1;
+                    markedSize = Conversions.ToDouble(Operators.AddObject(markedSize, DupesDb.Rows[row][StringTable.StringTable.GetString(42760)]));
                 }
-                ci_id_o = ci_id_o + 1;
+                row = row + 1;
             }
-            while (!(ci_id_o == dgv_result.Rows.Count));
+            while (!(row == dgv_result.Rows.Count));
 
-            if (dt.Rows.Count > 0)
+            if (groupRows.Rows.Count > 0)
             {
-                foundRows = dt.Select("", StringTable.StringTable.GetString(42784));
+                foundRows = groupRows.Select("", StringTable.StringTable.GetString(42784));
                 i = Conversions.ToInteger(foundRows[0][StringTable.StringTable.GetString(42816)]);
                 DupesDb.Rows[i][StringTable.StringTable.GetString(42832)] = false;
-                CntDupes = CntDupes - 1;
-                MarkedSize = Conversions.ToDouble(Operators.SubtractObject(MarkedSize, DupesDb.Rows[i][StringTable.StringTable.GetString(42846)]));
+                markedCount = markedCount - 1;
+                markedSize = Conversions.ToDouble(Operators.SubtractObject(markedSize, DupesDb.Rows[i][StringTable.StringTable.GetString(42846)]));
             }
-            dt.Dispose();
-            lbl_tsStatus1.Text = StringTable.StringTable.GetString(42870) + Conversions.ToString(CntDupes) + StringTable.StringTable.GetString(42916) + ConvertSize(MarkedSize);
+            groupRows.Dispose();
+            lbl_tsStatus1.Text = StringTable.StringTable.GetString(42870) + Conversions.ToString(markedCount) + StringTable.StringTable.GetString(42916) + ConvertSize(markedSize);
             dgv_result.Refresh();
         }
         private void mMarkSelected_Click(object sender, EventArgs e)
@@ -381,9 +381,9 @@ namespace MELRANEX
                     return;
                 foreach (object item in dgv_result.SelectedRows)
                 {
-                    int ci_id = Conversions.ToInteger(dgv_result.Rows[Conversions.ToInteger(NewLateBinding.LateGet(item, null, StringTable.StringTable.GetString(42980), new object[0], null, null, null))].Cells[StringTable.StringTable.GetString(42994)].Value);
-                    if (Operators.ConditionalCompareObjectNotEqual(DupesDb.Rows[ci_id][StringTable.StringTable.GetString(43016)], 3, false))
-                        DupesDb.Rows[ci_id][StringTable.StringTable.GetString(43038)] = true;
+                    int rowId = Conversions.ToInteger(dgv_result.Rows[Conversions.ToInteger(NewLateBinding.LateGet(item, null, StringTable.StringTable.GetString(42980), new object[0], null, null, null))].Cells[StringTable.StringTable.GetString(42994)].Value);
+                    if (Operators.ConditionalCompareObjectNotEqual(DupesDb.Rows[rowId][StringTable.StringTable.GetString(43016)], 3, false))
+                        DupesDb.Rows[rowId][StringTable.StringTable.GetString(43038)] = true;
                 }
                 CalcMarked();
             }
@@ -396,9 +396,9 @@ namespace MELRANEX
                     return;
                 foreach (object item in dgv_result.SelectedRows)
                 {
-                    int ci_id = Conversions.ToInteger(dgv_result.Rows[Conversions.ToInteger(NewLateBinding.LateGet(item, null, StringTable.StringTable.GetString(43052), new object[0], null, null, null))].Cells[StringTable.StringTable.GetString(43066)].Value);
-                    if (Operators.ConditionalCompareObjectNotEqual(DupesDb.Rows[ci_id][StringTable.StringTable.GetString(43088)], 3, false))
-                        DupesDb.Rows[ci_id][StringTable.StringTable.GetString(43110)] = false;
+                    int rowId = Conversions.ToInteger(dgv_result.Rows[Conversions.ToInteger(NewLateBinding.LateGet(item, null, StringTable.StringTable.GetString(43052), new object[0], null, null, null))].Cells[StringTable.StringTable.GetString(43066)].Value);
+                    if (Operators.ConditionalCompareObjectNotEqual(DupesDb.Rows[rowId][StringTable.StringTable.GetString(43088)], 3, false))
+                        DupesDb.Rows[rowId][StringTable.StringTable.GetString(43110)] = false;
                 }
                 CalcMarked();
             }
@@ -418,7 +418,7 @@ namespace MELRANEX
             if (DupesDb.Rows.Count == 0 || dgv_result.SelectedRows.Count == 0)
                 return;
             int i;
-            int ci_id;
+            int rowId;
             int end;
             var selFolder = dgv_result[StringTable.StringTable.GetString(43124), dgv_result.SelectedRows[0].Index].Value.ToString();
             {
@@ -428,9 +428,9 @@ namespace MELRANEX
                 {
                     if (Operators.ConditionalCompareObjectEqual(dgv_result[StringTable.StringTable.GetString(43146), i].Value, selFolder, false))
                     {
-                        ci_id = Conversions.ToInteger(dgv_result[StringTable.StringTable.GetString(43168), i].Value);
-                        if (Operators.ConditionalCompareObjectNotEqual(DupesDb.Rows[ci_id][StringTable.StringTable.GetString(43190)], 3, false))
-                            DupesDb.Rows[ci_id][StringTable.StringTable.GetString(43212)] = true;
+                        rowId = Conversions.ToInteger(dgv_result[StringTable.StringTable.GetString(43168), i].Value);
+                        if (Operators.ConditionalCompareObjectNotEqual(DupesDb.Rows[rowId][StringTable.StringTable.GetString(43190)], 3, false))
+                            DupesDb.Rows[rowId][StringTable.StringTable.GetString(43212)] = true;
                     }
                 }
             }
@@ -451,7 +451,7 @@ namespace MELRANEX
             if (DupesDb.Rows.Count == 0 || dgv_result.SelectedRows.Count == 0)
                 return;
             int i;
-            int ci_id;
+            int rowId;
             int end;
             var selFolder = dgv_result[StringTable.StringTable.GetString(43226), dgv_result.SelectedRows[0].Index].Value.ToString();
             {
@@ -461,9 +461,9 @@ namespace MELRANEX
                 {
                     if (Operators.CompareString(Strings.Mid(Conversions.ToString(dgv_result[StringTable.StringTable.GetString(43248), i].Value), 1, selFolder.Length), selFolder, false) == 0)
                     {
-                        ci_id = Conversions.ToInteger(dgv_result[StringTable.StringTable.GetString(43270), i].Value);
-                        if (Operators.ConditionalCompareObjectNotEqual(DupesDb.Rows[ci_id][StringTable.StringTable.GetString(43292)], 3, false))
-                            DupesDb.Rows[ci_id][StringTable.StringTable.GetString(43314)] = true;
+                        rowId = Conversions.ToInteger(dgv_result[StringTable.StringTable.GetString(43270), i].Value);
+                        if (Operators.ConditionalCompareObjectNotEqual(DupesDb.Rows[rowId][StringTable.StringTable.GetString(43292)], 3, false))
+                            DupesDb.Rows[rowId][StringTable.StringTable.GetString(43314)] = true;
                     }
                 }
             }
