@@ -66,17 +66,17 @@ namespace MELRANEX
                 // comes directly before its children; the parent/child check ignores case.
                 if (includeSubFolders)
                 {
-                    var sPath = new System.Collections.ArrayList();
+                    var folderList = new System.Collections.ArrayList();
                     foreach (var s in sPaths)
                     {
-                        var p2 = s;
-                        if (!p2.EndsWith(StringTable.StringTable.re(32220)))
+                        var folder = s;
+                        if (!folder.EndsWith(StringTable.StringTable.re(32220)))
                         {
-                            p2 = p2 + StringTable.StringTable.re(32226);
+                            folder = folder + StringTable.StringTable.re(32226);
                         }
-                        sPath.Add(Strings.Trim(p2));
+                        folderList.Add(Strings.Trim(folder));
                     }
-                    sPath.Sort();
+                    folderList.Sort();
                     try
                     {
                         int i = 0;
@@ -86,17 +86,17 @@ namespace MELRANEX
                             // trailing separator stops a path from matching a sibling that only
                             // shares a name prefix. After RemoveAt, i stays put so the new
                             // neighbour is checked against the same parent.
-                            if (Operators.CompareString(sPath[i].ToString(), Strings.Mid(Conversions.ToString(sPath[i + 1]), 1, sPath[i].ToString().Length), true) == 0)
+                            if (Operators.CompareString(folderList[i].ToString(), Strings.Mid(Conversions.ToString(folderList[i + 1]), 1, folderList[i].ToString().Length), true) == 0)
                             {
-                                sPath.RemoveAt(i + 1);
+                                folderList.RemoveAt(i + 1);
                             }
                             else
                             {
                                 i++;
-                                // A list of one entry reads sPath[1] on the first pass and throws.
+                                // A list of one entry reads folderList[1] on the first pass and throws.
                                 // The catch below exits the loop, which is the normal exit for
                                 // that case and for any index overrun.
-                                if (i == sPath.Count - 1)
+                                if (i == folderList.Count - 1)
                                     break;
                             }
                         }
@@ -108,14 +108,14 @@ namespace MELRANEX
                     }
                     // Blank entries keep their slot but stay null, so the array can hold null
                     // paths. These reach the worker as a null argument.
-                    sPaths = new string[sPath.Count - 1 + 1];
+                    sPaths = new string[folderList.Count - 1 + 1];
                     int idx = 0;
-                    int num = sPath.Count - 1;
+                    int num = folderList.Count - 1;
                     for (int i = idx; i <= num; i++)
                     {
-                        if (Operators.CompareString(Strings.Trim(Conversions.ToString(sPath[i])), "", false) != 0)
+                        if (Operators.CompareString(Strings.Trim(Conversions.ToString(folderList[i])), "", false) != 0)
                         {
-                            sPaths[i] = Conversions.ToString(sPath[i]);
+                            sPaths[i] = Conversions.ToString(folderList[i]);
                         }
                     }
                 }
@@ -382,21 +382,21 @@ namespace MELRANEX
             // example, "00:01:05.1234567" becomes "00:01:05".
             lblTime.Text = scanEndTime.Subtract(scanStartTime).ToString().Substring(0, scanEndTime.Subtract(scanStartTime).ToString().LastIndexOf(':') + 3);
             lblTotFilesScan.Text = vLangMsg[33] + StringTable.StringTable.re(33050) + Conversions.ToString(ActiveEngine.BvYSlNgH3());
-            string str = string.Empty;
+            string sortOrder = string.Empty;
             if (opt_b.Checked)
             {
-                str = StringTable.StringTable.re(33056);
+                sortOrder = StringTable.StringTable.re(33056);
                 if (chk_bfn.Checked)
                 {
-                    str = str + StringTable.StringTable.re(33068);
+                    sortOrder = sortOrder + StringTable.StringTable.re(33068);
                 }
                 if (chk_bExt.Checked)
                 {
-                    str = str + StringTable.StringTable.re(33090);
+                    sortOrder = sortOrder + StringTable.StringTable.re(33090);
                 }
                 if (chk_bdt.Checked)
                 {
-                    str = str + StringTable.StringTable.re(33102);
+                    sortOrder = sortOrder + StringTable.StringTable.re(33102);
                 }
                 EnableActions = true;
             }
@@ -404,41 +404,41 @@ namespace MELRANEX
             {
                 if (chk_sfn.Checked)
                 {
-                    str = StringTable.StringTable.re(33124);
+                    sortOrder = StringTable.StringTable.re(33124);
                 }
                 if (chk_sExt.Checked)
                 {
-                    // Sort keys are joined with a separator only when str already has a key, so
+                    // Sort keys are joined with a separator only when sortOrder already has a key, so
                     // the first key gets no leading separator.
-                    str = Conversions.ToString(Operators.AddObject(str, Operators.ConcatenateObject(Interaction.IIf(str.Length > 0, StringTable.StringTable.re(33144), ""), StringTable.StringTable.re(33150))));
+                    sortOrder = Conversions.ToString(Operators.AddObject(sortOrder, Operators.ConcatenateObject(Interaction.IIf(sortOrder.Length > 0, StringTable.StringTable.re(33144), ""), StringTable.StringTable.re(33150))));
                 }
                 if (chk_sfs.Checked)
                 {
-                    str = Conversions.ToString(Operators.AddObject(str, Operators.ConcatenateObject(Interaction.IIf(str.Length > 0, StringTable.StringTable.re(33160), ""), StringTable.StringTable.re(33166))));
+                    sortOrder = Conversions.ToString(Operators.AddObject(sortOrder, Operators.ConcatenateObject(Interaction.IIf(sortOrder.Length > 0, StringTable.StringTable.re(33160), ""), StringTable.StringTable.re(33166))));
                 }
                 if (chk_sdt.Checked)
                 {
-                    str = Conversions.ToString(Operators.AddObject(str, Operators.ConcatenateObject(Interaction.IIf(str.Length > 0, StringTable.StringTable.re(33178), ""), StringTable.StringTable.re(33184))));
+                    sortOrder = Conversions.ToString(Operators.AddObject(sortOrder, Operators.ConcatenateObject(Interaction.IIf(sortOrder.Length > 0, StringTable.StringTable.re(33178), ""), StringTable.StringTable.re(33184))));
                 }
                 EnableActions = true;
             }
             else if (opt_music.Checked)
             {
-                str = StringTable.StringTable.re(33204);
+                sortOrder = StringTable.StringTable.re(33204);
                 EnableActions = false;
             }
             else if (opt_nonduplicates.Checked)
             {
-                str = StringTable.StringTable.re(33250);
+                sortOrder = StringTable.StringTable.re(33250);
                 EnableActions = false;
             }
-            // An empty filter selects all rows, and str only sets the sort order. If no mode
-            // option is checked, str stays empty and the rows are unsorted.
-            var dr = FilesDb.Select("", str);
-            BackgroundWorker2.RunWorkerAsync(dr);
+            // An empty filter selects all rows, and sortOrder only orders them. If no mode
+            // option is checked, sortOrder stays empty and the rows are unsorted.
+            var rows = FilesDb.Select("", sortOrder);
+            BackgroundWorker2.RunWorkerAsync(rows);
             // The progress bar maximum is the total number of rows passed to the matcher, not the
             // number of duplicates found.
-            rowsToCompare = dr.Length;
+            rowsToCompare = rows.Length;
             pbar.Style = ProgressBarStyle.Continuous;
             pbar.Maximum = rowsToCompare;
             // The engine is released here, so it must not be used after the scan completes.
@@ -448,22 +448,22 @@ namespace MELRANEX
 
         private void BackgroundWorker2_DoWork(object sender, DoWorkEventArgs e)
         {
-            System.Data.DataRow[] dr = (System.Data.DataRow[])e.Argument;
+            System.Data.DataRow[] rows = (System.Data.DataRow[])e.Argument;
             if (opt_b.Checked)
             {
-                SearchByteByByte(dr);
+                SearchByteByByte(rows);
             }
             else if (opt_sfn.Checked)
             {
-                Search_Similar_Names(dr);
+                Search_Similar_Names(rows);
             }
             else if (opt_music.Checked)
             {
-                SearchMp3orWma(dr);
+                SearchMp3orWma(rows);
             }
             else if (opt_nonduplicates.Checked)
             {
-                Find_NonDuplicates(dr);
+                Find_NonDuplicates(rows);
             }
         }
     }
