@@ -127,7 +127,7 @@ namespace MELRANEX
 
         private void m_UserManual_Click(object sender, EventArgs e)
         {
-            Utilities.NavigationHelper.ShowInExplorer(StringTable.StringTable.GetString(0xcb44).ToString());
+            Utilities.NavigationHelper.ShowInExplorer(StringTable.StringTable.GetString(0xcb44));
         }
 
         private void m_CheckUpdate_Click(object sender, EventArgs e)
@@ -175,7 +175,7 @@ namespace MELRANEX
 
         private void m_CreateTicket_Click(object sender, EventArgs e)
         {
-            Utilities.NavigationHelper.ShowInExplorer(StringTable.StringTable.GetString(0xcfac).ToString());
+            Utilities.NavigationHelper.ShowInExplorer(StringTable.StringTable.GetString(0xcfac));
         }
 
         private void cTab_Selected(object sender, TabControlEventArgs e)

@@ -334,8 +334,7 @@ namespace MELRANEX
 							if (chk_bfn.Checked)
 							{
 								similarity = checked(GetSimilarity(Conversions.ToString(vTable[checked((int)firstRow)][StringTable.StringTable.re(37332)]), Conversions.ToString(vTable[checked((int)otherRow)][StringTable.StringTable.re(37332)])));
-								double similarityValue = similarity;
-								if (similarityValue >= Conversions.ToDouble(txt_bfn.Value.ToString()))
+								if (similarity >= Conversions.ToDouble(txt_bfn.Value.ToString()))
 								{
 									namesMatch = true;
 								}
@@ -419,7 +418,6 @@ namespace MELRANEX
 			catch (Exception projectError)
 			{
 				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
 				stream1?.Close();
 				ProjectData.ClearProjectError();
 				return false;
@@ -435,7 +433,6 @@ namespace MELRANEX
 			catch (Exception projectError2)
 			{
 				ProjectData.SetProjectError(projectError2);
-				Exception ex2 = projectError2;
 				stream2?.Close();
 				ProjectData.ClearProjectError();
 				return false;
@@ -481,10 +478,9 @@ namespace MELRANEX
 				}
 				result = equal;
 			}
-			catch (Exception projectError)
+			catch (Exception ex)
 			{
-				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
+				ProjectData.SetProjectError(ex);
 				dtrRow = ErrorDb.NewRow();
 				dtrRow[1] = "Compara File Byte a Byte";
 				dtrRow[2] = ex.Message;
@@ -509,10 +505,9 @@ namespace MELRANEX
 					result = hmac.ComputeHash(stream);
 				}
 			}
-			catch (Exception projectError)
+			catch (Exception ex)
 			{
-				ProjectData.SetProjectError(projectError);
-				Exception ex = projectError;
+				ProjectData.SetProjectError(ex);
 				errorCount = checked(errorCount + 1);
 				dtrRow = ErrorDb.NewRow();
 				dtrRow[1] = "Compute File Hash";

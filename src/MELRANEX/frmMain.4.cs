@@ -94,7 +94,7 @@ namespace MELRANEX
 		{
             object j = null;
             int i = 0;
-            if ((int) e.KeyValue == (int) Keys.Space)
+            if (e.KeyValue == (int) Keys.Space)
             {
                 if (FreeActionMsg()) return;
                 foreach (object j_loopVariable in dgv_result.SelectedRows)

@@ -27,22 +27,21 @@ namespace MELRANEX
 				return;
 			clsLanguageIni = new IniFiles.IniFile();
 			string strSection = StringTable.StringTable.re(43494);
-			string lID = Conversions.ToString(LanguageID);
 			// The comparison is exact and case-sensitive against "1" to "4". Any other ID leaves
 			// Name unset, so the first existence check fails and the default file is used.
-			if (Operators.CompareString(lID, Conversions.ToString(1), TextCompare: false) == 0)
+			if (Operators.CompareString(LanguageID, Conversions.ToString(1), TextCompare: false) == 0)
 			{
 				clsLanguageStruc.Name = Application.StartupPath + StringTable.StringTable.re(43520);
 			}
-			else if (Operators.CompareString(lID, Conversions.ToString(2), TextCompare: false) == 0)
+			else if (Operators.CompareString(LanguageID, Conversions.ToString(2), TextCompare: false) == 0)
 			{
 				clsLanguageStruc.Name = Application.StartupPath + StringTable.StringTable.re(43568);
 			}
-			else if (Operators.CompareString(lID, Conversions.ToString(3), TextCompare: false) == 0)
+			else if (Operators.CompareString(LanguageID, Conversions.ToString(3), TextCompare: false) == 0)
 			{
 				clsLanguageStruc.Name = Application.StartupPath + StringTable.StringTable.re(43614);
 			}
-			else if (Operators.CompareString(lID, Conversions.ToString(4), TextCompare: false) == 0)
+			else if (Operators.CompareString(LanguageID, Conversions.ToString(4), TextCompare: false) == 0)
 			{
 				clsLanguageStruc.Name = Application.StartupPath + StringTable.StringTable.re(43658);
 			}

@@ -38,7 +38,7 @@ namespace MELRANEX
                 if (Strings.Len(Strings.Trim(txt_lpaths.Text)) == 0)
                 {
                     var frmMsg = new frmMsg();
-                    frmMsg.PictureBox1.Image = (Image)My.Resources.Resources.Alert1;
+                    frmMsg.PictureBox1.Image = My.Resources.Resources.Alert1;
                     frmMsg.lbl_Msg.Text = StringTable.StringTable.re(32058);
                     frmMsg.OK_Button.Visible = false;
                     frmMsg.Cancel_Button.Text = StringTable.StringTable.re(32202);
@@ -250,7 +250,7 @@ namespace MELRANEX
             {
                 var frmMsg = new frmMsg();
                 frmMsg.Text = StringTable.StringTable.re(32548);
-                frmMsg.PictureBox1.Image = (Image)My.Resources.Resources.Alert2;
+                frmMsg.PictureBox1.Image = My.Resources.Resources.Alert2;
                 frmMsg.lbl_Msg.Text = StringTable.StringTable.re(32566) + vLangMsg[25];
                 frmMsg.OK_Button.Text = vLangMsg[26];
                 frmMsg.Cancel_Button.Text = vLangMsg[27];

@@ -74,10 +74,8 @@ namespace MELRANEX
             this.lbl_tsStatus2.Text = "";
             string[] entries;
             string exclusions;
-            string[] array3;
             string[] parts;
             ListViewItem item;
-            System.Exception ex;
 
             this.txt_lpaths.Text = ReadSetting(StringTable.StringTable.Get(30242), StringTable.StringTable.Get(30264), "").Replace(StringTable.StringTable.Get(30278), StringTable.StringTable.Get(30284));
             this.chk_SubFolders.Checked = Conversions.ToBoolean(ReadSetting(StringTable.StringTable.Get(30292), StringTable.StringTable.Get(30314), Conversions.ToString(true)));
@@ -134,11 +132,10 @@ namespace MELRANEX
             {
                 exclusions = ReadSetting(StringTable.StringTable.Get(31472), StringTable.StringTable.Get(31496), "");
                 entries = Strings.Split(exclusions, StringTable.StringTable.Get(31514), -1, CompareMethod.Binary);
-                array3 = entries;
                 int num = 0;
-                while (num < array3.Length)
+                while (num < entries.Length)
                 {
-                    string entry = array3[num];
+                    string entry = entries[num];
                     if (Operators.CompareString(entry, "", false) != 0)
                     {
                         parts = Strings.Split(entry, StringTable.StringTable.Get(31520), -1, CompareMethod.Binary);
@@ -151,11 +148,10 @@ namespace MELRANEX
             catch (System.Exception exception1)
             {
                 ProjectData.SetProjectError(exception1);
-                ex = exception1;
                 ProjectData.ClearProjectError();
             }
 
-            object[] protectedDirs = ReadSetting(StringTable.StringTable.Get(31526), StringTable.StringTable.Get(31550), "").ToString().Split('|');
+            object[] protectedDirs = ReadSetting(StringTable.StringTable.Get(31526), StringTable.StringTable.Get(31550), "").Split('|');
             this.lst_pDir.Items.Clear();
             int num2 = 0;
             int num3 = checked(Information.UBound(protectedDirs, 1) - 1);

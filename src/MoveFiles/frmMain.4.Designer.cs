@@ -154,7 +154,6 @@ namespace MELRANEX
                     catch (Exception projectError)
                     {
                         ProjectData.SetProjectError(projectError);
-                        Exception ex = projectError;
                         ProjectData.ClearProjectError();
                     }
                     hlString = string.Empty;
@@ -226,7 +225,6 @@ namespace MELRANEX
             catch (Exception projectError2)
             {
                 ProjectData.SetProjectError(projectError2);
-                Exception ex2 = projectError2;
                 lbl_tsStatus1.Text = @"Error during session save" + Strings.Space(5);
                 UnLockCtrls();
                 ProjectData.ClearProjectError();
@@ -260,8 +258,8 @@ namespace MELRANEX
 
                 try
                 {
-                    string[] fields = inputFile.ReadLine().ToString().Split(new[] { '=' }, 2);
-                    list = fields[1].ToString().Split('|');
+                    string[] fields = inputFile.ReadLine().Split(new[] { '=' }, 2);
+                    list = fields[1].Split('|');
                     txt_lpaths.Text = "";
                     for (int i = 0; i <= Information.UBound(list) - 1; i++)
                     {
@@ -270,31 +268,31 @@ namespace MELRANEX
                         else
                             txt_lpaths.AppendText(StringTable.StringTable.re(41630) + list[i]);
                     }
-                    fields = inputFile.ReadLine().ToString().Split(new[] { '=' }, 2);
+                    fields = inputFile.ReadLine().Split(new[] { '=' }, 2);
                     cmb_fmask.Text = fields[1];
-                    fields = inputFile.ReadLine().ToString().Split('=');
+                    fields = inputFile.ReadLine().Split('=');
                     cmb_dt.Text = fields[1];
-                    fields = inputFile.ReadLine().ToString().Split('=');
+                    fields = inputFile.ReadLine().Split('=');
                     cmb_date1.Text = fields[1];
-                    fields = inputFile.ReadLine().ToString().Split('=');
+                    fields = inputFile.ReadLine().Split('=');
                     cmb_date2.Text = fields[1];
-                    fields = inputFile.ReadLine().ToString().Split('=');
+                    fields = inputFile.ReadLine().Split('=');
                     cmb_fs.Text = fields[1];
-                    fields = inputFile.ReadLine().ToString().Split('=');
+                    fields = inputFile.ReadLine().Split('=');
                     txt_size1.Text = fields[1];
-                    fields = inputFile.ReadLine().ToString().Split('=');
+                    fields = inputFile.ReadLine().Split('=');
                     txt_size2.Text = fields[1];
-                    fields = inputFile.ReadLine().ToString().Split('=');
+                    fields = inputFile.ReadLine().Split('=');
                     chk_sysfolders.Checked = Conversions.ToBoolean(fields[1]);
-                    fields = inputFile.ReadLine().ToString().Split('=');
+                    fields = inputFile.ReadLine().Split('=');
                     chk_sysfiles.Checked = Conversions.ToBoolean(fields[1]);
-                    fields = inputFile.ReadLine().ToString().Split('=');
+                    fields = inputFile.ReadLine().Split('=');
                     chk_hidden.Checked = Conversions.ToBoolean(fields[1]);
-                    fields = inputFile.ReadLine().ToString().Split('=');
+                    fields = inputFile.ReadLine().Split('=');
                     chk_SubFolders.Checked = Conversions.ToBoolean(fields[1]);
                     try
                     {
-                        string[] excludeFields = inputFile.ReadLine().ToString().Split(new[] { '=' }, 2);
+                        string[] excludeFields = inputFile.ReadLine().Split(new[] { '=' }, 2);
                         string[] excludeEntries = Strings.Split(excludeFields[1], "~", -1, CompareMethod.Binary);
                         lst_Exclude.Items.Clear();
                         for (int j = 0; j < excludeEntries.Length; j++)
@@ -311,17 +309,16 @@ namespace MELRANEX
                     catch (Exception projectError)
                     {
                         ProjectData.SetProjectError(projectError);
-                        Exception ex = projectError;
                         ProjectData.ClearProjectError();
                     }
-                    fields = inputFile.ReadLine().ToString().Split(new[] { '=' }, 2);
-                    list = fields[1].ToString().Split('|');
+                    fields = inputFile.ReadLine().Split(new[] { '=' }, 2);
+                    list = fields[1].Split('|');
                     lst_pDir.Items.Clear();
                     for (int i = 0; i <= Information.UBound(list) - 1; i++)
                     {
                         lst_pDir.Items.Add(list[i]);
                     }
-                    fields = inputFile.ReadLine().ToString().Split('=');
+                    fields = inputFile.ReadLine().Split('=');
                     string optValue = fields[1];
                     if (Operators.CompareString(optValue, Conversions.ToString(1), false) == 0)
                         opt_b.Checked = true;
@@ -333,39 +330,39 @@ namespace MELRANEX
                         opt_matching.Checked = true;
                     else if (Operators.CompareString(optValue, Conversions.ToString(5), false) == 0)
                         opt_nonduplicates.Checked = true;
-                    fields = inputFile.ReadLine().ToString().Split('=');
+                    fields = inputFile.ReadLine().Split('=');
                     chk_bfn.Checked = Conversions.ToBoolean(fields[1]);
-                    fields = inputFile.ReadLine().ToString().Split('=');
+                    fields = inputFile.ReadLine().Split('=');
                     txt_bfn.Value = Conversions.ToDecimal(fields[1]);
-                    fields = inputFile.ReadLine().ToString().Split('=');
+                    fields = inputFile.ReadLine().Split('=');
                     chk_bExt.Checked = Conversions.ToBoolean(fields[1]);
-                    fields = inputFile.ReadLine().ToString().Split('=');
+                    fields = inputFile.ReadLine().Split('=');
                     chk_bdt.Checked = Conversions.ToBoolean(fields[1]);
-                    fields = inputFile.ReadLine().ToString().Split('=');
+                    fields = inputFile.ReadLine().Split('=');
                     chk_sfn.Checked = Conversions.ToBoolean(fields[1]);
-                    fields = inputFile.ReadLine().ToString().Split('=');
+                    fields = inputFile.ReadLine().Split('=');
                     txt_sfn.Value = Conversions.ToDecimal(fields[1]);
-                    fields = inputFile.ReadLine().ToString().Split('=');
+                    fields = inputFile.ReadLine().Split('=');
                     chk_sExt.Checked = Conversions.ToBoolean(fields[1]);
-                    fields = inputFile.ReadLine().ToString().Split('=');
+                    fields = inputFile.ReadLine().Split('=');
                     chk_sfs.Checked = Conversions.ToBoolean(fields[1]);
-                    fields = inputFile.ReadLine().ToString().Split('=');
+                    fields = inputFile.ReadLine().Split('=');
                     chk_sdt.Checked = Conversions.ToBoolean(fields[1]);
-                    fields = inputFile.ReadLine().ToString().Split('=');
+                    fields = inputFile.ReadLine().Split('=');
                     chk_title.Checked = Conversions.ToBoolean(fields[1]);
-                    fields = inputFile.ReadLine().ToString().Split('=');
+                    fields = inputFile.ReadLine().Split('=');
                     txt_title.Value = Conversions.ToDecimal(fields[1]);
-                    fields = inputFile.ReadLine().ToString().Split('=');
+                    fields = inputFile.ReadLine().Split('=');
                     chk_artist.Checked = Conversions.ToBoolean(fields[1]);
-                    fields = inputFile.ReadLine().ToString().Split('=');
+                    fields = inputFile.ReadLine().Split('=');
                     txt_artist.Value = Conversions.ToDecimal(fields[1]);
-                    fields = inputFile.ReadLine().ToString().Split('=');
+                    fields = inputFile.ReadLine().Split('=');
                     chk_album.Checked = Conversions.ToBoolean(fields[1]);
-                    fields = inputFile.ReadLine().ToString().Split('=');
+                    fields = inputFile.ReadLine().Split('=');
                     txt_album.Value = Conversions.ToDecimal(fields[1]);
-                    fields = inputFile.ReadLine().ToString().Split(new[] { '=' }, 2);
+                    fields = inputFile.ReadLine().Split(new[] { '=' }, 2);
                     lbl_tsStatus1.Text = fields[1];
-                    fields = inputFile.ReadLine().ToString().Split(new[] { '=' }, 2);
+                    fields = inputFile.ReadLine().Split(new[] { '=' }, 2);
                     lbl_tsStatus2.Text = fields[1];
                     int rowCount = 0;
                     while (!inputFile.EndOfStream)
@@ -376,7 +373,7 @@ namespace MELRANEX
                             Application.DoEvents();
                             lbl_tsStatus1.Text = @"Reading Data Grid Table... " + Conversions.ToString(rowCount);
                         }
-                        fields = inputFile.ReadLine().ToString().Split('|');
+                        fields = inputFile.ReadLine().Split('|');
                         dtrRow = DupesDb.NewRow();
                         for (int i = 0; i <= DupesDb.Columns.Count - 1; i++)
                         {
@@ -411,7 +408,6 @@ namespace MELRANEX
             catch (Exception projectError2)
             {
                 ProjectData.SetProjectError(projectError2);
-                Exception ex2 = projectError2;
                 lbl_tsStatus1.Text = @"Error during session load" + Strings.Space(5);
                 UnLockCtrls();
                 ProjectData.ClearProjectError();

@@ -80,8 +80,7 @@ namespace MELRANEX
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception ex2 = ex;
-                    Interaction.MsgBox(ex2.Message, MsgBoxStyle.Information, StringTable.StringTable.GetString(41616));
+                    Interaction.MsgBox(ex.Message, MsgBoxStyle.Information, StringTable.StringTable.GetString(41616));
                     ProjectData.ClearProjectError();
                 }
             }
@@ -149,7 +148,6 @@ namespace MELRANEX
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var projectError = ex;
                 ProjectData.ClearProjectError();
             }
         }

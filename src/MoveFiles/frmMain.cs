@@ -37,7 +37,7 @@ namespace MELRANEX
         {
             // The spacing is packed into one value with x in the high word and y in the low word,
             // for example x=100, y=80 gives 6553680.
-            SendMessage(lst.Handle.ToInt32(), LVM_SETICONSPACING, 0, (int)Conversion.Int(x * 65536 + y));
+            SendMessage(lst.Handle.ToInt32(), LVM_SETICONSPACING, 0, Conversion.Int(x * 65536 + y));
         }
 
         public static void ShowPropertiesDialog(string Path)
