@@ -45,7 +45,7 @@ namespace MELRANEX
                 txt_lpaths.SelectionStart = txt_lpaths.Text.Length;
             }
         }
-        private void btn_ClearALL_Click(object sender, EventArgs e)
+        private void btn_ClearAll_Click(object sender, EventArgs e)
         {
             txt_lpaths.Text = "";
         }
@@ -89,7 +89,7 @@ namespace MELRANEX
         {
             exMenu.Show(btn_ExAdd, 0, 25);
         }
-        private void btn_ExRemove_Click(object sender, EventArgs e)
+        private void btn_exRemove_Click(object sender, EventArgs e)
         {
             foreach (object item in lst_Exclude.SelectedItems)
             {
@@ -250,7 +250,7 @@ namespace MELRANEX
                 f.Dispose();
             }
         }
-        private void mCopyFiles_Click(object sender, EventArgs e)
+        private void tCopyFiles_Click(object sender, EventArgs e)
         {
             if (StringTable.StringTable.CheckFlag(296))
             {
@@ -283,7 +283,7 @@ namespace MELRANEX
             f.Dispose();
         }
 
-        private void btn_tNone_Click(object sender, EventArgs e)
+        private void mNone_Click(object sender, EventArgs e)
         {
             int i;
             {
@@ -293,7 +293,7 @@ namespace MELRANEX
             }
             CalcMarked();
         }
-        private void btn_tInvertMarking_Click(object sender, EventArgs e)
+        private void mInvert_Click(object sender, EventArgs e)
         {
             if (StringTable.StringTable.CheckFlag(300))
             {
@@ -576,7 +576,7 @@ namespace MELRANEX
             f.ShowDialog();
             f.Dispose();
         }
-        private void AdvanceMarkingToolStripMenuItem_Click(object sender, EventArgs e)
+        private void m_advance_Click(object sender, EventArgs e)
         {
             mAdvance.PerformClick();
         }

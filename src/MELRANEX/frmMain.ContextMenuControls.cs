@@ -177,7 +177,7 @@ internal virtual System.Windows.Forms.ToolStripButton btn_ClearAll
 	[MethodImpl(MethodImplOptions.Synchronized)]
 	set
 	{
-		EventHandler obj = this.btn_ClearALL_Click;
+		EventHandler obj = this.btn_ClearAll_Click;
 		if (clearAllButton != null)
 		{
 			clearAllButton.Click -= obj;
@@ -256,7 +256,7 @@ internal virtual System.Windows.Forms.ToolStripMenuItem mNone
 	[MethodImpl(MethodImplOptions.Synchronized)]
 	set
 	{
-		EventHandler obj = this.btn_tNone_Click;
+		EventHandler obj = this.mNone_Click;
 		if (noneMenuItem != null)
 		{
 			noneMenuItem.Click -= obj;
@@ -279,7 +279,7 @@ internal virtual System.Windows.Forms.ToolStripMenuItem mInvert
 	[MethodImpl(MethodImplOptions.Synchronized)]
 	set
 	{
-		EventHandler obj = this.btn_tInvertMarking_Click;
+		EventHandler obj = this.mInvert_Click;
 		if (invertMenuItem != null)
 		{
 			invertMenuItem.Click -= obj;
@@ -727,7 +727,7 @@ internal virtual System.Windows.Forms.ToolStripButton tCopyFiles
 	[MethodImpl(MethodImplOptions.Synchronized)]
 	set
 	{
-		EventHandler obj = this.mCopyFiles_Click;
+		EventHandler obj = this.tCopyFiles_Click;
 		if (copyFilesButton != null)
 		{
 			copyFilesButton.Click -= obj;
@@ -787,7 +787,7 @@ internal virtual System.Windows.Forms.ToolStripMenuItem m_advance
 	[MethodImpl(MethodImplOptions.Synchronized)]
 	set
 	{
-		EventHandler obj = this.AdvanceMarkingToolStripMenuItem_Click;
+		EventHandler obj = this.m_advance_Click;
 		if (advanceMenuItem != null)
 		{
 			advanceMenuItem.Click -= obj;
@@ -981,7 +981,7 @@ internal virtual System.Windows.Forms.Button btn_exRemove
 	[MethodImpl(MethodImplOptions.Synchronized)]
 	set
 	{
-		EventHandler obj = this.btn_ExRemove_Click;
+		EventHandler obj = this.btn_exRemove_Click;
 		if (exclusionRemoveButton != null)
 		{
 			exclusionRemoveButton.Click -= obj;

@@ -186,7 +186,7 @@ namespace MELRANEX
 		}
 		
 		///Add paths with DragDrop
-		private void Form2_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
+		private void frmMain_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
 		{
 			if (e.Data.GetDataPresent(System.Windows.Forms.DataFormats.FileDrop))
 			{
@@ -199,7 +199,7 @@ namespace MELRANEX
 			}
 		}
 		
-		private void Form2_DragEnter(object sender, System.Windows.Forms.DragEventArgs e)
+		private void frmMain_DragEnter(object sender, System.Windows.Forms.DragEventArgs e)
 		{
 			if (e.Data.GetDataPresent(System.Windows.Forms.DataFormats.FileDrop))
 			{
@@ -292,7 +292,7 @@ namespace MELRANEX
 		{
 			SetSearchLayout();
 		}
-		private void opt_s_CheckedChanged(object sender, System.EventArgs e)
+		private void opt_sfn_CheckedChanged(object sender, System.EventArgs e)
 		{
 			SetSearchLayout();
 		}

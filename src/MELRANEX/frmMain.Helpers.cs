@@ -87,7 +87,7 @@ namespace MELRANEX
             }
         }
 
-        private void MainFrm_FormClosed(object sender, FormClosedEventArgs e)
+        private void frmMain_FormClosed(object sender, FormClosedEventArgs e)
         {
             if (IsFree)
             {

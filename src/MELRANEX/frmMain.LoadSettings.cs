@@ -14,7 +14,7 @@ namespace MELRANEX
             return SettingsHolder.Settings.ReadFrom(ref SettingsHolder.Config, section, ref key, ref defaultValue);
         }
 
-        private void Form1_Load(object sender, System.EventArgs e)
+        private void frmMain_Load(object sender, System.EventArgs e)
         {
             string DataPath = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             if (!System.IO.Directory.Exists(DataPath + StringTable.StringTable.Get(29678)))

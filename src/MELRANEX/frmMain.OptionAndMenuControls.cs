@@ -228,7 +228,7 @@ namespace MELRANEX
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                System.EventHandler handler = this.opt_s_CheckedChanged;
+                System.EventHandler handler = this.opt_sfn_CheckedChanged;
                 if (sameFileNameRadio != null)
                 {
                     sameFileNameRadio.CheckedChanged -= handler;

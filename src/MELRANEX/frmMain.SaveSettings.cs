@@ -21,7 +21,7 @@ namespace MELRANEX
         /// Every WriteTo call only changes the in-memory Config. Nothing reaches disk until
         /// WriteIniFile at the end, so any new setting must be written before that call.
         /// </summary>
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             // When flag 132 is set, closing saves nothing, not even the settings file.
             if (StringTable.StringTable.CheckFlag(132))

@@ -88,7 +88,7 @@ namespace MELRANEX
             txt_album.Enabled = chk_album.Checked;
         }
 
-        private void Form1_Resize(object sender, EventArgs e)
+        private void frmMain_Resize(object sender, EventArgs e)
         {
             ts_locations.MinimumSize = new Size(cTab.Width, 32);
             ts_main.MinimumSize = new Size(Width, 0);

@@ -22,12 +22,12 @@ namespace MELRANEX
 		{
 			// Translate fills the language texts 0..36.
 			vLangMsg = new string[37];
-			Load += Form1_Load;
-			FormClosing += Form1_FormClosing;
-			FormClosed += MainFrm_FormClosed;
-			Resize += Form1_Resize;
-			DragDrop += Form2_DragDrop;
-			DragEnter += Form2_DragEnter;
+			Load += frmMain_Load;
+			FormClosing += frmMain_FormClosing;
+			FormClosed += frmMain_FormClosed;
+			Resize += frmMain_Resize;
+			DragDrop += frmMain_DragDrop;
+			DragEnter += frmMain_DragEnter;
 			InitializeComponent();
 		}
 

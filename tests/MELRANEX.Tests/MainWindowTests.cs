@@ -99,7 +99,7 @@ namespace MELRANEX.Tests
             main.txt_lpaths.SelectionStart = main.txt_lpaths.Text.Length;
             UI.Click(main, "btn_lRemove_Click");
             Assert.Equal(new[] { dir }, main.txt_lpaths.Lines);
-            UI.Click(main, "btn_ClearALL_Click");
+            UI.Click(main, "btn_ClearAll_Click");
             Assert.Equal("", main.txt_lpaths.Text);
 
             Drop(main, dir);
@@ -110,7 +110,7 @@ namespace MELRANEX.Tests
         private static void Drop(frmMain main, string folder)
         {
             DataObject data = new DataObject(DataFormats.FileDrop, new[] { folder });
-            main.GetType().GetMethod("Form2_DragDrop", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+            main.GetType().GetMethod("frmMain_DragDrop", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                 .Invoke(main, new object[] { main, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
         }
 
@@ -140,7 +140,7 @@ namespace MELRANEX.Tests
             Assert.Equal(new[] { "tmp", "a.bak", dir + "\\" }, main.lst_Exclude.Items.Cast<ListViewItem>().Select(item => item.Text));
             Assert.NotEqual(main.lst_Exclude.Items[0].SubItems[1].Text, main.lst_Exclude.Items[1].SubItems[1].Text);
             main.lst_Exclude.Items[0].Selected = true;
-            UI.Click(main, "btn_ExRemove_Click");
+            UI.Click(main, "btn_exRemove_Click");
             Assert.Equal(2, main.lst_Exclude.Items.Count);
 
             UI.Get<TabControl>(main, "cTab").SelectedIndex = 3;

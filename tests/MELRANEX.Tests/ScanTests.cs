@@ -177,7 +177,7 @@ namespace MELRANEX.Tests
             Assert.Equal(new[] { "dupes/a.txt dupes/b.txt sub/a.txt" }, Groups());
             UI.Get<TabControl>(main, "cTab").SelectedIndex = 2;
             main.lst_Exclude.Items[0].Selected = true;
-            UI.Click(main, "btn_ExRemove_Click");
+            UI.Click(main, "btn_exRemove_Click");
             shown.Clear();
             Scan(main.opt_b, "dupes");
             Assert.Equal(new[] { "dupes/red.png sub/red copy.png", "dupes/a.txt dupes/b.txt sub/a.txt" }, Groups());
