@@ -224,15 +224,15 @@ namespace MELRANEX
         }
 
         [SpecialName, DebuggerStepThrough]
-        private void ShowPicturesForObject(object a0)
+        private void ShowPicturesForObject(object index)
         {
-            this.GetPictures(Conversions.ToInteger(a0));
+            this.GetPictures(Conversions.ToInteger(index));
         }
 
         [SpecialName, DebuggerStepThrough]
-        private void ShowPicturesForIndex(object a0)
+        private void ShowPicturesForIndex(object index)
         {
-            this.GetPictures(Conversions.ToInteger(a0));
+            this.GetPictures(Conversions.ToInteger(index));
         }
 
         public delegate void bkColorCallBack(int vRow, Color vColor);
