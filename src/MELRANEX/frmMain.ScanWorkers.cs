@@ -382,21 +382,21 @@ namespace MELRANEX
             // example, "00:01:05.1234567" becomes "00:01:05".
             lblTime.Text = scanEndTime.Subtract(scanStartTime).ToString().Substring(0, scanEndTime.Subtract(scanStartTime).ToString().LastIndexOf(':') + 3);
             lblTotFilesScan.Text = vLangMsg[33] + StringTable.StringTable.re(33050) + Conversions.ToString(ActiveEngine.BvYSlNgH3());
-            string sortOrder = string.Empty;
+            string str = string.Empty;
             if (opt_b.Checked)
             {
-                sortOrder = StringTable.StringTable.re(33056);
+                str = StringTable.StringTable.re(33056);
                 if (chk_bfn.Checked)
                 {
-                    sortOrder = sortOrder + StringTable.StringTable.re(33068);
+                    str = str + StringTable.StringTable.re(33068);
                 }
                 if (chk_bExt.Checked)
                 {
-                    sortOrder = sortOrder + StringTable.StringTable.re(33090);
+                    str = str + StringTable.StringTable.re(33090);
                 }
                 if (chk_bdt.Checked)
                 {
-                    sortOrder = sortOrder + StringTable.StringTable.re(33102);
+                    str = str + StringTable.StringTable.re(33102);
                 }
                 EnableActions = true;
             }
@@ -404,37 +404,37 @@ namespace MELRANEX
             {
                 if (chk_sfn.Checked)
                 {
-                    sortOrder = StringTable.StringTable.re(33124);
+                    str = StringTable.StringTable.re(33124);
                 }
                 if (chk_sExt.Checked)
                 {
-                    // Sort keys are joined with a separator only when sortOrder already has a key, so
+                    // Sort keys are joined with a separator only when str already has a key, so
                     // the first key gets no leading separator.
-                    sortOrder = Conversions.ToString(Operators.AddObject(sortOrder, Operators.ConcatenateObject(Interaction.IIf(sortOrder.Length > 0, StringTable.StringTable.re(33144), ""), StringTable.StringTable.re(33150))));
+                    str = Conversions.ToString(Operators.AddObject(str, Operators.ConcatenateObject(Interaction.IIf(str.Length > 0, StringTable.StringTable.re(33144), ""), StringTable.StringTable.re(33150))));
                 }
                 if (chk_sfs.Checked)
                 {
-                    sortOrder = Conversions.ToString(Operators.AddObject(sortOrder, Operators.ConcatenateObject(Interaction.IIf(sortOrder.Length > 0, StringTable.StringTable.re(33160), ""), StringTable.StringTable.re(33166))));
+                    str = Conversions.ToString(Operators.AddObject(str, Operators.ConcatenateObject(Interaction.IIf(str.Length > 0, StringTable.StringTable.re(33160), ""), StringTable.StringTable.re(33166))));
                 }
                 if (chk_sdt.Checked)
                 {
-                    sortOrder = Conversions.ToString(Operators.AddObject(sortOrder, Operators.ConcatenateObject(Interaction.IIf(sortOrder.Length > 0, StringTable.StringTable.re(33178), ""), StringTable.StringTable.re(33184))));
+                    str = Conversions.ToString(Operators.AddObject(str, Operators.ConcatenateObject(Interaction.IIf(str.Length > 0, StringTable.StringTable.re(33178), ""), StringTable.StringTable.re(33184))));
                 }
                 EnableActions = true;
             }
             else if (opt_music.Checked)
             {
-                sortOrder = StringTable.StringTable.re(33204);
+                str = StringTable.StringTable.re(33204);
                 EnableActions = false;
             }
             else if (opt_nonduplicates.Checked)
             {
-                sortOrder = StringTable.StringTable.re(33250);
+                str = StringTable.StringTable.re(33250);
                 EnableActions = false;
             }
-            // An empty filter selects all rows, and sortOrder only orders them. If no mode
-            // option is checked, sortOrder stays empty and the rows are unsorted.
-            var rows = FilesDb.Select("", sortOrder);
+            // An empty filter selects all rows, and str only sets the sort order. If no mode
+            // option is checked, str stays empty and the rows are unsorted.
+            var rows = FilesDb.Select("", str);
             BackgroundWorker2.RunWorkerAsync(rows);
             // The progress bar maximum is the total number of rows passed to the matcher, not the
             // number of duplicates found.
