@@ -22,12 +22,12 @@ namespace MELRANEX
 		{
 			// Translate fills the language texts 0..36.
 			vLangMsg = new string[37];
-			Load += Form1_Load;
-			FormClosing += Form1_FormClosing;
-			FormClosed += MainFrm_FormClosed;
-			Resize += Form1_Resize;
-			DragDrop += Form2_DragDrop;
-			DragEnter += Form2_DragEnter;
+			Load += frmMain_Load;
+			FormClosing += frmMain_FormClosing;
+			FormClosed += frmMain_FormClosed;
+			Resize += frmMain_Resize;
+			DragDrop += frmMain_DragDrop;
+			DragEnter += frmMain_DragEnter;
 			InitializeComponent();
 		}
 
@@ -652,16 +652,16 @@ namespace MELRANEX
 		/// 4096 is the base value for list-view messages. Specific list-view messages are this base
 		/// plus an offset.
 		/// </summary>
-		private const int ListMessageBase = 4096;
+		private const int LVM_FIRST = 4096;
 
 		/// <summary>
 		/// This is the list-view message base plus 53 (4096 + 53 = 4149).
 		/// </summary>
-		private const int ListMessageExtended = 4149;
+		private const int LVM_SETICONSPACING = 4149;
 
 		private const int DefaultSpacing = 5;
 
-		private const int DefaultShowCommand = 12;
+		private const int SEE_MASK_INVOKEIDLIST = 12;
 
 		[AccessedThroughProperty("ActiveEngine")]
 		private ScanEngine activeEngine;
@@ -710,23 +710,23 @@ namespace MELRANEX
 
 		private int currentIndex;
 
-		private int duplicateCount;
+		private int rowsToCompare;
 
 		private int errorCount;
 
 		/// <summary>
-		/// Held as a double, unlike the int duplicateCount, so that byte totals and counts can be
+		/// Held as a double, unlike the int rowsToCompare, so that byte totals and counts can be
 		/// combined without integer overflow. Exact integers are still kept up to 2^53.
 		/// </summary>
-		private double duplicateCount2;
+		private double duplicateFileCount;
 
 		/// <summary>
-		/// The disk-space and duplicate-size totals are in bytes as doubles. For example, 3 copies
+		/// The disk-space total is in bytes, as a double. For example, 3 copies
 		/// of a 1,048,576-byte file leave 2 × 1,048,576 = 2,097,152 bytes reclaimable.
 		/// </summary>
 		private double diskSpace;
 
-		private double duplicateSize;
+		private double groupCount;
 
 		private bool includeSubFolders;
 

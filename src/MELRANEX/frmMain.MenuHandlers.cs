@@ -127,7 +127,7 @@ namespace MELRANEX
 
         private void m_UserManual_Click(object sender, EventArgs e)
         {
-            Utilities.NavigationHelper.ShowInExplorer(StringTable.StringTable.GetString(0xcb44).ToString());
+            Utilities.NavigationHelper.ShowInExplorer(StringTable.StringTable.GetString(0xcb44));
         }
 
         private void m_CheckUpdate_Click(object sender, EventArgs e)
@@ -175,7 +175,7 @@ namespace MELRANEX
 
         private void m_CreateTicket_Click(object sender, EventArgs e)
         {
-            Utilities.NavigationHelper.ShowInExplorer(StringTable.StringTable.GetString(0xcfac).ToString());
+            Utilities.NavigationHelper.ShowInExplorer(StringTable.StringTable.GetString(0xcfac));
         }
 
         private void cTab_Selected(object sender, TabControlEventArgs e)
@@ -224,15 +224,15 @@ namespace MELRANEX
         }
 
         [SpecialName, DebuggerStepThrough]
-        private void ShowPicturesForObject(object a0)
+        private void ShowPicturesForObject(object index)
         {
-            this.GetPictures(Conversions.ToInteger(a0));
+            this.GetPictures(Conversions.ToInteger(index));
         }
 
         [SpecialName, DebuggerStepThrough]
-        private void ShowPicturesForIndex(object a0)
+        private void ShowPicturesForIndex(object index)
         {
-            this.GetPictures(Conversions.ToInteger(a0));
+            this.GetPictures(Conversions.ToInteger(index));
         }
 
         public delegate void bkColorCallBack(int vRow, Color vColor);
@@ -242,36 +242,36 @@ namespace MELRANEX
         [StructLayout(LayoutKind.Sequential)]
         private class ShellExecuteInfo
         {
-            public int FirstValue;
-            public int SecondValue;
-            public int ThirdValue;
+            public int cbSize;
+            public int fMask;
+            public int hwnd;
             [MarshalAs(UnmanagedType.LPWStr)]
             [VBFixedString(255)]
-            public string Title;
+            public string lpVerb;
             [MarshalAs(UnmanagedType.LPWStr)]
             [VBFixedString(255)]
-            public string Path;
+            public string lpFile;
             [MarshalAs(UnmanagedType.LPWStr)]
             [VBFixedString(255)]
-            public string Name;
+            public string lpParameters;
             [MarshalAs(UnmanagedType.LPWStr)]
             [VBFixedString(255)]
-            public string Extra;
-            public int Flags;
-            public int Size;
-            public int Offset;
-            public string Label;
-            public int Mode;
-            public int Status;
-            public int Reserved;
-            public int Tag;
+            public string lpDirectory;
+            public int nShow;
+            public int hInstApp;
+            public int lpIDList;
+            public string lpClass;
+            public int hkeyClass;
+            public int dwHotKey;
+            public int hIcon;
+            public int hProcess;
 
             public ShellExecuteInfo()
             {
-                this.Title = "";
-                this.Path = "";
-                this.Name = "";
-                this.Extra = "";
+                this.lpVerb = "";
+                this.lpFile = "";
+                this.lpParameters = "";
+                this.lpDirectory = "";
             }
         }
     }

@@ -27,22 +27,21 @@ namespace MELRANEX
 				return;
 			clsLanguageIni = new IniFiles.IniFile();
 			string strSection = StringTable.StringTable.re(43494);
-			string lID = Conversions.ToString(LanguageID);
 			// The comparison is exact and case-sensitive against "1" to "4". Any other ID leaves
 			// Name unset, so the first existence check fails and the default file is used.
-			if (Operators.CompareString(lID, Conversions.ToString(1), TextCompare: false) == 0)
+			if (Operators.CompareString(LanguageID, Conversions.ToString(1), TextCompare: false) == 0)
 			{
 				clsLanguageStruc.Name = Application.StartupPath + StringTable.StringTable.re(43520);
 			}
-			else if (Operators.CompareString(lID, Conversions.ToString(2), TextCompare: false) == 0)
+			else if (Operators.CompareString(LanguageID, Conversions.ToString(2), TextCompare: false) == 0)
 			{
 				clsLanguageStruc.Name = Application.StartupPath + StringTable.StringTable.re(43568);
 			}
-			else if (Operators.CompareString(lID, Conversions.ToString(3), TextCompare: false) == 0)
+			else if (Operators.CompareString(LanguageID, Conversions.ToString(3), TextCompare: false) == 0)
 			{
 				clsLanguageStruc.Name = Application.StartupPath + StringTable.StringTable.re(43614);
 			}
-			else if (Operators.CompareString(lID, Conversions.ToString(4), TextCompare: false) == 0)
+			else if (Operators.CompareString(LanguageID, Conversions.ToString(4), TextCompare: false) == 0)
 			{
 				clsLanguageStruc.Name = Application.StartupPath + StringTable.StringTable.re(43658);
 			}
@@ -190,9 +189,7 @@ namespace MELRANEX
 			vLangMsg[9] = ReadLanguageText(clsLanguageIni, ref clsLanguageStruc, strSection, 49192, 49202);
 			vLangMsg[10] = ReadLanguageText(clsLanguageIni, ref clsLanguageStruc, strSection, 49376, 49386);
 			vLangMsg[11] = ReadLanguageText(clsLanguageIni, ref clsLanguageStruc, strSection, 49440, 49450);
-			// This index comes from DefaultShowCommand rather than a literal. Changing that member
-			// moves this message to a different slot.
-			vLangMsg[DefaultShowCommand] = ReadLanguageText(clsLanguageIni, ref clsLanguageStruc, strSection, 49506, 49516);
+			vLangMsg[12] = ReadLanguageText(clsLanguageIni, ref clsLanguageStruc, strSection, 49506, 49516);
 			vLangMsg[13] = ReadLanguageText(clsLanguageIni, ref clsLanguageStruc, strSection, 49566, 49576);
 			vLangMsg[14] = ReadLanguageText(clsLanguageIni, ref clsLanguageStruc, strSection, 49620, 49630);
 			vLangMsg[15] = ReadLanguageText(clsLanguageIni, ref clsLanguageStruc, strSection, 49762, 49772);

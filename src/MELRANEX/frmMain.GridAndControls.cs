@@ -19,9 +19,9 @@ namespace MELRANEX
 			System.Drawing.Image functionReturnValue = default(System.Drawing.Image);
 			
 			System.Drawing.Image imgin;
-			System.Drawing.Graphics dg;
-			int z=0;
-			double zy=0;
+			System.Drawing.Graphics graphics;
+			int height=0;
+			double top=0;
 			
 			try{
 				// FromFile throws for a missing or unreadable file, and the catch then hands back
@@ -37,22 +37,22 @@ namespace MELRANEX
 			    }
 			    
 			    System.Drawing.Bitmap imgout = new System.Drawing.Bitmap(120,100,System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-			    dg = System.Drawing.Graphics.FromImage(imgout);
-			    dg.Clear(System.Drawing.Color.White);
-			    dg.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
+			    graphics = System.Drawing.Graphics.FromImage(imgout);
+			    graphics.Clear(System.Drawing.Color.White);
+			    graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
 
 			    //Centred Layout
-			    double zw = (120 - imgin.Width) / 2;
+			    double left = (120 - imgin.Width) / 2;
                 // Both sides of the division are int, so an odd margin is truncated before it is
                 // stored as a double; (100 - 41) / 2 gives 29, not 29.5.
-                zy = (100 - imgin.Height) / 2;
-			    z = imgin.Height;
-			    int zhi = imgin.Width; 
+                top = (100 - imgin.Height) / 2;
+			    height = imgin.Height;
+			    int width = imgin.Width; 
                 // Only pictures of at most 120 x 100 reach here, so they are drawn 1:1 and the
                 // offsets are never negative. Example: a 60 x 40 picture lands at (30, 30) inside
                 // the white frame.
-                dg.DrawImage(imgin, new System.Drawing.Rectangle(Convert.ToInt32(zw), Convert.ToInt32(zy), zhi, z), new System.Drawing.Rectangle(0, 0, zhi, z), System.Drawing.GraphicsUnit.Pixel);
-                dg.Dispose();
+                graphics.DrawImage(imgin, new System.Drawing.Rectangle(Convert.ToInt32(left), Convert.ToInt32(top), width, height), new System.Drawing.Rectangle(0, 0, width, height), System.Drawing.GraphicsUnit.Pixel);
+                graphics.Dispose();
                 imgin.Dispose();
 			    functionReturnValue = imgout;
             }
@@ -94,7 +94,7 @@ namespace MELRANEX
 		{
             object j = null;
             int i = 0;
-            if ((int) e.KeyValue == (int) Keys.Space)
+            if (e.KeyValue == (int) Keys.Space)
             {
                 if (FreeActionMsg()) return;
                 foreach (object j_loopVariable in dgv_result.SelectedRows)
@@ -186,7 +186,7 @@ namespace MELRANEX
 		}
 		
 		///Add paths with DragDrop
-		private void Form2_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
+		private void frmMain_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
 		{
 			if (e.Data.GetDataPresent(System.Windows.Forms.DataFormats.FileDrop))
 			{
@@ -199,7 +199,7 @@ namespace MELRANEX
 			}
 		}
 		
-		private void Form2_DragEnter(object sender, System.Windows.Forms.DragEventArgs e)
+		private void frmMain_DragEnter(object sender, System.Windows.Forms.DragEventArgs e)
 		{
 			if (e.Data.GetDataPresent(System.Windows.Forms.DataFormats.FileDrop))
 			{
@@ -269,9 +269,9 @@ namespace MELRANEX
             lblTime.Text = (scanEndTime - scanStartTime).ToString().Substring(0, (scanEndTime - scanStartTime).ToString().LastIndexOf(':') + 3);
             if (opt_nonduplicates.Checked)
             {
-                // If duplicateCount is 0 the double division gives NaN or infinity, not an
+                // If rowsToCompare is 0 the double division gives NaN or infinity, not an
                 // exception, so the percentage text is odd but the tick still runs.
-                lblProgress.Text = "   " + Conversions.ToString(currentIndex) + " / " + Conversions.ToString(duplicateCount) + " - " + string.Format("{0:0.00}", ((double) currentIndex / (double) duplicateCount) * 100) + " %";
+                lblProgress.Text = "   " + Conversions.ToString(currentIndex) + " / " + Conversions.ToString(rowsToCompare) + " - " + string.Format("{0:0.00}", ((double) currentIndex / (double) rowsToCompare) * 100) + " %";
                 // pbar.Value throws if currentIndex is outside the bar's Minimum..Maximum range.
                 pbar.Value = currentIndex;
                 lblTotDuplicates.Text = "Non-duplicate files: " + Conversions.ToString(DupesDb.Rows.Count);
@@ -280,9 +280,9 @@ namespace MELRANEX
             }
             else
             {
-                lblProgress.Text = "   " + Conversions.ToString(currentIndex) + " / " + Conversions.ToString(duplicateCount) + " - " + string.Format("{0:0.00}", ((double) currentIndex / (double) duplicateCount) * 100) + " %";
+                lblProgress.Text = "   " + Conversions.ToString(currentIndex) + " / " + Conversions.ToString(rowsToCompare) + " - " + string.Format("{0:0.00}", ((double) currentIndex / (double) rowsToCompare) * 100) + " %";
                 pbar.Value = currentIndex;
-                lblTotDuplicates.Text = vLangMsg[34] + " " + Conversions.ToString(duplicateCount2);
+                lblTotDuplicates.Text = vLangMsg[34] + " " + Conversions.ToString(duplicateFileCount);
                 lblTotFileReadErr.Text = vLangMsg[35] + " " + Conversions.ToString(errorCount);
                 lblTotDiskSpace.Text = vLangMsg[36] + " " + ConvertSize(diskSpace);
             }
@@ -292,7 +292,7 @@ namespace MELRANEX
 		{
 			SetSearchLayout();
 		}
-		private void opt_s_CheckedChanged(object sender, System.EventArgs e)
+		private void opt_sfn_CheckedChanged(object sender, System.EventArgs e)
 		{
 			SetSearchLayout();
 		}
