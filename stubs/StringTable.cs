@@ -384,7 +384,7 @@ namespace StringTable
             // Start, settings and the main window's menus (issue 4).
 
             // Main window, its tables and the other windows.
-            // Tab page Names from the designer (MoveFiles/frmMain.Designer.cs), shown, hidden, selected and looked up by name.
+            // Tab page Names from the designer (MELRANEX/frmMain.Designer.cs), shown, hidden, selected and looked up by name.
             { 32530, "tResult" }, { 33374, "tResult" }, { 33408, "tResult" }, { 47788, "tResult" },
             { 30192, "tScanLog" }, { 32490, "tScanLog" }, { 32510, "tScanLog" }, { 47892, "tScanLog" },
             { 30212, "tError" }, { 33392, "tError" }, { 47942, "tError" },
@@ -402,7 +402,7 @@ namespace StringTable
             // Multi-line TextBox line break: txt_lpaths is saved/restored, split by tScan and appended to with it
             // (AddPath appends "\r\n" too).
             { 27768, "\r\n" }, { 30284, "\r\n" }, { 32212, "\r\n" }, { 41630, "\r\n" },
-            // Protected folders: Form1_Load splits the stored list on the char '|'.
+            // Protected folders: frmMain_Load splits the stored list on the char '|'.
             { 29114, "|" },
             // File masks: the designer's mask items are '|'-separated; its first item and initial text is "*.*",
             // the default of the mask setting and of an empty mask box; the music mask is the designer's audio item.
@@ -430,7 +430,7 @@ namespace StringTable
             { 30772, "S28218" }, { 31612, "S29206" }, { 30430, "0" }, { 30596, "0" },
             { 30912, "95" }, { 31080, "95" }, { 31288, "95" }, { 31376, "95" }, { 31464, "95" },
             { 31908, "-1" }, { 31960, "-1644806" },
-            // FilesDb columns that MELRANEX/frmMain.3.cs reads by literal name; the first three tag columns are the
+            // FilesDb columns that MELRANEX/frmMain.Matching.cs reads by literal name; the first three tag columns are the
             // literal "title", "artist", "album".
             { 37312, "fullpath" }, { 32946, "fullpath" },
             { 37352, "Ext" }, { 32986, "Ext" }, { 33150, "Ext" },
@@ -441,7 +441,7 @@ namespace StringTable
             // non-duplicates by size (S37332 is the name column).
             { 33068, ",S37332" }, { 33090, ",Ext" }, { 33102, ",DateTime" },
             { 33144, "," }, { 33160, "," }, { 33178, "," }, { 33204, "title" }, { 33250, "FileSize" },
-            // DupesDb check column: MELRANEX/frmMain.4.cs reads it as "Mark" (the grid's column takes the same name);
+            // DupesDb check column: MELRANEX/frmMain.GridAndControls.cs reads it as "Mark" (the grid's column takes the same name);
             // CalcMarked selects the marked rows with "<mark>=True".
             { 37640, "Mark" }, { 38072, "Mark" }, { 38086, "Mark" }, { 42120, "Mark" }, { 42234, "Mark" }, { 42444, "Mark" },
             { 42480, "Mark" }, { 42494, "Mark" }, { 42610, "Mark" }, { 42746, "Mark" }, { 42832, "Mark" }, { 43038, "Mark" },
@@ -451,7 +451,7 @@ namespace StringTable
             { 57704, "Mark" }, { 57838, "Mark" }, { 57920, "Mark" },
             { 39262, "Mark=True" },
             // DupesDb columns c14..c17 (ResetCounters) take the roles their readers need: folder (String),
-            // full path (String, the wide shown column), status (Int32, literal "Type" in MELRANEX/frmMain.4.cs)
+            // full path (String, the wide shown column), status (Int32, literal "Type" in MELRANEX/frmMain.GridAndControls.cs)
             // and DupesDb row index (Int32, grid literal "dgv_0"); AssignNames hides folder, status and index.
             { 37870, "S43124" }, { 38964, "S43124" },
             { 37892, "S38436" },
