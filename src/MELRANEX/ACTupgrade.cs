@@ -348,8 +348,8 @@ namespace MELRANEX
 
         private void Button1_Click(object sender, EventArgs e)
         {
-            MyProject2.Forms.ReleaseNotesForm.TopMost = TopMost;
-            MyProject2.Forms.ReleaseNotesForm.ShowDialog();
+            MyProject2.Forms.GetAboutForm().TopMost = TopMost;
+            MyProject2.Forms.GetAboutForm().ShowDialog();
             Close();
         }
 

@@ -95,7 +95,7 @@ namespace MELRANEX
 
 			// In the free edition the dialog still opens and still restores and saves settings,
 			// but Start stays disabled, so no export can run.
-			if (global::MyProject.MyProject2.AppContext.Get().IsFree)
+			if (global::MyProject.MyProject2.Forms.GetMainForm().IsFree)
 			{
 				this.lblFree.Visible = true;
 				this.btn_Start.Enabled = false;
@@ -116,7 +116,7 @@ namespace MELRANEX
 
 		private void btn_Start_Click(object sender, EventArgs e)
 		{
-			if (global::MyProject.MyProject2.AppContext.Get().DupesDb.Rows.Count == 0)
+			if (global::MyProject.MyProject2.Forms.GetMainForm().DupesDb.Rows.Count == 0)
 			{
 				Interaction.MsgBox("You have not done a search. There is no results to export.", MsgBoxStyle.Critical, "Export Results!");
 			}
@@ -124,7 +124,7 @@ namespace MELRANEX
 			{
 				// Progress runs from 0 to Count - 1 because the loops assign the row index itself
 				// to pBar.Value. The zero-row check above keeps the maximum from going negative.
-				this.pBar.Maximum = checked(global::MyProject.MyProject2.AppContext.Get().DupesDb.Rows.Count - 1);
+				this.pBar.Maximum = checked(global::MyProject.MyProject2.Forms.GetMainForm().DupesDb.Rows.Count - 1);
 				if (this.HtmlOption.Checked == true)
 				{
 					this.SaveFileDialog1.Filter = "HTML Files (*.html)|*.html| All files (*.*)|*.*";
@@ -187,26 +187,26 @@ namespace MELRANEX
 				streamWriter.WriteLine("<DATA>");
 				checked
 				{
-					int lastRow = global::MyProject.MyProject2.AppContext.Get().DupesDb.Rows.Count - 1;
+					int lastRow = global::MyProject.MyProject2.Forms.GetMainForm().DupesDb.Rows.Count - 1;
 					for (int i = 0; i <= lastRow; i++)
 					{
 						this.pBar.Value = i;
 						// Same scope filter as the HTML and CSV exports: 1 means duplicated rows
 						// only, 2 means selected rows only.
-						if (this.ScopeComboBox.SelectedIndex != 1 || !Conversions.ToBoolean(Operators.NotObject(global::MyProject.MyProject2.AppContext.Get().dgv_result[StringTable.StringTable.re(37640), i].Value)))
+						if (this.ScopeComboBox.SelectedIndex != 1 || !Conversions.ToBoolean(Operators.NotObject(global::MyProject.MyProject2.Forms.GetMainForm().dgv_result[StringTable.StringTable.re(37640), i].Value)))
 						{
-							if (this.ScopeComboBox.SelectedIndex != 2 || global::MyProject.MyProject2.AppContext.Get().dgv_result[StringTable.StringTable.re(37640), i].Selected)
+							if (this.ScopeComboBox.SelectedIndex != 2 || global::MyProject.MyProject2.Forms.GetMainForm().dgv_result[StringTable.StringTable.re(37640), i].Selected)
 							{
 								streamWriter.WriteLine("<DUPE>");
-								int columnCount = global::MyProject.MyProject2.AppContext.Get().dgv_result.ColumnCount - 1;
+								int columnCount = global::MyProject.MyProject2.Forms.GetMainForm().dgv_result.ColumnCount - 1;
 								// Column 0 is skipped in every export, and hidden columns are left
 								// out, so each output matches what the grid shows beyond its first
 								// column.
 								for (int j = 1; j <= columnCount; j++)
 								{
-									if (global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[j].Visible)
+									if (global::MyProject.MyProject2.Forms.GetMainForm().dgv_result.Columns[j].Visible)
 									{
-										string line = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("<" + global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[j].HeaderText.Replace("&", "&amp;"), ">"), HtmlText(global::MyProject.MyProject2.AppContext.Get().dgv_result[j, i].Value)), "</"), global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[j].HeaderText.Replace("&", "&amp;")), ">"));
+										string line = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("<" + global::MyProject.MyProject2.Forms.GetMainForm().dgv_result.Columns[j].HeaderText.Replace("&", "&amp;"), ">"), HtmlText(global::MyProject.MyProject2.Forms.GetMainForm().dgv_result[j, i].Value)), "</"), global::MyProject.MyProject2.Forms.GetMainForm().dgv_result.Columns[j].HeaderText.Replace("&", "&amp;")), ">"));
 										streamWriter.WriteLine(line);
 									}
 								}
@@ -254,54 +254,54 @@ namespace MELRANEX
 				streamWriter.WriteLine("<tr class='od'>");
 				checked
 				{
-					int columnCount = global::MyProject.MyProject2.AppContext.Get().dgv_result.ColumnCount - 1;
+					int columnCount = global::MyProject.MyProject2.Forms.GetMainForm().dgv_result.ColumnCount - 1;
 					for (int i = 1; i <= columnCount; i++)
 					{
-						if (global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[i].Visible)
+						if (global::MyProject.MyProject2.Forms.GetMainForm().dgv_result.Columns[i].Visible)
 						{
-							streamWriter.WriteLine("<td nowrap align='middle'><b>" + HtmlText(global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[i].HeaderText) + "</b></td>");
+							streamWriter.WriteLine("<td nowrap align='middle'><b>" + HtmlText(global::MyProject.MyProject2.Forms.GetMainForm().dgv_result.Columns[i].HeaderText) + "</b></td>");
 						}
 					}
 					streamWriter.WriteLine("</tr>");
 					// The loop bound comes from the grid's RowCount while pBar.Maximum comes from
 					// DupesDb.Rows.Count. If the grid has more rows than the table, setting
 					// pBar.Value past Maximum throws.
-					int rowCount = global::MyProject.MyProject2.AppContext.Get().dgv_result.RowCount - 1;
+					int rowCount = global::MyProject.MyProject2.Forms.GetMainForm().dgv_result.RowCount - 1;
 					for (int j = 0; j <= rowCount; j++)
 					{
 						this.pBar.Value = j;
 						// Scope index 1 keeps only rows whose mark cell is true. Index 2
 						// (checked next) keeps only selected rows; index 0 keeps every row.
-						if (this.ScopeComboBox.SelectedIndex != 1 || !Conversions.ToBoolean(Operators.NotObject(global::MyProject.MyProject2.AppContext.Get().dgv_result[StringTable.StringTable.re(37640), j].Value)))
+						if (this.ScopeComboBox.SelectedIndex != 1 || !Conversions.ToBoolean(Operators.NotObject(global::MyProject.MyProject2.Forms.GetMainForm().dgv_result[StringTable.StringTable.re(37640), j].Value)))
 						{
-							if (this.ScopeComboBox.SelectedIndex != 2 || global::MyProject.MyProject2.AppContext.Get().dgv_result[StringTable.StringTable.re(37640), j].Selected)
+							if (this.ScopeComboBox.SelectedIndex != 2 || global::MyProject.MyProject2.Forms.GetMainForm().dgv_result[StringTable.StringTable.re(37640), j].Selected)
 							{
 								streamWriter.WriteLine("<tr class='ev'> ");
-								int columnCount2 = global::MyProject.MyProject2.AppContext.Get().dgv_result.ColumnCount - 1;
+								int columnCount2 = global::MyProject.MyProject2.Forms.GetMainForm().dgv_result.ColumnCount - 1;
 								for (int k = 1; k <= columnCount2; k++)
 								{
-									if (global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[k].Visible)
+									if (global::MyProject.MyProject2.Forms.GetMainForm().dgv_result.Columns[k].Visible)
 									{
 										// Even and odd values of the mark cell (True is -1) choose
 										// the cell background, so marked rows get their own shade.
-										if (Operators.ConditionalCompareObjectEqual(Operators.ModObject(global::MyProject.MyProject2.AppContext.Get().dgv_result[StringTable.StringTable.re(37640), j].Value, 2), 0, false))
+										if (Operators.ConditionalCompareObjectEqual(Operators.ModObject(global::MyProject.MyProject2.Forms.GetMainForm().dgv_result[StringTable.StringTable.re(37640), j].Value, 2), 0, false))
 										{
-											if (Operators.CompareString(global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[k].HeaderText, "FileName", false) == 0)
+											if (Operators.CompareString(global::MyProject.MyProject2.Forms.GetMainForm().dgv_result.Columns[k].HeaderText, "FileName", false) == 0)
 											{
-												streamWriter.WriteLine(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("<td nowrap><a href=\"file:///", HtmlText(global::MyProject.MyProject2.AppContext.Get().dgv_result[k, j].Value)), "\">"), HtmlText(global::MyProject.MyProject2.AppContext.Get().dgv_result[k, j].Value)), "</a></td>"));
+												streamWriter.WriteLine(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("<td nowrap><a href=\"file:///", HtmlText(global::MyProject.MyProject2.Forms.GetMainForm().dgv_result[k, j].Value)), "\">"), HtmlText(global::MyProject.MyProject2.Forms.GetMainForm().dgv_result[k, j].Value)), "</a></td>"));
 											}
 											else
 											{
-												streamWriter.WriteLine(Operators.ConcatenateObject(Operators.ConcatenateObject("<td nowrap>", HtmlText(global::MyProject.MyProject2.AppContext.Get().dgv_result[k, j].Value)), "</td>"));
+												streamWriter.WriteLine(Operators.ConcatenateObject(Operators.ConcatenateObject("<td nowrap>", HtmlText(global::MyProject.MyProject2.Forms.GetMainForm().dgv_result[k, j].Value)), "</td>"));
 											}
 										}
-										else if (Operators.CompareString(global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[k].HeaderText, "FileName", false) == 0)
+										else if (Operators.CompareString(global::MyProject.MyProject2.Forms.GetMainForm().dgv_result.Columns[k].HeaderText, "FileName", false) == 0)
 										{
-											streamWriter.WriteLine(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("<td bgcolor='f0f1fa' nowrap><a href=\"file:///", HtmlText(global::MyProject.MyProject2.AppContext.Get().dgv_result[k, j].Value)), "\">"), HtmlText(global::MyProject.MyProject2.AppContext.Get().dgv_result[k, j].Value)), "</a></td>"));
+											streamWriter.WriteLine(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject("<td bgcolor='f0f1fa' nowrap><a href=\"file:///", HtmlText(global::MyProject.MyProject2.Forms.GetMainForm().dgv_result[k, j].Value)), "\">"), HtmlText(global::MyProject.MyProject2.Forms.GetMainForm().dgv_result[k, j].Value)), "</a></td>"));
 										}
 										else
 										{
-											streamWriter.WriteLine(Operators.ConcatenateObject(Operators.ConcatenateObject("<td bgcolor='f0f1fa' nowrap>", HtmlText(global::MyProject.MyProject2.AppContext.Get().dgv_result[k, j].Value)), "</td>"));
+											streamWriter.WriteLine(Operators.ConcatenateObject(Operators.ConcatenateObject("<td bgcolor='f0f1fa' nowrap>", HtmlText(global::MyProject.MyProject2.Forms.GetMainForm().dgv_result[k, j].Value)), "</td>"));
 										}
 									}
 								}
@@ -323,33 +323,33 @@ namespace MELRANEX
 				string line = "";
 				checked
 				{
-					int columnCount = global::MyProject.MyProject2.AppContext.Get().dgv_result.ColumnCount - 1;
+					int columnCount = global::MyProject.MyProject2.Forms.GetMainForm().dgv_result.ColumnCount - 1;
 					for (int i = 1; i <= columnCount; i++)
 					{
-						if (global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[i].Visible)
+						if (global::MyProject.MyProject2.Forms.GetMainForm().dgv_result.Columns[i].Visible)
 						{
-							line = line + "\"" + global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[i].HeaderText + "\"" + this.txt_sep.Text;
+							line = line + "\"" + global::MyProject.MyProject2.Forms.GetMainForm().dgv_result.Columns[i].HeaderText + "\"" + this.txt_sep.Text;
 						}
 					}
 					// Drops the trailing separator; with no visible column past index 0 the header
 					// is empty and Substring throws for a separator of one character or more.
 					line = line.Substring(0, line.Length - this.txt_sep.Text.Length);
 					streamWriter.WriteLine(line);
-					int rowCount = global::MyProject.MyProject2.AppContext.Get().dgv_result.RowCount - 1;
+					int rowCount = global::MyProject.MyProject2.Forms.GetMainForm().dgv_result.RowCount - 1;
 					for (int j = 0; j <= rowCount; j++)
 					{
 						this.pBar.Value = j;
-						if (this.ScopeComboBox.SelectedIndex != 1 || !Conversions.ToBoolean(Operators.NotObject(global::MyProject.MyProject2.AppContext.Get().dgv_result[StringTable.StringTable.re(37640), j].Value)))
+						if (this.ScopeComboBox.SelectedIndex != 1 || !Conversions.ToBoolean(Operators.NotObject(global::MyProject.MyProject2.Forms.GetMainForm().dgv_result[StringTable.StringTable.re(37640), j].Value)))
 						{
-							if (this.ScopeComboBox.SelectedIndex != 2 || global::MyProject.MyProject2.AppContext.Get().dgv_result[StringTable.StringTable.re(37640), j].Selected)
+							if (this.ScopeComboBox.SelectedIndex != 2 || global::MyProject.MyProject2.Forms.GetMainForm().dgv_result[StringTable.StringTable.re(37640), j].Selected)
 							{
 								line = "";
-								int columnCount2 = global::MyProject.MyProject2.AppContext.Get().dgv_result.ColumnCount - 1;
+								int columnCount2 = global::MyProject.MyProject2.Forms.GetMainForm().dgv_result.ColumnCount - 1;
 								for (int k = 1; k <= columnCount2; k++)
 								{
-									if (global::MyProject.MyProject2.AppContext.Get().dgv_result.Columns[k].Visible)
+									if (global::MyProject.MyProject2.Forms.GetMainForm().dgv_result.Columns[k].Visible)
 									{
-										line = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(line + "\"", global::MyProject.MyProject2.AppContext.Get().dgv_result[k, j].Value), "\""), this.txt_sep.Text));
+										line = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(line + "\"", global::MyProject.MyProject2.Forms.GetMainForm().dgv_result[k, j].Value), "\""), this.txt_sep.Text));
 									}
 								}
 								// Same trim of the trailing separator as the header line.

@@ -567,12 +567,12 @@ namespace MELRANEX
 			this.btn_Start.Enabled = true;
 			// Captions come from vLangMsg entries 0 to 5 of the home form, so that array must hold
 			// at least six entries before this dialog loads.
-			this.MessageLabel.Text = MyProject2.Forms.GetHomeForm().vLangMsg[0];
-			this.RecycleCheckBox.Text = MyProject2.Forms.GetHomeForm().vLangMsg[1];
-			this.OptionTwoCheckBox.Text = MyProject2.Forms.GetHomeForm().vLangMsg[2];
-			this.OptionThreeCheckBox.Text = MyProject2.Forms.GetHomeForm().vLangMsg[3];
-			this.btn_Start.Text = MyProject2.Forms.GetHomeForm().vLangMsg[4];
-			this.btn_Cancel.Text = MyProject2.Forms.GetHomeForm().vLangMsg[5];
+			this.MessageLabel.Text = MyProject2.Forms.GetMainForm().vLangMsg[0];
+			this.RecycleCheckBox.Text = MyProject2.Forms.GetMainForm().vLangMsg[1];
+			this.OptionTwoCheckBox.Text = MyProject2.Forms.GetMainForm().vLangMsg[2];
+			this.OptionThreeCheckBox.Text = MyProject2.Forms.GetMainForm().vLangMsg[3];
+			this.btn_Start.Text = MyProject2.Forms.GetMainForm().vLangMsg[4];
+			this.btn_Cancel.Text = MyProject2.Forms.GetMainForm().vLangMsg[5];
 		}
 
 		private void Cancel_Button_Click(object sender, EventArgs e)
@@ -585,7 +585,7 @@ namespace MELRANEX
 		{
 			// The rows are kept in markedRows. Its length sets the progress bar maximum and the count
 			// shown in the confirmation text.
-			this.markedRows = MyProject2.Forms.GetHomeForm().DupesDb.Select(StringTable.StringTable.re(39262));
+			this.markedRows = MyProject2.Forms.GetMainForm().DupesDb.Select(StringTable.StringTable.re(39262));
 			if (this.markedRows.Length > 0)
 			{
 				// The confirmation prompt appears only when the recycle box is unchecked. With it
@@ -618,7 +618,7 @@ namespace MELRANEX
 				this.pBar.Maximum = this.markedRows.Length;
 				// The results grid is detached from its data before the background deletion
 				// begins.
-				MyProject2.Forms.GetHomeForm().dgv_result.DataSource = null;
+				MyProject2.Forms.GetMainForm().dgv_result.DataSource = null;
 				// The start button stays disabled from here on, and RunWorkerAsync is reached only
 				// through this path.
 				this.btn_Start.Enabled = false;

@@ -126,8 +126,8 @@ namespace MELRANEX
         {
             if (IsFree)
             {
-                MyProject.MyProject2.Forms.GetRegisterForm().TopMost = TopMost;
-                MyProject.MyProject2.Forms.GetRegisterForm().ShowDialog();
+                MyProject.MyProject2.Forms.GetActivateForm().TopMost = TopMost;
+                MyProject.MyProject2.Forms.GetActivateForm().ShowDialog();
             }
             else
             {
@@ -409,8 +409,8 @@ namespace MELRANEX
             }
             if (IsFree)
             {
-                MyProject.MyProject2.Forms.GetRegisterForm().TopMost = TopMost;
-                MyProject.MyProject2.Forms.GetRegisterForm().ShowDialog();
+                MyProject.MyProject2.Forms.GetActivateForm().TopMost = TopMost;
+                MyProject.MyProject2.Forms.GetActivateForm().ShowDialog();
                 return;
             }
             if (DupesDb.Rows.Count == 0 || dgv_result.SelectedRows.Count == 0)
@@ -442,8 +442,8 @@ namespace MELRANEX
             }
             if (IsFree)
             {
-                MyProject.MyProject2.Forms.GetRegisterForm().TopMost = TopMost;
-                MyProject.MyProject2.Forms.GetRegisterForm().ShowDialog();
+                MyProject.MyProject2.Forms.GetActivateForm().TopMost = TopMost;
+                MyProject.MyProject2.Forms.GetActivateForm().ShowDialog();
                 return;
             }
             if (DupesDb.Rows.Count == 0 || dgv_result.SelectedRows.Count == 0)

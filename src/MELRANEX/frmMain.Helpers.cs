@@ -93,8 +93,8 @@ namespace MELRANEX
             {
                 // The reminder copies the main window's TopMost setting so it is not hidden behind
                 // it.
-                MyProject.MyProject2.Forms.br().TopMost = this.TopMost;
-                MyProject.MyProject2.Forms.br().ShowDialog();
+                MyProject.MyProject2.Forms.GetExitForm().TopMost = this.TopMost;
+                MyProject.MyProject2.Forms.GetExitForm().ShowDialog();
             }
         }
     }

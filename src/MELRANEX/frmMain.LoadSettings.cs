@@ -220,9 +220,9 @@ namespace MELRANEX
             this.lbl_tsStatus1.Text = StringTable.StringTable.Get(31980);
             if (this.FreeExpired)
             {
-                MyProject.MyProject2.Forms.GetExpiredDialog().StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-                MyProject.MyProject2.Forms.GetExpiredDialog().TopMost = true;
-                MyProject.MyProject2.Forms.GetExpiredDialog().ShowDialog();
+                MyProject.MyProject2.Forms.GetExpiredForm().StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+                MyProject.MyProject2.Forms.GetExpiredForm().TopMost = true;
+                MyProject.MyProject2.Forms.GetExpiredForm().ShowDialog();
             }
         }
     }

@@ -156,8 +156,8 @@ namespace MELRANEX
                                 return;
                             }
                         }
-                        MyProject.MyProject2.Forms.frmDownload.DownloadUrl = str[1];
-                        MyProject.MyProject2.Forms.frmDownload.ShowDialog();
+                        MyProject.MyProject2.Forms.GetUpdatesForm().DownloadUrl = str[1];
+                        MyProject.MyProject2.Forms.GetUpdatesForm().ShowDialog();
                     }
                 }
                 else
@@ -218,8 +218,8 @@ namespace MELRANEX
             msg.Cancel_Button.Text = StringTable.StringTable.GetString(0xd27c).ToString();
             msg.TopMost = this.TopMost;
             msg.ShowDialog();
-            MyProject.MyProject2.Forms.frmActions.TopMost = this.TopMost;
-            MyProject.MyProject2.Forms.frmActions.ShowDialog();
+            MyProject.MyProject2.Forms.GetActivateForm().TopMost = this.TopMost;
+            MyProject.MyProject2.Forms.GetActivateForm().ShowDialog();
             return true;
         }
 

@@ -315,8 +315,8 @@ namespace MELRANEX
 			if (IsFree & chk_bfn.Checked)
 			{
 				chk_bfn.Checked = false;
-				MyProject.MyProject2.Forms.GetRegisterForm().TopMost = TopMost;
-				MyProject.MyProject2.Forms.GetRegisterForm().ShowDialog();
+				MyProject.MyProject2.Forms.GetActivateForm().TopMost = TopMost;
+				MyProject.MyProject2.Forms.GetActivateForm().ShowDialog();
 			}
 			txt_bfn.Enabled = chk_bfn.Checked;
 		}

@@ -27,9 +27,9 @@ namespace MELRANEX
                 // instead of scanning.
                 if (FreeExpired && Operators.CompareString(Strings.LCase(My.MySettingsProperty.Settings.rKey), Strings.LCase(StringTable.StringTable.re(31996)), false) != 0)
                 {
-                    MyProject2.Forms.bHtbJIKF9().StartPosition = FormStartPosition.CenterParent;
-                    MyProject2.Forms.bHtbJIKF9().TopMost = true;
-                    MyProject2.Forms.bHtbJIKF9().ShowDialog();
+                    MyProject2.Forms.GetExpiredForm().StartPosition = FormStartPosition.CenterParent;
+                    MyProject2.Forms.GetExpiredForm().TopMost = true;
+                    MyProject2.Forms.GetExpiredForm().ShowDialog();
                     return;
                 }
                 My.MySettingsProperty.Settings.Save();

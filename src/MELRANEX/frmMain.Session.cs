@@ -17,8 +17,8 @@ namespace MELRANEX
             if (IsFree & chk_bExt.Checked)
             {
                 chk_bExt.Checked = false;
-                MyProject.MyProject2.Forms.frmAdfree.TopMost = TopMost;
-                MyProject.MyProject2.Forms.frmAdfree.ShowDialog();
+                MyProject.MyProject2.Forms.GetActivateForm().TopMost = TopMost;
+                MyProject.MyProject2.Forms.GetActivateForm().ShowDialog();
             }
         }
 
@@ -27,8 +27,8 @@ namespace MELRANEX
             if (IsFree & chk_bdt.Checked)
             {
                 chk_bdt.Checked = false;
-                MyProject.MyProject2.Forms.frmAdfree.TopMost = TopMost;
-                MyProject.MyProject2.Forms.frmAdfree.ShowDialog();
+                MyProject.MyProject2.Forms.GetActivateForm().TopMost = TopMost;
+                MyProject.MyProject2.Forms.GetActivateForm().ShowDialog();
             }
         }
 
@@ -37,8 +37,8 @@ namespace MELRANEX
             if (IsFree & chk_sfn.Checked == false)
             {
                 chk_sfn.Checked = true;
-                MyProject.MyProject2.Forms.frmAdfree.TopMost = TopMost;
-                MyProject.MyProject2.Forms.frmAdfree.ShowDialog();
+                MyProject.MyProject2.Forms.GetActivateForm().TopMost = TopMost;
+                MyProject.MyProject2.Forms.GetActivateForm().ShowDialog();
             }
             txt_sfn.Enabled = chk_sfn.Checked;
         }
@@ -48,8 +48,8 @@ namespace MELRANEX
             if (IsFree & chk_sExt.Checked == false)
             {
                 chk_sExt.Checked = true;
-                MyProject.MyProject2.Forms.frmAdfree.TopMost = TopMost;
-                MyProject.MyProject2.Forms.frmAdfree.ShowDialog();
+                MyProject.MyProject2.Forms.GetActivateForm().TopMost = TopMost;
+                MyProject.MyProject2.Forms.GetActivateForm().ShowDialog();
             }
         }
 
@@ -58,8 +58,8 @@ namespace MELRANEX
             if (IsFree & chk_sfs.Checked)
             {
                 chk_sfs.Checked = false;
-                MyProject.MyProject2.Forms.frmAdfree.TopMost = TopMost;
-                MyProject.MyProject2.Forms.frmAdfree.ShowDialog();
+                MyProject.MyProject2.Forms.GetActivateForm().TopMost = TopMost;
+                MyProject.MyProject2.Forms.GetActivateForm().ShowDialog();
             }
         }
 
@@ -68,8 +68,8 @@ namespace MELRANEX
             if (IsFree & chk_sdt.Checked)
             {
                 chk_sdt.Checked = false;
-                MyProject.MyProject2.Forms.frmAdfree.TopMost = TopMost;
-                MyProject.MyProject2.Forms.frmAdfree.ShowDialog();
+                MyProject.MyProject2.Forms.GetActivateForm().TopMost = TopMost;
+                MyProject.MyProject2.Forms.GetActivateForm().ShowDialog();
             }
         }
 

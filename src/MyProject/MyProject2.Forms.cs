@@ -6,42 +6,12 @@ namespace MyProject
 
     internal sealed partial class MyProject2
     {
-        /// <summary>
-        /// The running main window.
-        /// </summary>
-        internal static class AppContext
-        {
-            public static MELRANEX.frmMain Get()
-            {
-                return Forms.GetMainForm();
-            }
-        }
-
         internal sealed partial class MyForms
         {
-            // Other names the callers use for the same windows.
+            // Other names the activation window uses for the same windows.
             public MELRANEX.frmMain MoveFiles => GetMainForm();
 
-            public MELRANEX.frmActivate frmAdfree => GetActivateForm();
-
-            public MELRANEX.frmActivate frmActions => GetActivateForm();
-
-            public MELRANEX.frmUpdates frmDownload => GetUpdatesForm();
-
             public MELRANEX.frmActEmail frmActivatepro_automatic => GetActEmailForm();
-
-            // The version and its notes are shown by the About window.
-            public MELRANEX.AboutFrm ReleaseNotesForm => GetAboutForm();
-
-            public MELRANEX.frmMain GetHomeForm() => GetMainForm();
-
-            public MELRANEX.frmActivate GetRegisterForm() => GetActivateForm();
-
-            public MELRANEX.ExpiredFrm GetExpiredDialog() => GetExpiredForm();
-
-            public MELRANEX.ExpiredFrm bHtbJIKF9() => GetExpiredForm();
-
-            public MELRANEX.frmExit br() => GetExitForm();
 
             /// <summary>
             /// Returns the window, making a new one when there is none or it was disposed. A window
