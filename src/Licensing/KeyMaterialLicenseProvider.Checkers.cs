@@ -272,7 +272,7 @@ namespace Licensing
                         // day find a zero gap and neither add days nor save again.
                         this.Record.ExpiryDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
 
-                        LicenseRuntime.ServiceLocator.AfY5AKWtZ().qHkZYkaXW(this.Record.FormatVersion);
+                        LicenseRuntime.ServiceLocator.Instance().SetDaysUsed(this.Record.FormatVersion);
 
 
                         #region Save Data
@@ -370,14 +370,14 @@ namespace Licensing
                         {
                             try
                             {
-                                LicenseRuntime.ServiceLocator.AfY5AKWtZ().krepuDrTH(LicenseCommand.IHandler.Expired);
-                                if (LicenseRuntime.ServiceLocator.AfY5AKWtZ().x5xgAsPLv() == LicenseStatus.MessageEnvelope.Activated)
+                                LicenseRuntime.ServiceLocator.Instance().SetStatus(LicenseCommand.IHandler.Expired);
+                                if (LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.MessageEnvelope.Activated)
                                 {
-                                    LicenseRuntime.ServiceLocator.AfY5AKWtZ().ttFSkPuLE(LicenseRuntime.ServiceLocator.AfY5AKWtZ().AfY5AKWtZ());
+                                    LicenseRuntime.ServiceLocator.Instance().ReportFatal(LicenseRuntime.ServiceLocator.Instance().GetStatus());
                                 }
-                                if (LicenseRuntime.ServiceLocator.AfY5AKWtZ().x5xgAsPLv() == LicenseStatus.MessageEnvelope.Trial)
+                                if (LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.MessageEnvelope.Trial)
                                 {
-                                    LicenseRuntime.ServiceLocator.AfY5AKWtZ().WETOOvYKM(LicenseRuntime.ServiceLocator.AfY5AKWtZ().AfY5AKWtZ());
+                                    LicenseRuntime.ServiceLocator.Instance().ReportWarning(LicenseRuntime.ServiceLocator.Instance().GetStatus());
                                 }
 
                                 // Stops further ticks from this checker, so the expiry action runs
@@ -551,14 +551,14 @@ namespace Licensing
                         {
                             try
                             {
-                                LicenseRuntime.ServiceLocator.AfY5AKWtZ().krepuDrTH(LicenseCommand.IHandler.Expired);
-                                if (LicenseRuntime.ServiceLocator.AfY5AKWtZ().x5xgAsPLv() == LicenseStatus.MessageEnvelope.Activated)
+                                LicenseRuntime.ServiceLocator.Instance().SetStatus(LicenseCommand.IHandler.Expired);
+                                if (LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.MessageEnvelope.Activated)
                                 {
-                                    LicenseRuntime.ServiceLocator.AfY5AKWtZ().ttFSkPuLE(LicenseRuntime.ServiceLocator.AfY5AKWtZ().AfY5AKWtZ());
+                                    LicenseRuntime.ServiceLocator.Instance().ReportFatal(LicenseRuntime.ServiceLocator.Instance().GetStatus());
                                 }
-                                if (LicenseRuntime.ServiceLocator.AfY5AKWtZ().x5xgAsPLv() == LicenseStatus.MessageEnvelope.Trial)
+                                if (LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.MessageEnvelope.Trial)
                                 {
-                                    LicenseRuntime.ServiceLocator.AfY5AKWtZ().WETOOvYKM(LicenseRuntime.ServiceLocator.AfY5AKWtZ().AfY5AKWtZ());
+                                    LicenseRuntime.ServiceLocator.Instance().ReportWarning(LicenseRuntime.ServiceLocator.Instance().GetStatus());
                                 }
 
                                 // Disposes the timer held by this context, so the expiry action is
@@ -648,7 +648,7 @@ namespace Licensing
                     // the tick that reaches the limit is also stored.
                     this.Record.LicenseCount++;
 
-                    LicenseRuntime.ServiceLocator.AfY5AKWtZ().mv3hmntLG(this.Record.LicenseCount);
+                    LicenseRuntime.ServiceLocator.Instance().SetMinutesUsed(this.Record.LicenseCount);
 
                     #region Save Data
 
@@ -717,14 +717,14 @@ namespace Licensing
                     // that takes the count to 10 expires the licence.
                     if (this.Record.LicenseCount >= this.Settings.qpNorc7n3)
                     {
-                        LicenseRuntime.ServiceLocator.AfY5AKWtZ().krepuDrTH(LicenseCommand.IHandler.Expired);
-                        if (LicenseRuntime.ServiceLocator.AfY5AKWtZ().x5xgAsPLv() == LicenseStatus.MessageEnvelope.Activated)
+                        LicenseRuntime.ServiceLocator.Instance().SetStatus(LicenseCommand.IHandler.Expired);
+                        if (LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.MessageEnvelope.Activated)
                         {
-                            LicenseRuntime.ServiceLocator.AfY5AKWtZ().ttFSkPuLE(LicenseRuntime.ServiceLocator.AfY5AKWtZ().AfY5AKWtZ());
+                            LicenseRuntime.ServiceLocator.Instance().ReportFatal(LicenseRuntime.ServiceLocator.Instance().GetStatus());
                         }
-                        if (LicenseRuntime.ServiceLocator.AfY5AKWtZ().x5xgAsPLv() == LicenseStatus.MessageEnvelope.Trial)
+                        if (LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.MessageEnvelope.Trial)
                         {
-                            LicenseRuntime.ServiceLocator.AfY5AKWtZ().WETOOvYKM(LicenseRuntime.ServiceLocator.AfY5AKWtZ().AfY5AKWtZ());
+                            LicenseRuntime.ServiceLocator.Instance().ReportWarning(LicenseRuntime.ServiceLocator.Instance().GetStatus());
                         }
 
                         this.Timer.Dispose();

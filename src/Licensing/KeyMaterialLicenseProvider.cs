@@ -393,26 +393,26 @@ namespace Licensing
            {
 
 
-             LicenseRuntime.ServiceLocator.AfY5AKWtZ().krepuDrTH( LicenseCommand.IHandler.CheckExpiry );
+             LicenseRuntime.ServiceLocator.Instance().SetStatus( LicenseCommand.IHandler.CheckExpiry );
 
 
-                if ( LicenseRuntime.ServiceLocator.AfY5AKWtZ().x5xgAsPLv() == LicenseStatus.MessageEnvelope.Fatal )
+                if ( LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.MessageEnvelope.Fatal )
                 {
 
-                 LicenseRuntime.ServiceLocator.AfY5AKWtZ().ttFSkPuLE
+                 LicenseRuntime.ServiceLocator.Instance().ReportFatal
                  (
-                 LicenseRuntime.ServiceLocator.AfY5AKWtZ().AfY5AKWtZ()
+                 LicenseRuntime.ServiceLocator.Instance().GetStatus()
 
                  );
 
                 }
 
-                if ( LicenseRuntime.ServiceLocator.AfY5AKWtZ().x5xgAsPLv() == LicenseStatus.MessageEnvelope.Warning )
+                if ( LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.MessageEnvelope.Warning )
                 {
 
-                 LicenseRuntime.ServiceLocator.AfY5AKWtZ().WETOOvYKM
+                 LicenseRuntime.ServiceLocator.Instance().ReportWarning
                  (
-                 LicenseRuntime.ServiceLocator.AfY5AKWtZ().AfY5AKWtZ()
+                 LicenseRuntime.ServiceLocator.Instance().GetStatus()
 
                  );
 

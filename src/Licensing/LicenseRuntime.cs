@@ -12,7 +12,7 @@ namespace Licensing
         {
             private static readonly LicenseRuntime Current = new LicenseRuntime();
 
-            internal static LicenseRuntime AfY5AKWtZ()
+            internal static LicenseRuntime Instance()
             {
                 return Current;
             }
@@ -23,19 +23,19 @@ namespace Licensing
         private int MinutesUsed;
 
         // Sets the status.
-        internal void krepuDrTH(LicenseCommand.IHandler status)
+        internal void SetStatus(LicenseCommand.IHandler status)
         {
             this.Status = status;
         }
 
         // The status last set.
-        internal LicenseCommand.IHandler AfY5AKWtZ()
+        internal LicenseCommand.IHandler GetStatus()
         {
             return this.Status;
         }
 
         // Where the current status is reported: an expiry goes to Fatal, anything else to Warning.
-        internal LicenseStatus.MessageEnvelope x5xgAsPLv()
+        internal LicenseStatus.MessageEnvelope Severity()
         {
             if (this.Status == LicenseCommand.IHandler.Expired)
             {
@@ -45,25 +45,25 @@ namespace Licensing
         }
 
         // Reports a status as fatal.
-        internal void ttFSkPuLE(LicenseCommand.IHandler status)
+        internal void ReportFatal(LicenseCommand.IHandler status)
         {
             Trace.TraceError(status.ToString());
         }
 
         // Reports a status as a warning.
-        internal void WETOOvYKM(LicenseCommand.IHandler status)
+        internal void ReportWarning(LicenseCommand.IHandler status)
         {
             Trace.TraceWarning(status.ToString());
         }
 
         // Days used, as the days checker counted them.
-        internal void qHkZYkaXW(int days)
+        internal void SetDaysUsed(int days)
         {
             this.DaysUsed = days;
         }
 
         // Minutes used, as the usage checker counted them.
-        internal void mv3hmntLG(int minutes)
+        internal void SetMinutesUsed(int minutes)
         {
             this.MinutesUsed = minutes;
         }
