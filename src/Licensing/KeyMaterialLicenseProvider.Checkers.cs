@@ -370,12 +370,12 @@ namespace Licensing
                         {
                             try
                             {
-                                LicenseRuntime.ServiceLocator.Instance().SetStatus(LicenseCommand.IHandler.Expired);
-                                if (LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.MessageEnvelope.Activated)
+                                LicenseRuntime.ServiceLocator.Instance().SetStatus(LicenseCommand.Status.Expired);
+                                if (LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.Level.Activated)
                                 {
                                     LicenseRuntime.ServiceLocator.Instance().ReportFatal(LicenseRuntime.ServiceLocator.Instance().GetStatus());
                                 }
-                                if (LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.MessageEnvelope.Trial)
+                                if (LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.Level.Trial)
                                 {
                                     LicenseRuntime.ServiceLocator.Instance().ReportWarning(LicenseRuntime.ServiceLocator.Instance().GetStatus());
                                 }
@@ -551,12 +551,12 @@ namespace Licensing
                         {
                             try
                             {
-                                LicenseRuntime.ServiceLocator.Instance().SetStatus(LicenseCommand.IHandler.Expired);
-                                if (LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.MessageEnvelope.Activated)
+                                LicenseRuntime.ServiceLocator.Instance().SetStatus(LicenseCommand.Status.Expired);
+                                if (LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.Level.Activated)
                                 {
                                     LicenseRuntime.ServiceLocator.Instance().ReportFatal(LicenseRuntime.ServiceLocator.Instance().GetStatus());
                                 }
-                                if (LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.MessageEnvelope.Trial)
+                                if (LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.Level.Trial)
                                 {
                                     LicenseRuntime.ServiceLocator.Instance().ReportWarning(LicenseRuntime.ServiceLocator.Instance().GetStatus());
                                 }
@@ -717,12 +717,12 @@ namespace Licensing
                     // that takes the count to 10 expires the licence.
                     if (this.Record.LicenseCount >= this.Settings.qpNorc7n3)
                     {
-                        LicenseRuntime.ServiceLocator.Instance().SetStatus(LicenseCommand.IHandler.Expired);
-                        if (LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.MessageEnvelope.Activated)
+                        LicenseRuntime.ServiceLocator.Instance().SetStatus(LicenseCommand.Status.Expired);
+                        if (LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.Level.Activated)
                         {
                             LicenseRuntime.ServiceLocator.Instance().ReportFatal(LicenseRuntime.ServiceLocator.Instance().GetStatus());
                         }
-                        if (LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.MessageEnvelope.Trial)
+                        if (LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.Level.Trial)
                         {
                             LicenseRuntime.ServiceLocator.Instance().ReportWarning(LicenseRuntime.ServiceLocator.Instance().GetStatus());
                         }

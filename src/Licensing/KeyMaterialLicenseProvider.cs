@@ -393,10 +393,10 @@ namespace Licensing
            {
 
 
-             LicenseRuntime.ServiceLocator.Instance().SetStatus( LicenseCommand.IHandler.CheckExpiry );
+             LicenseRuntime.ServiceLocator.Instance().SetStatus( LicenseCommand.Status.CheckExpiry );
 
 
-                if ( LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.MessageEnvelope.Fatal )
+                if ( LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.Level.Fatal )
                 {
 
                  LicenseRuntime.ServiceLocator.Instance().ReportFatal
@@ -407,7 +407,7 @@ namespace Licensing
 
                 }
 
-                if ( LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.MessageEnvelope.Warning )
+                if ( LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.Level.Warning )
                 {
 
                  LicenseRuntime.ServiceLocator.Instance().ReportWarning

@@ -18,40 +18,40 @@ namespace Licensing
             }
         }
 
-        private LicenseCommand.IHandler Status;
+        private LicenseCommand.Status Status;
         private int DaysUsed;
         private int MinutesUsed;
 
         // Sets the status.
-        internal void SetStatus(LicenseCommand.IHandler status)
+        internal void SetStatus(LicenseCommand.Status status)
         {
             this.Status = status;
         }
 
         // The status last set.
-        internal LicenseCommand.IHandler GetStatus()
+        internal LicenseCommand.Status GetStatus()
         {
             return this.Status;
         }
 
         // Where the current status is reported: an expiry goes to Fatal, anything else to Warning.
-        internal LicenseStatus.MessageEnvelope Severity()
+        internal LicenseStatus.Level Severity()
         {
-            if (this.Status == LicenseCommand.IHandler.Expired)
+            if (this.Status == LicenseCommand.Status.Expired)
             {
-                return LicenseStatus.MessageEnvelope.Fatal;
+                return LicenseStatus.Level.Fatal;
             }
-            return LicenseStatus.MessageEnvelope.Warning;
+            return LicenseStatus.Level.Warning;
         }
 
         // Reports a status as fatal.
-        internal void ReportFatal(LicenseCommand.IHandler status)
+        internal void ReportFatal(LicenseCommand.Status status)
         {
             Trace.TraceError(status.ToString());
         }
 
         // Reports a status as a warning.
-        internal void ReportWarning(LicenseCommand.IHandler status)
+        internal void ReportWarning(LicenseCommand.Status status)
         {
             Trace.TraceWarning(status.ToString());
         }
@@ -71,7 +71,7 @@ namespace Licensing
 
     internal static class LicenseCommand
     {
-        internal enum IHandler
+        internal enum Status
         {
             None = 0,
             // A checker found its lock run out.
@@ -82,7 +82,7 @@ namespace Licensing
 
     internal static class LicenseStatus
     {
-        internal enum MessageEnvelope
+        internal enum Level
         {
             Fatal = 0,
             Activated = 0,
