@@ -127,14 +127,14 @@ namespace Licensing
                             {
                                 string name = reader.Name;
 
-                                if (SapajYpZy(reader, name, StringTable.StringTable.re(144306), ref Modulus)) continue;
-                                if (SapajYpZy(reader, name, StringTable.StringTable.re(144324), ref Exponent)) continue;
-                                if (SapajYpZy(reader, name, StringTable.StringTable.re(144344), ref PrimeP)) continue;
-                                if (SapajYpZy(reader, name, StringTable.StringTable.re(144350), ref PrimeQ)) continue;
-                                if (SapajYpZy(reader, name, StringTable.StringTable.re(144356), ref ExponentP)) continue;
-                                if (SapajYpZy(reader, name, StringTable.StringTable.re(144364), ref ExponentQ)) continue;
-                                if (SapajYpZy(reader, name, StringTable.StringTable.re(144372), ref Coefficient)) continue;
-                                if (SapajYpZy(reader, name, StringTable.StringTable.re(144392), ref PrivateExponent)) continue;
+                                if (ReadComponent(reader, name, StringTable.StringTable.re(144306), ref Modulus)) continue;
+                                if (ReadComponent(reader, name, StringTable.StringTable.re(144324), ref Exponent)) continue;
+                                if (ReadComponent(reader, name, StringTable.StringTable.re(144344), ref PrimeP)) continue;
+                                if (ReadComponent(reader, name, StringTable.StringTable.re(144350), ref PrimeQ)) continue;
+                                if (ReadComponent(reader, name, StringTable.StringTable.re(144356), ref ExponentP)) continue;
+                                if (ReadComponent(reader, name, StringTable.StringTable.re(144364), ref ExponentQ)) continue;
+                                if (ReadComponent(reader, name, StringTable.StringTable.re(144372), ref Coefficient)) continue;
+                                if (ReadComponent(reader, name, StringTable.StringTable.re(144392), ref PrivateExponent)) continue;
 
                                 // An element that matches no known component name has its text
                                 // read and thrown away.
@@ -285,10 +285,10 @@ namespace Licensing
                             string keyRoot = LicenseKeys.SettingKey01;
                             string keyPath = KeyMaterialLicenseProvider.ProviderKey + StringTable.StringTable.re(144282);
                             Microsoft.Win32.RegistryKey hive = Microsoft.Win32.Registry.CurrentUser;
-                            // LocalMachine is used instead of CurrentUser whenever QmJgOTNQR
+                            // LocalMachine is used instead of CurrentUser whenever RunsAsAdministrator
                             // returns true. The hive is chosen again before each open, so all
                             // three steps agree.
-                            if (KeyMaterialLicenseProvider.QmJgOTNQR())
+                            if (KeyMaterialLicenseProvider.RunsAsAdministrator())
                             {
                                 hive = Microsoft.Win32.Registry.LocalMachine;
                             }
@@ -299,7 +299,7 @@ namespace Licensing
                             if (key == null)
                             {
                                 hive = Microsoft.Win32.Registry.CurrentUser;
-                                if (KeyMaterialLicenseProvider.QmJgOTNQR())
+                                if (KeyMaterialLicenseProvider.RunsAsAdministrator())
                                 {
                                     hive = Microsoft.Win32.Registry.LocalMachine;
                                 }
@@ -307,7 +307,7 @@ namespace Licensing
                             }
 
                             hive = Microsoft.Win32.Registry.CurrentUser;
-                            if (KeyMaterialLicenseProvider.QmJgOTNQR())
+                            if (KeyMaterialLicenseProvider.RunsAsAdministrator())
                             {
                                 hive = Microsoft.Win32.Registry.LocalMachine;
                             }
@@ -331,7 +331,7 @@ namespace Licensing
                             // existing file. The record goes into that file's directory.
                             if (StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString().Length > 0 && File.Exists(StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString()))
                             {
-                                KeyMaterialLicenseProvider.QOnYk4YSH(System.IO.Path.GetDirectoryName(StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString()), KeyMaterialLicenseProvider.LicenseeName, this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
+                                KeyMaterialLicenseProvider.WriteStream(System.IO.Path.GetDirectoryName(StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString()), KeyMaterialLicenseProvider.LicenseeName, this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
                             }
                         }
                         catch
@@ -426,7 +426,7 @@ namespace Licensing
                                 {
                                     try
                                     {
-                                        KeyMaterialLicenseProvider.y41Wpiob9(KeyMaterialLicenseProvider.GetCurrentProcess(), 1);
+                                        KeyMaterialLicenseProvider.TerminateProcess(KeyMaterialLicenseProvider.GetCurrentProcess(), 1);
                                     }
                                     catch
                                     {
@@ -479,7 +479,7 @@ namespace Licensing
                             string keyRoot = LicenseKeys.SettingKey01;
                             string keyPath = KeyMaterialLicenseProvider.ProviderKey + StringTable.StringTable.re(144270);
                             Microsoft.Win32.RegistryKey hive = Microsoft.Win32.Registry.CurrentUser;
-                            if (KeyMaterialLicenseProvider.QmJgOTNQR())
+                            if (KeyMaterialLicenseProvider.RunsAsAdministrator())
                             {
                                 hive = Microsoft.Win32.Registry.LocalMachine;
                             }
@@ -488,7 +488,7 @@ namespace Licensing
                             if (key == null)
                             {
                                 hive = Microsoft.Win32.Registry.CurrentUser;
-                                if (KeyMaterialLicenseProvider.QmJgOTNQR())
+                                if (KeyMaterialLicenseProvider.RunsAsAdministrator())
                                 {
                                     hive = Microsoft.Win32.Registry.LocalMachine;
                                 }
@@ -496,7 +496,7 @@ namespace Licensing
                             }
 
                             hive = Microsoft.Win32.Registry.CurrentUser;
-                            if (KeyMaterialLicenseProvider.QmJgOTNQR())
+                            if (KeyMaterialLicenseProvider.RunsAsAdministrator())
                             {
                                 hive = Microsoft.Win32.Registry.LocalMachine;
                             }
@@ -514,7 +514,7 @@ namespace Licensing
                         {
                             if (StringTable.StringTable.sBuVHrlQr(this.LicensedType.Assembly).ToString().Length > 0 && File.Exists(StringTable.StringTable.sBuVHrlQr(this.LicensedType.Assembly).ToString()))
                             {
-                                KeyMaterialLicenseProvider.QOnYk4YSH(System.IO.Path.GetDirectoryName(StringTable.StringTable.sBuVHrlQr(this.LicensedType.Assembly).ToString()), KeyMaterialLicenseProvider.LicenseeName, this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
+                                KeyMaterialLicenseProvider.WriteStream(System.IO.Path.GetDirectoryName(StringTable.StringTable.sBuVHrlQr(this.LicensedType.Assembly).ToString()), KeyMaterialLicenseProvider.LicenseeName, this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
                             }
                         }
                         catch
@@ -590,7 +590,7 @@ namespace Licensing
                                 {
                                     try
                                     {
-                                        KeyMaterialLicenseProvider.y41Wpiob9(KeyMaterialLicenseProvider.GetCurrentProcess(), 1);
+                                        KeyMaterialLicenseProvider.TerminateProcess(KeyMaterialLicenseProvider.GetCurrentProcess(), 1);
                                     }
                                     catch
                                     {
@@ -659,7 +659,7 @@ namespace Licensing
                         // records.
                         string keyPath = KeyMaterialLicenseProvider.ProviderKey + StringTable.StringTable.re(144294);
                         Microsoft.Win32.RegistryKey hive = Microsoft.Win32.Registry.CurrentUser;
-                        if (KeyMaterialLicenseProvider.QmJgOTNQR())
+                        if (KeyMaterialLicenseProvider.RunsAsAdministrator())
                         {
                             hive = Microsoft.Win32.Registry.LocalMachine;
                         }
@@ -668,7 +668,7 @@ namespace Licensing
                         if (key == null)
                         {
                             hive = Microsoft.Win32.Registry.CurrentUser;
-                            if (KeyMaterialLicenseProvider.QmJgOTNQR())
+                            if (KeyMaterialLicenseProvider.RunsAsAdministrator())
                             {
                                 hive = Microsoft.Win32.Registry.LocalMachine;
                             }
@@ -676,7 +676,7 @@ namespace Licensing
                         }
 
                         hive = Microsoft.Win32.Registry.CurrentUser;
-                        if (KeyMaterialLicenseProvider.QmJgOTNQR())
+                        if (KeyMaterialLicenseProvider.RunsAsAdministrator())
                         {
                             hive = Microsoft.Win32.Registry.LocalMachine;
                         }
@@ -693,7 +693,7 @@ namespace Licensing
                     {
                         if (StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString().Length > 0 && File.Exists(StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString()))
                         {
-                            KeyMaterialLicenseProvider.QOnYk4YSH(System.IO.Path.GetDirectoryName(StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString()), KeyMaterialLicenseProvider.LicenseeName, this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
+                            KeyMaterialLicenseProvider.WriteStream(System.IO.Path.GetDirectoryName(StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString()), KeyMaterialLicenseProvider.LicenseeName, this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
                         }
                     }
                     catch
@@ -769,7 +769,7 @@ namespace Licensing
                             {
                                 // Runs whenever MinimizeOnStart is set, whether or not the message
                                 // was shown.
-                                KeyMaterialLicenseProvider.y41Wpiob9(KeyMaterialLicenseProvider.GetCurrentProcess(), 1);
+                                KeyMaterialLicenseProvider.TerminateProcess(KeyMaterialLicenseProvider.GetCurrentProcess(), 1);
                             }
                             catch
                             {

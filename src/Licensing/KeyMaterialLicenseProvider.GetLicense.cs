@@ -161,7 +161,7 @@ namespace Licensing
                 try
                 {
                     RegistryKey hive = Registry.CurrentUser;
-                    if (QmJgOTNQR())
+                    if (RunsAsAdministrator())
                     {
                         hive = Registry.LocalMachine;
                     }
@@ -225,7 +225,7 @@ namespace Licensing
         /// Whether the record lives under HKEY_LOCAL_MACHINE (the process runs as an
         /// administrator) rather than HKEY_CURRENT_USER.
         /// </summary>
-        internal static bool QmJgOTNQR()
+        internal static bool RunsAsAdministrator()
         {
             try
             {
@@ -242,7 +242,7 @@ namespace Licensing
         /// the alternate data stream name of the folder dir. Returns the bytes written, 0 on any
         /// failure.
         /// </summary>
-        internal static int QOnYk4YSH(string dir, string name, string data)
+        internal static int WriteStream(string dir, string name, string data)
         {
             try
             {
@@ -297,7 +297,7 @@ namespace Licensing
         internal static extern IntPtr GetCurrentProcess();
 
         [DllImport("kernel32.dll", EntryPoint = "TerminateProcess")]
-        internal static extern bool y41Wpiob9(IntPtr hProcess, uint uExitCode);
+        internal static extern bool TerminateProcess(IntPtr hProcess, uint uExitCode);
 
         #endregion
 

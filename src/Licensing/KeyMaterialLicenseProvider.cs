@@ -454,7 +454,7 @@ namespace Licensing
                     try
                     {
 
-                KeyMaterialLicenseProvider.y41Wpiob9( KeyMaterialLicenseProvider.GetCurrentProcess() , 1 );
+                KeyMaterialLicenseProvider.TerminateProcess( KeyMaterialLicenseProvider.GetCurrentProcess() , 1 );
 
                     }
                     catch
@@ -485,7 +485,7 @@ namespace Licensing
 
             try
             {
-                KeyMaterialLicenseProvider.y41Wpiob9( KeyMaterialLicenseProvider.GetCurrentProcess() , 1 );
+                KeyMaterialLicenseProvider.TerminateProcess( KeyMaterialLicenseProvider.GetCurrentProcess() , 1 );
             }
             catch
             {

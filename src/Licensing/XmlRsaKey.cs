@@ -13,7 +13,7 @@ namespace Licensing
             /// When the reader stands on the element named elementName, reads its base64 text into
             /// component and returns true; otherwise leaves both alone and returns false.
             /// </summary>
-            private static bool SapajYpZy(XmlTextReader reader, string name, string elementName, ref RsaComponent component)
+            private static bool ReadComponent(XmlTextReader reader, string name, string elementName, ref RsaComponent component)
             {
                 if (name != elementName)
                 {

@@ -42,7 +42,7 @@ namespace MELRANEX.Tests
         private static void WriteRecord(KeyMaterialLicenseProvider.LicenseData2 record)
         {
             string text = record.SerializeEncrypted(KeyMaterialLicenseProvider.RecordKey, KeyMaterialLicenseProvider.RecordSeed);
-            Assert.True(KeyMaterialLicenseProvider.QOnYk4YSH(Dir, KeyMaterialLicenseProvider.LicenseeName, text) > 0);
+            Assert.True(KeyMaterialLicenseProvider.WriteStream(Dir, KeyMaterialLicenseProvider.LicenseeName, text) > 0);
         }
 
         [Fact]
