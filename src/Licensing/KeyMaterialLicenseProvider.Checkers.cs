@@ -363,10 +363,10 @@ namespace Licensing
                         this.Parent.AttemptCount++;
                         this.RunCount++;
 
-                        // When Lupm4lUTU is set, the action fires only on the tick where RunCount
+                        // When ActAtThreshold is set, the action fires only on the tick where RunCount
                         // equals Threshold exactly. Otherwise it fires on the first tick over the
                         // limit, as long as RunCount started at zero or more.
-                        if (this.Settings.Lupm4lUTU && this.Threshold == this.RunCount || !this.Settings.Lupm4lUTU && this.RunCount > 0)
+                        if (this.Settings.ActAtThreshold && this.Threshold == this.RunCount || !this.Settings.ActAtThreshold && this.RunCount > 0)
                         {
                             try
                             {
@@ -547,7 +547,7 @@ namespace Licensing
 
                         // Same trigger rule as the days checker, here using RetryCount and
                         // AttemptCount.
-                        if (this.Settings.Lupm4lUTU && this.RetryCount == this.AttemptCount || !this.Settings.Lupm4lUTU && this.AttemptCount > 0)
+                        if (this.Settings.ActAtThreshold && this.RetryCount == this.AttemptCount || !this.Settings.ActAtThreshold && this.AttemptCount > 0)
                         {
                             try
                             {
@@ -715,7 +715,7 @@ namespace Licensing
 
                     // Reaching the limit counts, not only passing it. With a limit of 10, the tick
                     // that takes the count to 10 expires the licence.
-                    if (this.Record.LicenseCount >= this.Settings.qpNorc7n3)
+                    if (this.Record.LicenseCount >= this.Settings.MinutesAllowed)
                     {
                         LicenseRuntime.ServiceLocator.Instance().SetStatus(LicenseCommand.Status.Expired);
                         if (LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.Level.Activated)
@@ -735,7 +735,7 @@ namespace Licensing
                         {
                             // Clamped at zero because the count can already be past the limit. A
                             // limit of 10 with a count of 12 shows 0.
-                            int remaining = this.Settings.qpNorc7n3 - this.Record.LicenseCount;
+                            int remaining = this.Settings.MinutesAllowed - this.Record.LicenseCount;
                             if (remaining < 0)
                             {
                                 remaining = 0;
@@ -743,7 +743,7 @@ namespace Licensing
 
                             string message = this.Settings.ResellerId;
                             message = message.Replace(LicenseKeys.SettingKey22, this.Record.LicenseCount.ToString());
-                            message = message.Replace(LicenseKeys.SettingKey23, this.Settings.qpNorc7n3.ToString());
+                            message = message.Replace(LicenseKeys.SettingKey23, this.Settings.MinutesAllowed.ToString());
                             message = message.Replace(LicenseKeys.SettingKey14, remaining.ToString());
 
                             if (this.Settings.MinimizeOnStart)

@@ -88,8 +88,8 @@ namespace Licensing
 
                 bool daysLock = settings.GraceDays > 0;
                 bool dateLock = settings.ExpirationDate != DateTime.MinValue;
-                bool usageLock = settings.qpNorc7n3 > 0;
-                bool sessionLock = settings.xItsh5XlE > 0;
+                bool usageLock = settings.MinutesAllowed > 0;
+                bool sessionLock = settings.SessionMinutes > 0;
 
                 // The same limits that the checkers' ticks apply, counting the days since the
                 // record was last saved and the later of now and the latest time seen.
@@ -101,13 +101,13 @@ namespace Licensing
                 {
                     return null;
                 }
-                if (usageLock && record.LicenseCount >= settings.qpNorc7n3)
+                if (usageLock && record.LicenseCount >= settings.MinutesAllowed)
                 {
                     return null;
                 }
 
                 // The days and date checkers count each other's over-limit ticks, so both exist
-                // whichever of them is on. A threshold of 1 makes Lupm4lUTU act once, on the first
+                // whichever of them is on. A threshold of 1 makes ActAtThreshold act once, on the first
                 // tick past either limit.
                 ActivationContext dates = new ActivationContext(settings, record, type, RecordKey, RecordSeed);
                 DaysElapsedState days = new DaysElapsedState(settings, record, type, RecordKey, RecordSeed);
@@ -133,7 +133,7 @@ namespace Licensing
                 if (sessionLock)
                 {
                     LicenseChecker session = new LicenseChecker(settings, type.Assembly);
-                    session.ReminderTimer = new System.Threading.Timer(new TimerCallback(session.CheckLicense), null, checked(settings.xItsh5XlE * 60000), Timeout.Infinite);
+                    session.ReminderTimer = new System.Threading.Timer(new TimerCallback(session.CheckLicense), null, checked(settings.SessionMinutes * 60000), Timeout.Infinite);
                 }
 
                 license = new TrialLicense(type, saved ?? "");

@@ -46,7 +46,7 @@ namespace Licensing
 
             // When set, a checker past its limit acts only on the tick where the over-limit count
             // that the days and date checkers share reaches its threshold.
-            internal bool Lupm4lUTU;
+            internal bool ActAtThreshold;
             // When a lock runs out: disable the main window and arm the reminder before the
             // message, then end the process.
             internal bool MinimizeOnStart;
@@ -61,14 +61,14 @@ namespace Licensing
             internal bool IsPrepaid;
             internal string LicenseeEmail = "";
 
-            // Total-minutes lock: on when qpNorc7n3 is above 0. IsEducational shows ResellerId.
-            internal int qpNorc7n3;
+            // Total-minutes lock: on when MinutesAllowed is above 0. IsEducational shows ResellerId.
+            internal int MinutesAllowed;
             internal bool IsEducational;
             internal string ResellerId = "";
 
-            // Session-minutes lock: on when xItsh5XlE (minutes per session) is above 0.
+            // Session-minutes lock: on when SessionMinutes (minutes per session) is above 0.
             // ShowReminderMessage shows ReminderMessage.
-            internal int xItsh5XlE;
+            internal int SessionMinutes;
             internal bool ShowReminderMessage;
             internal string ReminderMessage = "";
 
