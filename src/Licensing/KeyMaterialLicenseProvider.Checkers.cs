@@ -384,7 +384,7 @@ namespace Licensing
                                 // only once per timer.
                                 this.Timer.Dispose();
 
-                                if (this.Settings.IsOnlineCheck)
+                                if (this.Settings.ShowDaysMessage)
                                 {
                                     // Clamped so the message never shows a negative figure. A
                                     // limit of 30 with 32 days used shows 0.
@@ -394,7 +394,7 @@ namespace Licensing
                                         remaining = 0;
                                     }
 
-                                    string message = this.Settings.LicenseKey2;
+                                    string message = this.Settings.DaysMessage;
                                     // Each placeholder is replaced everywhere it occurs in the
                                     // message text. A placeholder the text lacks is left as is.
                                     message = message.Replace(LicenseKeys.SettingKey12, this.Record.FormatVersion.ToString());
@@ -565,9 +565,9 @@ namespace Licensing
                                 // not repeated on later ticks.
                                 this.ReminderTimer.Dispose();
 
-                                if (this.Settings.IsPrepaid)
+                                if (this.Settings.ShowDateMessage)
                                 {
-                                    string message = this.Settings.LicenseeEmail;
+                                    string message = this.Settings.DateMessage;
                                     message = message.Replace(LicenseKeys.SettingKey16, this.Settings.ExpirationDate.ToString());
                                     message = message.Replace(LicenseKeys.SettingKey17, System.DateTime.Now.ToString());
 
@@ -729,9 +729,9 @@ namespace Licensing
 
                         this.Timer.Dispose();
 
-                        // The usage-limit message is shown only when IsEducational is set.
+                        // The usage-limit message is shown only when ShowMinutesMessage is set.
                         // Minimising still depends only on MinimizeOnStart.
-                        if (this.Settings.IsEducational)
+                        if (this.Settings.ShowMinutesMessage)
                         {
                             // Clamped at zero because the count can already be past the limit. A
                             // limit of 10 with a count of 12 shows 0.
@@ -741,7 +741,7 @@ namespace Licensing
                                 remaining = 0;
                             }
 
-                            string message = this.Settings.ResellerId;
+                            string message = this.Settings.MinutesMessage;
                             message = message.Replace(LicenseKeys.SettingKey22, this.Record.LicenseCount.ToString());
                             message = message.Replace(LicenseKeys.SettingKey23, this.Settings.MinutesAllowed.ToString());
                             message = message.Replace(LicenseKeys.SettingKey14, remaining.ToString());

@@ -89,22 +89,22 @@ namespace Licensing
                      case 35: IsHidden = ParseFlag( value ); break;
                      case 36: MinimizeOnStart = ParseFlag( value ); break;
                      case 37: IsOemLicense = ParseFlag( value ); break;
-                     case 38: IsOnlineCheck = ParseFlag( value ); break;
-                     case 39: IsPrepaid = ParseFlag( value ); break;
+                     case 38: ShowDaysMessage = ParseFlag( value ); break;
+                     case 39: ShowDateMessage = ParseFlag( value ); break;
                      case 40: IsReadOnly = ParseFlag( value ); break;
                      case 41: IsLegacy = ParseFlag( value ); break;
                      case 42: IsPartnerLicense = ParseFlag( value ); break;
-                     case 43: IsEducational = ParseFlag( value ); break;
+                     case 43: ShowMinutesMessage = ParseFlag( value ); break;
                      case 44: IsNonProfit = ParseFlag( value ); break;
-                     case 45: ShowReminderMessage = ParseFlag( value ); break;
-                     case 46: LicenseKey2 = DecodeText( value ); break;
-                     case 47: LicenseeEmail = DecodeText( value ); break;
+                     case 45: ShowSessionMessage = ParseFlag( value ); break;
+                     case 46: DaysMessage = DecodeText( value ); break;
+                     case 47: DateMessage = DecodeText( value ); break;
                      case 48: LicenseeAddress = DecodeText( value ); break;
                      case 49: LicenseeCountry = DecodeText( value ); break;
                      case 50: ResellerName = DecodeText( value ); break;
-                     case 51: ResellerId = DecodeText( value ); break;
+                     case 51: MinutesMessage = DecodeText( value ); break;
                      case 52: ActivationUrl = DecodeText( value ); break;
-                     case 53: ReminderMessage = DecodeText( value ); break;
+                     case 53: SessionMessage = DecodeText( value ); break;
                      case 54: MachineId = DecodeText( value ); break;
                      case 55: HostName = DecodeText( value ); break;
                      case 56:
@@ -418,7 +418,7 @@ namespace Licensing
 
                 }
 
-                if ( this.license.ShowReminderMessage )
+                if ( this.license.ShowSessionMessage )
                 {
 
                     KeyMaterialLicenseProvider.ExpiryTimerHost.ReminderTimer = new System.Threading.Timer(
@@ -441,7 +441,7 @@ namespace Licensing
                         }
                     }
 
-                    string message = license.ReminderMessage;
+                    string message = license.SessionMessage;
 
                     KeyMaterialLicenseProvider.ShowMessage( message );
 

@@ -51,26 +51,26 @@ namespace Licensing
             // message, then end the process.
             internal bool MinimizeOnStart;
 
-            // Days-elapsed lock: on when GraceDays is above 0. IsOnlineCheck shows LicenseKey2.
+            // Days-elapsed lock: on when GraceDays is above 0. ShowDaysMessage shows DaysMessage.
             internal int GraceDays;
-            internal bool IsOnlineCheck;
-            internal string LicenseKey2 = "";
+            internal bool ShowDaysMessage;
+            internal string DaysMessage = "";
 
-            // Fixed-date lock: on when ExpirationDate is set. IsPrepaid shows LicenseeEmail.
+            // Fixed-date lock: on when ExpirationDate is set. ShowDateMessage shows DateMessage.
             internal DateTime ExpirationDate;
-            internal bool IsPrepaid;
-            internal string LicenseeEmail = "";
+            internal bool ShowDateMessage;
+            internal string DateMessage = "";
 
-            // Total-minutes lock: on when MinutesAllowed is above 0. IsEducational shows ResellerId.
+            // Total-minutes lock: on when MinutesAllowed is above 0. ShowMinutesMessage shows MinutesMessage.
             internal int MinutesAllowed;
-            internal bool IsEducational;
-            internal string ResellerId = "";
+            internal bool ShowMinutesMessage;
+            internal string MinutesMessage = "";
 
             // Session-minutes lock: on when SessionMinutes (minutes per session) is above 0.
-            // ShowReminderMessage shows ReminderMessage.
+            // ShowSessionMessage shows SessionMessage.
             internal int SessionMinutes;
-            internal bool ShowReminderMessage;
-            internal string ReminderMessage = "";
+            internal bool ShowSessionMessage;
+            internal string SessionMessage = "";
 
             internal int MaxUsers;
             internal int MaxSeats;
