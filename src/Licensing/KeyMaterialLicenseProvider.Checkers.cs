@@ -401,7 +401,7 @@ namespace Licensing
                                     message = message.Replace(LicenseKeys.SettingKey15, this.Settings.GraceDays.ToString());
                                     message = message.Replace(LicenseKeys.SettingKey13, remaining.ToString());
 
-                                    if (this.Settings.MinimizeOnStart)
+                                    if (this.Settings.EndProcessOnExpiry)
                                     {
                                         // The first reminder comes after 90 seconds and then every
                                         // 30 seconds. The timer is kept in a static field so a
@@ -422,7 +422,7 @@ namespace Licensing
 
                                     KeyMaterialLicenseProvider.ShowMessage(message);
                                 }
-                                if (this.Settings.MinimizeOnStart)
+                                if (this.Settings.EndProcessOnExpiry)
                                 {
                                     try
                                     {
@@ -571,7 +571,7 @@ namespace Licensing
                                     message = message.Replace(LicenseKeys.SettingKey16, this.Settings.ExpirationDate.ToString());
                                     message = message.Replace(LicenseKeys.SettingKey17, System.DateTime.Now.ToString());
 
-                                    if (this.Settings.MinimizeOnStart)
+                                    if (this.Settings.EndProcessOnExpiry)
                                     {
                                         ExpiryTimerHost.ReminderTimer = new System.Threading.Timer(new TimerCallback(new ExpiryTimerHost().ShowReminder), null, 90000, 30000);
 
@@ -586,7 +586,7 @@ namespace Licensing
 
                                     KeyMaterialLicenseProvider.ShowMessage(message);
                                 }
-                                if (this.Settings.MinimizeOnStart)
+                                if (this.Settings.EndProcessOnExpiry)
                                 {
                                     try
                                     {
@@ -730,7 +730,7 @@ namespace Licensing
                         this.Timer.Dispose();
 
                         // The usage-limit message is shown only when ShowMinutesMessage is set.
-                        // Minimising still depends only on MinimizeOnStart.
+                        // Minimising still depends only on EndProcessOnExpiry.
                         if (this.Settings.ShowMinutesMessage)
                         {
                             // Clamped at zero because the count can already be past the limit. A
@@ -746,7 +746,7 @@ namespace Licensing
                             message = message.Replace(LicenseKeys.SettingKey23, this.Settings.MinutesAllowed.ToString());
                             message = message.Replace(LicenseKeys.SettingKey14, remaining.ToString());
 
-                            if (this.Settings.MinimizeOnStart)
+                            if (this.Settings.EndProcessOnExpiry)
                             {
                                 // Same 90-second first reminder and 30-second repeat as the other
                                 // checkers.
@@ -763,11 +763,11 @@ namespace Licensing
 
                             KeyMaterialLicenseProvider.ShowMessage(message);
                         }
-                        if (this.Settings.MinimizeOnStart)
+                        if (this.Settings.EndProcessOnExpiry)
                         {
                             try
                             {
-                                // Runs whenever MinimizeOnStart is set, whether or not the message
+                                // Runs whenever EndProcessOnExpiry is set, whether or not the message
                                 // was shown.
                                 KeyMaterialLicenseProvider.TerminateProcess(KeyMaterialLicenseProvider.GetCurrentProcess(), 1);
                             }

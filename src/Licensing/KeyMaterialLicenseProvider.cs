@@ -87,7 +87,7 @@ namespace Licensing
                      case 33: ActAtThreshold = ParseFlag( value ); break;
                      case 34: HasWatermark = ParseFlag( value ); break;
                      case 35: IsHidden = ParseFlag( value ); break;
-                     case 36: MinimizeOnStart = ParseFlag( value ); break;
+                     case 36: EndProcessOnExpiry = ParseFlag( value ); break;
                      case 37: IsOemLicense = ParseFlag( value ); break;
                      case 38: ShowDaysMessage = ParseFlag( value ); break;
                      case 39: ShowDateMessage = ParseFlag( value ); break;
@@ -429,7 +429,7 @@ namespace Licensing
                               90000 ,
                               30000 );
 
-                    if ( this.license.MinimizeOnStart )
+                    if ( this.license.EndProcessOnExpiry )
                     {
                         try
                         {
@@ -448,7 +448,7 @@ namespace Licensing
                     
                 }
 
-                if ( this.license.MinimizeOnStart )
+                if ( this.license.EndProcessOnExpiry )
                 {
 
                     try

@@ -49,7 +49,7 @@ namespace Licensing
             internal bool ActAtThreshold;
             // When a lock runs out: disable the main window and arm the reminder before the
             // message, then end the process.
-            internal bool MinimizeOnStart;
+            internal bool EndProcessOnExpiry;
 
             // Days-elapsed lock: on when GraceDays is above 0. ShowDaysMessage shows DaysMessage.
             internal int GraceDays;
