@@ -219,7 +219,7 @@ namespace Licensing
         class DaysElapsedState
         {
             readonly private LicenseData Settings;
-            readonly private LicenseData2 Record;
+            readonly private TrialRecord Record;
             public int Threshold;
             public int RunCount;
             public System.Threading.Timer Timer;
@@ -234,7 +234,7 @@ namespace Licensing
             /// The record and key material are held as given, so changes to the record during a
             /// tick are seen by whoever else holds it.
             /// </summary>
-            public DaysElapsedState(LicenseData settings, LicenseData2 record, System.Type hostType, byte[] keyMaterial, byte[] seed)
+            public DaysElapsedState(LicenseData settings, TrialRecord record, System.Type hostType, byte[] keyMaterial, byte[] seed)
             {
                 // These empty arrays are replaced straight away by the arguments below.
                 this.KeyMaterial = new byte[] { };
@@ -617,14 +617,14 @@ namespace Licensing
         {
             public System.Threading.Timer Timer;
             readonly private LicenseData Settings;
-            readonly private LicenseData2 Record;
+            readonly private TrialRecord Record;
             readonly private Type HostType;
             readonly private byte[] KeyMaterial;
             readonly private byte[] Seed;
 
             #region Constructor
 
-            public UsageCountState(LicenseData settings, LicenseData2 record, Type hostType, byte[] keyMaterial, byte[] seed)
+            public UsageCountState(LicenseData settings, TrialRecord record, Type hostType, byte[] keyMaterial, byte[] seed)
             {
                 this.KeyMaterial = new byte[] { };
                 this.Seed = new byte[] { };

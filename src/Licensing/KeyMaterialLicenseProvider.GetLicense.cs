@@ -78,10 +78,10 @@ namespace Licensing
                     }
                 }
 
-                LicenseData2 record = LoadRecord(type, RecordKey, RecordSeed);
+                TrialRecord record = LoadRecord(type, RecordKey, RecordSeed);
                 if (record == null)
                 {
-                    record = new LicenseData2();
+                    record = new TrialRecord();
                     record.ExpiryDate = DateTime.Today;
                     record.IssueDate = DateTime.Now;
                 }
@@ -151,7 +151,7 @@ namespace Licensing
         /// the three checkers, the stream beside the host assembly, the file under the common
         /// application data folder) and merges them. Null when none can be read.
         /// </summary>
-        internal static LicenseData2 LoadRecord(Type hostType, byte[] keyMaterial, byte[] seed)
+        internal static TrialRecord LoadRecord(Type hostType, byte[] keyMaterial, byte[] seed)
         {
             List<string> texts = new List<string>();
 
@@ -197,10 +197,10 @@ namespace Licensing
             {
             }
 
-            LicenseData2 record = null;
+            TrialRecord record = null;
             foreach (string text in texts)
             {
-                LicenseData2 stored = text == null ? null : LicenseData2.DeserializeEncrypted(text, keyMaterial, seed);
+                TrialRecord stored = text == null ? null : TrialRecord.DeserializeEncrypted(text, keyMaterial, seed);
                 if (stored == null)
                 {
                     continue;

@@ -349,12 +349,12 @@ namespace Licensing
          internal int AttemptCount;
          internal DaysElapsedState DaysChecker;
          private LicenseData Settings;
-         private LicenseData2 Record;
+         private TrialRecord Record;
          private System.Type LicensedType;
          private byte[] KeyMaterial;
          private byte[] Seed;
 
-         public ActivationContext( LicenseData settings , LicenseData2 record , System.Type licensedType , byte[] keyMaterial , byte[] seed )
+         public ActivationContext( LicenseData settings , TrialRecord record , System.Type licensedType , byte[] keyMaterial , byte[] seed )
          {
             this.KeyMaterial = new byte[0];
 

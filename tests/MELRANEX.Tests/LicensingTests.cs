@@ -39,7 +39,7 @@ namespace MELRANEX.Tests
             return new SettingsContext(Convert.ToBase64String(data));
         }
 
-        private static void WriteRecord(KeyMaterialLicenseProvider.LicenseData2 record)
+        private static void WriteRecord(KeyMaterialLicenseProvider.TrialRecord record)
         {
             string text = record.SerializeEncrypted(KeyMaterialLicenseProvider.RecordKey, KeyMaterialLicenseProvider.RecordSeed);
             Assert.True(KeyMaterialLicenseProvider.WriteStream(Dir, KeyMaterialLicenseProvider.LicenseeName, text) > 0);
@@ -57,7 +57,7 @@ namespace MELRANEX.Tests
             Assert.NotNull(new KeyMaterialLicenseProvider().GetLicense(DaysLock(30), typeof(Licensed), null, true));
             try
             {
-                WriteRecord(new KeyMaterialLicenseProvider.LicenseData2 { FormatVersion = 31, ExpiryDate = DateTime.Today, IssueDate = DateTime.Now });
+                WriteRecord(new KeyMaterialLicenseProvider.TrialRecord { FormatVersion = 31, ExpiryDate = DateTime.Today, IssueDate = DateTime.Now });
                 Assert.Null(new KeyMaterialLicenseProvider().GetLicense(DaysLock(30), typeof(Licensed), null, true));
             }
             finally
@@ -72,8 +72,8 @@ namespace MELRANEX.Tests
             DateTime day = new DateTime(2020, 1, 2), seen = new DateTime(2021, 3, 4, 5, 6, 7);
             try
             {
-                WriteRecord(new KeyMaterialLicenseProvider.LicenseData2 { FormatVersion = 7, ExpiryDate = day, IssueDate = seen, LicenseCount = 12 });
-                KeyMaterialLicenseProvider.LicenseData2 loaded = KeyMaterialLicenseProvider.LoadRecord(typeof(Licensed), KeyMaterialLicenseProvider.RecordKey, KeyMaterialLicenseProvider.RecordSeed);
+                WriteRecord(new KeyMaterialLicenseProvider.TrialRecord { FormatVersion = 7, ExpiryDate = day, IssueDate = seen, LicenseCount = 12 });
+                KeyMaterialLicenseProvider.TrialRecord loaded = KeyMaterialLicenseProvider.LoadRecord(typeof(Licensed), KeyMaterialLicenseProvider.RecordKey, KeyMaterialLicenseProvider.RecordSeed);
                 Assert.Equal(new object[] { 7, day, seen, 12 }, new object[] { loaded.FormatVersion, loaded.ExpiryDate, loaded.IssueDate, loaded.LicenseCount });
             }
             finally

@@ -10,7 +10,7 @@ namespace Licensing
         /// The trial record that the checkers keep: days and minutes used and the dates they were
         /// counted from. It is stored encrypted in the registry and in two files.
         /// </summary>
-        internal class LicenseData2
+        internal class TrialRecord
         {
             // Days used.
             internal int FormatVersion;
@@ -39,7 +39,7 @@ namespace Licensing
             /// <summary>
             /// Reads what SerializeEncrypted wrote. Returns null when the text can't be read.
             /// </summary>
-            internal static LicenseData2 DeserializeEncrypted(string text, byte[] key, byte[] iv)
+            internal static TrialRecord DeserializeEncrypted(string text, byte[] key, byte[] iv)
             {
                 try
                 {
@@ -48,7 +48,7 @@ namespace Licensing
                     byte[] data = rijndael.CreateDecryptor(key, iv).TransformFinalBlock(cipher, 0, cipher.Length);
 
                     BinaryReader reader = new BinaryReader(new MemoryStream(data));
-                    LicenseData2 record = new LicenseData2();
+                    TrialRecord record = new TrialRecord();
                     record.FormatVersion = reader.ReadInt32();
                     record.ExpiryDate = new DateTime(reader.ReadInt64());
                     record.IssueDate = new DateTime(reader.ReadInt64());
@@ -66,7 +66,7 @@ namespace Licensing
             /// Takes the furthest value of each field, so a store that was reset or deleted does not
             /// give back used time.
             /// </summary>
-            internal void Merge(LicenseData2 other)
+            internal void Merge(TrialRecord other)
             {
                 this.FormatVersion = Math.Max(this.FormatVersion, other.FormatVersion);
                 this.LicenseCount = Math.Max(this.LicenseCount, other.LicenseCount);
