@@ -257,22 +257,22 @@ namespace Licensing
                     // licence record and writes the stored copies.
                     System.Threading.Monitor.Enter(KeyMaterialLicenseProvider.SyncRoot);
 
-                    int previousDays = this.Record.FormatVersion;
+                    int previousDays = this.Record.DaysUsed;
 
-                    // The test holds whenever the whole-day gap between now and ExpiryDate is
-                    // non-zero, since previousDays was just read from FormatVersion. Math.Abs
+                    // The test holds whenever the whole-day gap between now and LastDayCounted is
+                    // non-zero, since previousDays was just read from DaysUsed. Math.Abs
                     // makes a clock set backwards add days just as a clock moving forward does.
-                    if (previousDays != this.Record.FormatVersion + Math.Abs(DateTime.Now.Subtract(this.Record.ExpiryDate).Days))
+                    if (previousDays != this.Record.DaysUsed + Math.Abs(DateTime.Now.Subtract(this.Record.LastDayCounted).Days))
                     {
                         // Adds the gap to the running day total. For example, a total of 3 with
-                        // ExpiryDate two days ago becomes 5.
-                        this.Record.FormatVersion += Math.Abs(DateTime.Now.Subtract(this.Record.ExpiryDate).Days);
+                        // LastDayCounted two days ago becomes 5.
+                        this.Record.DaysUsed += Math.Abs(DateTime.Now.Subtract(this.Record.LastDayCounted).Days);
 
                         // Resets the reference point to midnight today, so later ticks on the same
                         // day find a zero gap and neither add days nor save again.
-                        this.Record.ExpiryDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
+                        this.Record.LastDayCounted = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
 
-                        LicenseRuntime.ServiceLocator.Instance().SetDaysUsed(this.Record.FormatVersion);
+                        LicenseRuntime.ServiceLocator.Instance().SetDaysUsed(this.Record.DaysUsed);
 
 
                         #region Save Data
@@ -358,7 +358,7 @@ namespace Licensing
 
                     // The grace period runs out only once the day total is strictly greater than
                     // GraceDays, so the last allowed day still passes.
-                    if (this.Record.FormatVersion > this.Settings.GraceDays)
+                    if (this.Record.DaysUsed > this.Settings.GraceDays)
                     {
                         this.Parent.AttemptCount++;
                         this.RunCount++;
@@ -388,7 +388,7 @@ namespace Licensing
                                 {
                                     // Clamped so the message never shows a negative figure. A
                                     // limit of 30 with 32 days used shows 0.
-                                    int remaining = this.Settings.GraceDays - this.Record.FormatVersion;
+                                    int remaining = this.Settings.GraceDays - this.Record.DaysUsed;
                                     if (remaining < 0)
                                     {
                                         remaining = 0;
@@ -397,7 +397,7 @@ namespace Licensing
                                     string message = this.Settings.DaysMessage;
                                     // Each placeholder is replaced everywhere it occurs in the
                                     // message text. A placeholder the text lacks is left as is.
-                                    message = message.Replace(LicenseKeys.SettingKey12, this.Record.FormatVersion.ToString());
+                                    message = message.Replace(LicenseKeys.SettingKey12, this.Record.DaysUsed.ToString());
                                     message = message.Replace(LicenseKeys.SettingKey15, this.Settings.GraceDays.ToString());
                                     message = message.Replace(LicenseKeys.SettingKey13, remaining.ToString());
 
@@ -465,12 +465,12 @@ namespace Licensing
                 {
                     System.Threading.Monitor.Enter(KeyMaterialLicenseProvider.SyncRoot);
 
-                    // IssueDate only ever moves forward. If the clock is set earlier than the
+                    // LatestTimeSeen only ever moves forward. If the clock is set earlier than the
                     // stored time, the stored value is kept, and the expiry test below still uses
                     // the later time.
-                    if (System.DateTime.Compare(System.DateTime.Now, this.Record.IssueDate) >= 0)
+                    if (System.DateTime.Compare(System.DateTime.Now, this.Record.LatestTimeSeen) >= 0)
                     {
-                        this.Record.IssueDate = System.DateTime.Now;
+                        this.Record.LatestTimeSeen = System.DateTime.Now;
 
                         #region Save Data
 
@@ -535,9 +535,9 @@ namespace Licensing
                         #endregion
                     }
 
-                    // Compares against the stored IssueDate, not DateTime.Now, so putting the
+                    // Compares against the stored LatestTimeSeen, not DateTime.Now, so putting the
                     // clock back does not undo an expiry already reached.
-                    if (this.Record.IssueDate >= this.Settings.ExpirationDate)
+                    if (this.Record.LatestTimeSeen >= this.Settings.ExpirationDate)
                     {
                         // Both counters are shared with the days checker, which also increments
                         // Parent.AttemptCount. Either checker therefore moves the other's count
@@ -646,9 +646,9 @@ namespace Licensing
 
                     // The count is raised and saved on every tick before the limit is checked, so
                     // the tick that reaches the limit is also stored.
-                    this.Record.LicenseCount++;
+                    this.Record.MinutesUsed++;
 
-                    LicenseRuntime.ServiceLocator.Instance().SetMinutesUsed(this.Record.LicenseCount);
+                    LicenseRuntime.ServiceLocator.Instance().SetMinutesUsed(this.Record.MinutesUsed);
 
                     #region Save Data
 
@@ -715,7 +715,7 @@ namespace Licensing
 
                     // Reaching the limit counts, not only passing it. With a limit of 10, the tick
                     // that takes the count to 10 expires the licence.
-                    if (this.Record.LicenseCount >= this.Settings.MinutesAllowed)
+                    if (this.Record.MinutesUsed >= this.Settings.MinutesAllowed)
                     {
                         LicenseRuntime.ServiceLocator.Instance().SetStatus(LicenseCommand.Status.Expired);
                         if (LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.Level.Activated)
@@ -735,14 +735,14 @@ namespace Licensing
                         {
                             // Clamped at zero because the count can already be past the limit. A
                             // limit of 10 with a count of 12 shows 0.
-                            int remaining = this.Settings.MinutesAllowed - this.Record.LicenseCount;
+                            int remaining = this.Settings.MinutesAllowed - this.Record.MinutesUsed;
                             if (remaining < 0)
                             {
                                 remaining = 0;
                             }
 
                             string message = this.Settings.MinutesMessage;
-                            message = message.Replace(LicenseKeys.SettingKey22, this.Record.LicenseCount.ToString());
+                            message = message.Replace(LicenseKeys.SettingKey22, this.Record.MinutesUsed.ToString());
                             message = message.Replace(LicenseKeys.SettingKey23, this.Settings.MinutesAllowed.ToString());
                             message = message.Replace(LicenseKeys.SettingKey14, remaining.ToString());
 

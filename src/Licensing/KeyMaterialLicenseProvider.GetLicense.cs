@@ -82,8 +82,8 @@ namespace Licensing
                 if (record == null)
                 {
                     record = new TrialRecord();
-                    record.ExpiryDate = DateTime.Today;
-                    record.IssueDate = DateTime.Now;
+                    record.LastDayCounted = DateTime.Today;
+                    record.LatestTimeSeen = DateTime.Now;
                 }
 
                 bool daysLock = settings.GraceDays > 0;
@@ -93,15 +93,15 @@ namespace Licensing
 
                 // The same limits that the checkers' ticks apply, counting the days since the
                 // record was last saved and the later of now and the latest time seen.
-                if (daysLock && record.FormatVersion + Math.Abs(DateTime.Now.Subtract(record.ExpiryDate).Days) > settings.GraceDays)
+                if (daysLock && record.DaysUsed + Math.Abs(DateTime.Now.Subtract(record.LastDayCounted).Days) > settings.GraceDays)
                 {
                     return null;
                 }
-                if (dateLock && (record.IssueDate >= settings.ExpirationDate || DateTime.Now >= settings.ExpirationDate))
+                if (dateLock && (record.LatestTimeSeen >= settings.ExpirationDate || DateTime.Now >= settings.ExpirationDate))
                 {
                     return null;
                 }
-                if (usageLock && record.LicenseCount >= settings.MinutesAllowed)
+                if (usageLock && record.MinutesUsed >= settings.MinutesAllowed)
                 {
                     return null;
                 }

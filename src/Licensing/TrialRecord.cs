@@ -13,22 +13,22 @@ namespace Licensing
         internal class TrialRecord
         {
             // Days used.
-            internal int FormatVersion;
-            // Midnight of the last day counted into FormatVersion.
-            internal DateTime ExpiryDate;
+            internal int DaysUsed;
+            // Midnight of the last day counted into DaysUsed.
+            internal DateTime LastDayCounted;
             // The latest time seen; it never moves back.
-            internal DateTime IssueDate;
+            internal DateTime LatestTimeSeen;
             // Minutes used.
-            internal int LicenseCount;
+            internal int MinutesUsed;
 
             internal string SerializeEncrypted(byte[] key, byte[] iv)
             {
                 MemoryStream stream = new MemoryStream();
                 BinaryWriter writer = new BinaryWriter(stream);
-                writer.Write(this.FormatVersion);
-                writer.Write(this.ExpiryDate.Ticks);
-                writer.Write(this.IssueDate.Ticks);
-                writer.Write(this.LicenseCount);
+                writer.Write(this.DaysUsed);
+                writer.Write(this.LastDayCounted.Ticks);
+                writer.Write(this.LatestTimeSeen.Ticks);
+                writer.Write(this.MinutesUsed);
                 writer.Close();
 
                 byte[] data = stream.ToArray();
@@ -49,10 +49,10 @@ namespace Licensing
 
                     BinaryReader reader = new BinaryReader(new MemoryStream(data));
                     TrialRecord record = new TrialRecord();
-                    record.FormatVersion = reader.ReadInt32();
-                    record.ExpiryDate = new DateTime(reader.ReadInt64());
-                    record.IssueDate = new DateTime(reader.ReadInt64());
-                    record.LicenseCount = reader.ReadInt32();
+                    record.DaysUsed = reader.ReadInt32();
+                    record.LastDayCounted = new DateTime(reader.ReadInt64());
+                    record.LatestTimeSeen = new DateTime(reader.ReadInt64());
+                    record.MinutesUsed = reader.ReadInt32();
                     reader.Close();
                     return record;
                 }
@@ -68,15 +68,15 @@ namespace Licensing
             /// </summary>
             internal void Merge(TrialRecord other)
             {
-                this.FormatVersion = Math.Max(this.FormatVersion, other.FormatVersion);
-                this.LicenseCount = Math.Max(this.LicenseCount, other.LicenseCount);
-                if (other.ExpiryDate > this.ExpiryDate)
+                this.DaysUsed = Math.Max(this.DaysUsed, other.DaysUsed);
+                this.MinutesUsed = Math.Max(this.MinutesUsed, other.MinutesUsed);
+                if (other.LastDayCounted > this.LastDayCounted)
                 {
-                    this.ExpiryDate = other.ExpiryDate;
+                    this.LastDayCounted = other.LastDayCounted;
                 }
-                if (other.IssueDate > this.IssueDate)
+                if (other.LatestTimeSeen > this.LatestTimeSeen)
                 {
-                    this.IssueDate = other.IssueDate;
+                    this.LatestTimeSeen = other.LatestTimeSeen;
                 }
             }
         }

@@ -57,7 +57,7 @@ namespace MELRANEX.Tests
             Assert.NotNull(new KeyMaterialLicenseProvider().GetLicense(DaysLock(30), typeof(Licensed), null, true));
             try
             {
-                WriteRecord(new KeyMaterialLicenseProvider.TrialRecord { FormatVersion = 31, ExpiryDate = DateTime.Today, IssueDate = DateTime.Now });
+                WriteRecord(new KeyMaterialLicenseProvider.TrialRecord { DaysUsed = 31, LastDayCounted = DateTime.Today, LatestTimeSeen = DateTime.Now });
                 Assert.Null(new KeyMaterialLicenseProvider().GetLicense(DaysLock(30), typeof(Licensed), null, true));
             }
             finally
@@ -72,9 +72,9 @@ namespace MELRANEX.Tests
             DateTime day = new DateTime(2020, 1, 2), seen = new DateTime(2021, 3, 4, 5, 6, 7);
             try
             {
-                WriteRecord(new KeyMaterialLicenseProvider.TrialRecord { FormatVersion = 7, ExpiryDate = day, IssueDate = seen, LicenseCount = 12 });
+                WriteRecord(new KeyMaterialLicenseProvider.TrialRecord { DaysUsed = 7, LastDayCounted = day, LatestTimeSeen = seen, MinutesUsed = 12 });
                 KeyMaterialLicenseProvider.TrialRecord loaded = KeyMaterialLicenseProvider.LoadRecord(typeof(Licensed), KeyMaterialLicenseProvider.RecordKey, KeyMaterialLicenseProvider.RecordSeed);
-                Assert.Equal(new object[] { 7, day, seen, 12 }, new object[] { loaded.FormatVersion, loaded.ExpiryDate, loaded.IssueDate, loaded.LicenseCount });
+                Assert.Equal(new object[] { 7, day, seen, 12 }, new object[] { loaded.DaysUsed, loaded.LastDayCounted, loaded.LatestTimeSeen, loaded.MinutesUsed });
             }
             finally
             {
