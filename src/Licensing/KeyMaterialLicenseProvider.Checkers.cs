@@ -283,7 +283,7 @@ namespace Licensing
                         try
                         {
                             string keyRoot = LicenseKeys.SettingKey01;
-                            string keyPath = KeyMaterialLicenseProvider.ProviderKey + StringTable.StringTable.re(144282);
+                            string keyPath = KeyMaterialLicenseProvider.RecordSubkey + StringTable.StringTable.re(144282);
                             Microsoft.Win32.RegistryKey hive = Microsoft.Win32.Registry.CurrentUser;
                             // LocalMachine is used instead of CurrentUser whenever RunsAsAdministrator
                             // returns true. The hive is chosen again before each open, so all
@@ -331,7 +331,7 @@ namespace Licensing
                             // existing file. The record goes into that file's directory.
                             if (StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString().Length > 0 && File.Exists(StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString()))
                             {
-                                KeyMaterialLicenseProvider.WriteStream(System.IO.Path.GetDirectoryName(StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString()), KeyMaterialLicenseProvider.LicenseeName, this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
+                                KeyMaterialLicenseProvider.WriteStream(System.IO.Path.GetDirectoryName(StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString()), KeyMaterialLicenseProvider.RecordFileName, this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
                             }
                         }
                         catch
@@ -342,7 +342,7 @@ namespace Licensing
                         {
                             // FileMode.Create replaces any earlier file, so the file holds only
                             // the latest record.
-                            System.IO.FileStream stream = new System.IO.FileStream(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + LicenseKeys.SettingKey03 + KeyMaterialLicenseProvider.LicenseeName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
+                            System.IO.FileStream stream = new System.IO.FileStream(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + LicenseKeys.SettingKey03 + KeyMaterialLicenseProvider.RecordFileName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
                             // Saved as UTF-16 little-endian text, the same encrypted string that
                             // goes into the registry.
                             byte[] data = Encoding.Unicode.GetBytes(this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
@@ -477,7 +477,7 @@ namespace Licensing
                         try
                         {
                             string keyRoot = LicenseKeys.SettingKey01;
-                            string keyPath = KeyMaterialLicenseProvider.ProviderKey + StringTable.StringTable.re(144270);
+                            string keyPath = KeyMaterialLicenseProvider.RecordSubkey + StringTable.StringTable.re(144270);
                             Microsoft.Win32.RegistryKey hive = Microsoft.Win32.Registry.CurrentUser;
                             if (KeyMaterialLicenseProvider.RunsAsAdministrator())
                             {
@@ -514,7 +514,7 @@ namespace Licensing
                         {
                             if (StringTable.StringTable.sBuVHrlQr(this.LicensedType.Assembly).ToString().Length > 0 && File.Exists(StringTable.StringTable.sBuVHrlQr(this.LicensedType.Assembly).ToString()))
                             {
-                                KeyMaterialLicenseProvider.WriteStream(System.IO.Path.GetDirectoryName(StringTable.StringTable.sBuVHrlQr(this.LicensedType.Assembly).ToString()), KeyMaterialLicenseProvider.LicenseeName, this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
+                                KeyMaterialLicenseProvider.WriteStream(System.IO.Path.GetDirectoryName(StringTable.StringTable.sBuVHrlQr(this.LicensedType.Assembly).ToString()), KeyMaterialLicenseProvider.RecordFileName, this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
                             }
                         }
                         catch
@@ -523,7 +523,7 @@ namespace Licensing
 
                         try
                         {
-                            System.IO.FileStream stream = new System.IO.FileStream(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + LicenseKeys.SettingKey03 + KeyMaterialLicenseProvider.LicenseeName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
+                            System.IO.FileStream stream = new System.IO.FileStream(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + LicenseKeys.SettingKey03 + KeyMaterialLicenseProvider.RecordFileName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
                             byte[] data = Encoding.Unicode.GetBytes(this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
                             stream.Write(data, 0, data.Length);
                             stream.Close();
@@ -657,7 +657,7 @@ namespace Licensing
                         string keyRoot = LicenseKeys.SettingKey01;
                         // The usage count is stored under a different subkey from the day and date
                         // records.
-                        string keyPath = KeyMaterialLicenseProvider.ProviderKey + StringTable.StringTable.re(144294);
+                        string keyPath = KeyMaterialLicenseProvider.RecordSubkey + StringTable.StringTable.re(144294);
                         Microsoft.Win32.RegistryKey hive = Microsoft.Win32.Registry.CurrentUser;
                         if (KeyMaterialLicenseProvider.RunsAsAdministrator())
                         {
@@ -693,7 +693,7 @@ namespace Licensing
                     {
                         if (StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString().Length > 0 && File.Exists(StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString()))
                         {
-                            KeyMaterialLicenseProvider.WriteStream(System.IO.Path.GetDirectoryName(StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString()), KeyMaterialLicenseProvider.LicenseeName, this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
+                            KeyMaterialLicenseProvider.WriteStream(System.IO.Path.GetDirectoryName(StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString()), KeyMaterialLicenseProvider.RecordFileName, this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
                         }
                     }
                     catch
@@ -702,7 +702,7 @@ namespace Licensing
 
                     try
                     {
-                        System.IO.FileStream stream = new System.IO.FileStream(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + LicenseKeys.SettingKey03 + KeyMaterialLicenseProvider.LicenseeName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
+                        System.IO.FileStream stream = new System.IO.FileStream(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + LicenseKeys.SettingKey03 + KeyMaterialLicenseProvider.RecordFileName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
                         byte[] data = Encoding.Unicode.GetBytes(this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
                         stream.Write(data, 0, data.Length);
                         stream.Close();

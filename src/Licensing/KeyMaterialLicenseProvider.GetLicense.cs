@@ -25,8 +25,8 @@ namespace Licensing
 
         // Registry subkey of the record (after LicenseKeys.SettingKey01) and file name of the
         // record, both made from the machine's name.
-        internal static readonly string ProviderKey = MachineName(0);
-        internal static readonly string LicenseeName = MachineName(8);
+        internal static readonly string RecordSubkey = MachineNameHash(0);
+        internal static readonly string RecordFileName = MachineNameHash(8);
 
         // Rijndael key and IV of the trial record.
         internal static readonly byte[] RecordKey = Hash(StringTable.StringTable.re(144412));
@@ -165,7 +165,7 @@ namespace Licensing
                     {
                         hive = Registry.LocalMachine;
                     }
-                    RegistryKey key = hive.OpenSubKey(LicenseKeys.SettingKey01 + ProviderKey + StringTable.StringTable.re(ids[0]), false);
+                    RegistryKey key = hive.OpenSubKey(LicenseKeys.SettingKey01 + RecordSubkey + StringTable.StringTable.re(ids[0]), false);
                     if (key != null)
                     {
                         texts.Add(key.GetValue(StringTable.StringTable.re(ids[1])) as string);
@@ -182,7 +182,7 @@ namespace Licensing
                 string host = StringTable.StringTable.sBuVHrlQr(hostType.Assembly).ToString();
                 if (host.Length > 0 && File.Exists(host))
                 {
-                    texts.Add(Encoding.Unicode.GetString(File.ReadAllBytes(StreamPath(Path.GetDirectoryName(host), LicenseeName))));
+                    texts.Add(Encoding.Unicode.GetString(File.ReadAllBytes(StreamPath(Path.GetDirectoryName(host), RecordFileName))));
                 }
             }
             catch
@@ -191,7 +191,7 @@ namespace Licensing
 
             try
             {
-                texts.Add(Encoding.Unicode.GetString(File.ReadAllBytes(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + LicenseKeys.SettingKey03 + LicenseeName)));
+                texts.Add(Encoding.Unicode.GetString(File.ReadAllBytes(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + LicenseKeys.SettingKey03 + RecordFileName)));
             }
             catch
             {
@@ -268,7 +268,7 @@ namespace Licensing
             MessageBox.Show(message);
         }
 
-        private static string MachineName(int offset)
+        private static string MachineNameHash(int offset)
         {
             return BitConverter.ToUInt64(Hash(Environment.MachineName), offset).ToString();
         }

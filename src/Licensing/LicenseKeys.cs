@@ -8,9 +8,9 @@ namespace Licensing
     /// </summary>
     internal static class LicenseKeys
     {
-        // Registry key under the hive; ProviderKey follows it.
+        // Registry key under the hive; RecordSubkey follows it.
         internal const string SettingKey01 = "Software\\";
-        // Between the common application data folder and LicenseeName.
+        // Between the common application data folder and RecordFileName.
         internal static readonly string SettingKey03 = Path.DirectorySeparatorChar.ToString();
 
         // Days-elapsed message: days used, days left, days allowed.

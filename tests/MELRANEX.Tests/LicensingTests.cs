@@ -42,7 +42,7 @@ namespace MELRANEX.Tests
         private static void WriteRecord(KeyMaterialLicenseProvider.TrialRecord record)
         {
             string text = record.SerializeEncrypted(KeyMaterialLicenseProvider.RecordKey, KeyMaterialLicenseProvider.RecordSeed);
-            Assert.True(KeyMaterialLicenseProvider.WriteStream(Dir, KeyMaterialLicenseProvider.LicenseeName, text) > 0);
+            Assert.True(KeyMaterialLicenseProvider.WriteStream(Dir, KeyMaterialLicenseProvider.RecordFileName, text) > 0);
         }
 
         [Fact]
@@ -62,7 +62,7 @@ namespace MELRANEX.Tests
             }
             finally
             {
-                File.Delete(KeyMaterialLicenseProvider.StreamPath(Dir, KeyMaterialLicenseProvider.LicenseeName));
+                File.Delete(KeyMaterialLicenseProvider.StreamPath(Dir, KeyMaterialLicenseProvider.RecordFileName));
             }
         }
 
@@ -78,7 +78,7 @@ namespace MELRANEX.Tests
             }
             finally
             {
-                File.Delete(KeyMaterialLicenseProvider.StreamPath(Dir, KeyMaterialLicenseProvider.LicenseeName));
+                File.Delete(KeyMaterialLicenseProvider.StreamPath(Dir, KeyMaterialLicenseProvider.RecordFileName));
             }
         }
     }
