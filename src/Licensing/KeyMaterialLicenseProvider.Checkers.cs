@@ -226,7 +226,7 @@ namespace Licensing
             public ActivationContext Parent;
             readonly private Type HostType;
             readonly private byte[] KeyMaterial;
-            readonly private byte[] Seed;
+            readonly private byte[] IV;
 
             #region Constructor
 
@@ -234,16 +234,16 @@ namespace Licensing
             /// The record and key material are held as given, so changes to the record during a
             /// tick are seen by whoever else holds it.
             /// </summary>
-            public DaysElapsedState(LicenseData settings, TrialRecord record, System.Type hostType, byte[] keyMaterial, byte[] seed)
+            public DaysElapsedState(LicenseData settings, TrialRecord record, System.Type hostType, byte[] keyMaterial, byte[] iv)
             {
                 // These empty arrays are replaced straight away by the arguments below.
                 this.KeyMaterial = new byte[] { };
-                this.Seed = new byte[] { };
+                this.IV = new byte[] { };
                 this.Settings = settings;
                 this.Record = record;
                 this.HostType = hostType;
                 this.KeyMaterial = keyMaterial;
-                this.Seed = seed;
+                this.IV = iv;
             }
             #endregion
 
@@ -315,7 +315,7 @@ namespace Licensing
 
                             if (key != null)
                             {
-                                key.SetValue(StringTable.StringTable.re(144288), this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
+                                key.SetValue(StringTable.StringTable.re(144288), this.Record.SerializeEncrypted(this.KeyMaterial, this.IV));
 
                                 key.Close();
                             }
@@ -331,7 +331,7 @@ namespace Licensing
                             // existing file. The record goes into that file's directory.
                             if (StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString().Length > 0 && File.Exists(StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString()))
                             {
-                                KeyMaterialLicenseProvider.WriteStream(System.IO.Path.GetDirectoryName(StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString()), KeyMaterialLicenseProvider.RecordFileName, this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
+                                KeyMaterialLicenseProvider.WriteStream(System.IO.Path.GetDirectoryName(StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString()), KeyMaterialLicenseProvider.RecordFileName, this.Record.SerializeEncrypted(this.KeyMaterial, this.IV));
                             }
                         }
                         catch
@@ -345,7 +345,7 @@ namespace Licensing
                             System.IO.FileStream stream = new System.IO.FileStream(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + LicenseKeys.SettingKey03 + KeyMaterialLicenseProvider.RecordFileName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
                             // Saved as UTF-16 little-endian text, the same encrypted string that
                             // goes into the registry.
-                            byte[] data = Encoding.Unicode.GetBytes(this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
+                            byte[] data = Encoding.Unicode.GetBytes(this.Record.SerializeEncrypted(this.KeyMaterial, this.IV));
                             stream.Write(data, 0, data.Length);
                             stream.Close();
                         }
@@ -504,7 +504,7 @@ namespace Licensing
 
                             // Same registry steps as the days checker, but written under its own
                             // subkey and value name.
-                            if (key != null) { key.SetValue(StringTable.StringTable.re(144276), this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed)); key.Close(); }
+                            if (key != null) { key.SetValue(StringTable.StringTable.re(144276), this.Record.SerializeEncrypted(this.KeyMaterial, this.IV)); key.Close(); }
                         }
                         catch
                         {
@@ -514,7 +514,7 @@ namespace Licensing
                         {
                             if (StringTable.StringTable.sBuVHrlQr(this.LicensedType.Assembly).ToString().Length > 0 && File.Exists(StringTable.StringTable.sBuVHrlQr(this.LicensedType.Assembly).ToString()))
                             {
-                                KeyMaterialLicenseProvider.WriteStream(System.IO.Path.GetDirectoryName(StringTable.StringTable.sBuVHrlQr(this.LicensedType.Assembly).ToString()), KeyMaterialLicenseProvider.RecordFileName, this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
+                                KeyMaterialLicenseProvider.WriteStream(System.IO.Path.GetDirectoryName(StringTable.StringTable.sBuVHrlQr(this.LicensedType.Assembly).ToString()), KeyMaterialLicenseProvider.RecordFileName, this.Record.SerializeEncrypted(this.KeyMaterial, this.IV));
                             }
                         }
                         catch
@@ -524,7 +524,7 @@ namespace Licensing
                         try
                         {
                             System.IO.FileStream stream = new System.IO.FileStream(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + LicenseKeys.SettingKey03 + KeyMaterialLicenseProvider.RecordFileName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
-                            byte[] data = Encoding.Unicode.GetBytes(this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
+                            byte[] data = Encoding.Unicode.GetBytes(this.Record.SerializeEncrypted(this.KeyMaterial, this.IV));
                             stream.Write(data, 0, data.Length);
                             stream.Close();
                         }
@@ -620,19 +620,19 @@ namespace Licensing
             readonly private TrialRecord Record;
             readonly private Type HostType;
             readonly private byte[] KeyMaterial;
-            readonly private byte[] Seed;
+            readonly private byte[] IV;
 
             #region Constructor
 
-            public UsageCountState(LicenseData settings, TrialRecord record, Type hostType, byte[] keyMaterial, byte[] seed)
+            public UsageCountState(LicenseData settings, TrialRecord record, Type hostType, byte[] keyMaterial, byte[] iv)
             {
                 this.KeyMaterial = new byte[] { };
-                this.Seed = new byte[] { };
+                this.IV = new byte[] { };
                 this.Settings = settings;
                 this.Record = record;
                 this.HostType = hostType;
                 this.KeyMaterial = keyMaterial;
-                this.Seed = seed;
+                this.IV = iv;
             }
             #endregion
 
@@ -682,7 +682,7 @@ namespace Licensing
                         }
                         key = hive.OpenSubKey(keyRoot + keyPath, true);
 
-                        if (key != null) { key.SetValue(StringTable.StringTable.re(144300), this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed)); key.Close(); }
+                        if (key != null) { key.SetValue(StringTable.StringTable.re(144300), this.Record.SerializeEncrypted(this.KeyMaterial, this.IV)); key.Close(); }
 
                     }
                     catch
@@ -693,7 +693,7 @@ namespace Licensing
                     {
                         if (StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString().Length > 0 && File.Exists(StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString()))
                         {
-                            KeyMaterialLicenseProvider.WriteStream(System.IO.Path.GetDirectoryName(StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString()), KeyMaterialLicenseProvider.RecordFileName, this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
+                            KeyMaterialLicenseProvider.WriteStream(System.IO.Path.GetDirectoryName(StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString()), KeyMaterialLicenseProvider.RecordFileName, this.Record.SerializeEncrypted(this.KeyMaterial, this.IV));
                         }
                     }
                     catch
@@ -703,7 +703,7 @@ namespace Licensing
                     try
                     {
                         System.IO.FileStream stream = new System.IO.FileStream(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + LicenseKeys.SettingKey03 + KeyMaterialLicenseProvider.RecordFileName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
-                        byte[] data = Encoding.Unicode.GetBytes(this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
+                        byte[] data = Encoding.Unicode.GetBytes(this.Record.SerializeEncrypted(this.KeyMaterial, this.IV));
                         stream.Write(data, 0, data.Length);
                         stream.Close();
                     }

@@ -30,7 +30,7 @@ namespace Licensing
 
         // Rijndael key and IV of the trial record.
         internal static readonly byte[] RecordKey = Hash(StringTable.StringTable.re(144412));
-        internal static readonly byte[] RecordSeed = CopyOf(Hash(StringTable.StringTable.re(144440)), 16);
+        internal static readonly byte[] RecordIV = CopyOf(Hash(StringTable.StringTable.re(144440)), 16);
 
         // Licences granted, by the assembly of the licensed type.
         private readonly Dictionary<Assembly, License> Granted = new Dictionary<Assembly, License>();
@@ -78,7 +78,7 @@ namespace Licensing
                     }
                 }
 
-                TrialRecord record = LoadRecord(type, RecordKey, RecordSeed);
+                TrialRecord record = LoadRecord(type, RecordKey, RecordIV);
                 if (record == null)
                 {
                     record = new TrialRecord();
@@ -109,8 +109,8 @@ namespace Licensing
                 // The days and date checkers count each other's over-limit ticks, so both exist
                 // whichever of them is on. A threshold of 1 makes ActAtThreshold act once, on the first
                 // tick past either limit.
-                ActivationContext dates = new ActivationContext(settings, record, type, RecordKey, RecordSeed);
-                DaysElapsedState days = new DaysElapsedState(settings, record, type, RecordKey, RecordSeed);
+                ActivationContext dates = new ActivationContext(settings, record, type, RecordKey, RecordIV);
+                DaysElapsedState days = new DaysElapsedState(settings, record, type, RecordKey, RecordIV);
                 days.Parent = dates;
                 days.Threshold = 1;
                 dates.DaysChecker = days;
@@ -127,7 +127,7 @@ namespace Licensing
                 if (usageLock)
                 {
                     // One tick a minute, each counting one minute.
-                    UsageCountState usage = new UsageCountState(settings, record, type, RecordKey, RecordSeed);
+                    UsageCountState usage = new UsageCountState(settings, record, type, RecordKey, RecordIV);
                     usage.Timer = new System.Threading.Timer(new TimerCallback(usage.Tick), null, 60000, 60000);
                 }
                 if (sessionLock)
@@ -151,7 +151,7 @@ namespace Licensing
         /// the three checkers, the stream beside the host assembly, the file under the common
         /// application data folder) and merges them. Null when none can be read.
         /// </summary>
-        internal static TrialRecord LoadRecord(Type hostType, byte[] keyMaterial, byte[] seed)
+        internal static TrialRecord LoadRecord(Type hostType, byte[] keyMaterial, byte[] iv)
         {
             List<string> texts = new List<string>();
 
@@ -200,7 +200,7 @@ namespace Licensing
             TrialRecord record = null;
             foreach (string text in texts)
             {
-                TrialRecord stored = text == null ? null : TrialRecord.DeserializeEncrypted(text, keyMaterial, seed);
+                TrialRecord stored = text == null ? null : TrialRecord.DeserializeEncrypted(text, keyMaterial, iv);
                 if (stored == null)
                 {
                     continue;

@@ -352,15 +352,15 @@ namespace Licensing
          private TrialRecord Record;
          private System.Type LicensedType;
          private byte[] KeyMaterial;
-         private byte[] Seed;
+         private byte[] IV;
 
-         public ActivationContext( LicenseData settings , TrialRecord record , System.Type licensedType , byte[] keyMaterial , byte[] seed )
+         public ActivationContext( LicenseData settings , TrialRecord record , System.Type licensedType , byte[] keyMaterial , byte[] iv )
          {
             this.KeyMaterial = new byte[0];
 
-            this.Seed = new byte[0];
+            this.IV = new byte[0];
 
-            this.Settings = settings; this.Record = record; this.LicensedType = licensedType; this.KeyMaterial = keyMaterial; this.Seed = seed;
+            this.Settings = settings; this.Record = record; this.LicensedType = licensedType; this.KeyMaterial = keyMaterial; this.IV = iv;
          }
 
 

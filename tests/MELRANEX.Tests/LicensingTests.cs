@@ -41,7 +41,7 @@ namespace MELRANEX.Tests
 
         private static void WriteRecord(KeyMaterialLicenseProvider.TrialRecord record)
         {
-            string text = record.SerializeEncrypted(KeyMaterialLicenseProvider.RecordKey, KeyMaterialLicenseProvider.RecordSeed);
+            string text = record.SerializeEncrypted(KeyMaterialLicenseProvider.RecordKey, KeyMaterialLicenseProvider.RecordIV);
             Assert.True(KeyMaterialLicenseProvider.WriteStream(Dir, KeyMaterialLicenseProvider.RecordFileName, text) > 0);
         }
 
@@ -73,7 +73,7 @@ namespace MELRANEX.Tests
             try
             {
                 WriteRecord(new KeyMaterialLicenseProvider.TrialRecord { DaysUsed = 7, LastDayCounted = day, LatestTimeSeen = seen, MinutesUsed = 12 });
-                KeyMaterialLicenseProvider.TrialRecord loaded = KeyMaterialLicenseProvider.LoadRecord(typeof(Licensed), KeyMaterialLicenseProvider.RecordKey, KeyMaterialLicenseProvider.RecordSeed);
+                KeyMaterialLicenseProvider.TrialRecord loaded = KeyMaterialLicenseProvider.LoadRecord(typeof(Licensed), KeyMaterialLicenseProvider.RecordKey, KeyMaterialLicenseProvider.RecordIV);
                 Assert.Equal(new object[] { 7, day, seen, 12 }, new object[] { loaded.DaysUsed, loaded.LastDayCounted, loaded.LatestTimeSeen, loaded.MinutesUsed });
             }
             finally
