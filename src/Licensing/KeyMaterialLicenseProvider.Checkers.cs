@@ -223,7 +223,7 @@ namespace Licensing
             public int Threshold;
             public int RunCount;
             public System.Threading.Timer Timer;
-            public ActivationContext Parent;
+            public ExpiryDateState Parent;
             readonly private Type HostType;
             readonly private byte[] KeyMaterial;
             readonly private byte[] IV;
@@ -455,7 +455,7 @@ namespace Licensing
             #endregion
         }
 
-        partial class ActivationContext
+        partial class ExpiryDateState
         {
             #region Methods
 

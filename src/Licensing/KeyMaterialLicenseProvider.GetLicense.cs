@@ -109,7 +109,7 @@ namespace Licensing
                 // The days and date checkers count each other's over-limit ticks, so both exist
                 // whichever of them is on. A threshold of 1 makes ActAtThreshold act once, on the first
                 // tick past either limit.
-                ActivationContext dates = new ActivationContext(settings, record, type, RecordKey, RecordIV);
+                ExpiryDateState dates = new ExpiryDateState(settings, record, type, RecordKey, RecordIV);
                 DaysElapsedState days = new DaysElapsedState(settings, record, type, RecordKey, RecordIV);
                 days.Parent = dates;
                 days.Threshold = 1;
@@ -132,7 +132,7 @@ namespace Licensing
                 }
                 if (sessionLock)
                 {
-                    LicenseChecker session = new LicenseChecker(settings, type.Assembly);
+                    SessionTimeState session = new SessionTimeState(settings, type.Assembly);
                     session.ReminderTimer = new System.Threading.Timer(new TimerCallback(session.CheckLicense), null, checked(settings.SessionMinutes * 60000), Timeout.Infinite);
                 }
 

@@ -342,7 +342,7 @@ namespace Licensing
          }
 
       }
-      private partial class ActivationContext
+      private partial class ExpiryDateState
       {
          internal System.Threading.Timer ReminderTimer;
          internal int RetryCount;
@@ -354,7 +354,7 @@ namespace Licensing
          private byte[] KeyMaterial;
          private byte[] IV;
 
-         public ActivationContext( LicenseData settings , TrialRecord record , System.Type licensedType , byte[] keyMaterial , byte[] iv )
+         public ExpiryDateState( LicenseData settings , TrialRecord record , System.Type licensedType , byte[] keyMaterial , byte[] iv )
          {
             this.KeyMaterial = new byte[0];
 
@@ -366,7 +366,7 @@ namespace Licensing
 
 
       }
-      private class LicenseChecker
+      private class SessionTimeState
       {
 
          internal System.Threading.Timer ReminderTimer;
@@ -375,7 +375,7 @@ namespace Licensing
 
          private System.Reflection.Assembly assembly;
 
-         public LicenseChecker( KeyMaterialLicenseProvider.LicenseData license , System.Reflection.Assembly assembly ) { this.assembly = assembly; this.license = license; }
+         public SessionTimeState( KeyMaterialLicenseProvider.LicenseData license , System.Reflection.Assembly assembly ) { this.assembly = assembly; this.license = license; }
 
          internal void CheckLicense( object state )
          {
