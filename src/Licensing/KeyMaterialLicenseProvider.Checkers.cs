@@ -360,7 +360,7 @@ namespace Licensing
                     // GraceDays, so the last allowed day still passes.
                     if (this.Record.DaysUsed > this.Settings.GraceDays)
                     {
-                        this.Parent.AttemptCount++;
+                        this.Parent.RunCount++;
                         this.RunCount++;
 
                         // When ActAtThreshold is set, the action fires only on the tick where RunCount
@@ -540,14 +540,14 @@ namespace Licensing
                     if (this.Record.LatestTimeSeen >= this.Settings.ExpirationDate)
                     {
                         // Both counters are shared with the days checker, which also increments
-                        // Parent.AttemptCount. Either checker therefore moves the other's count
+                        // Parent.RunCount. Either checker therefore moves the other's count
                         // towards its trigger.
                         this.DaysChecker.RunCount++;
-                        this.AttemptCount++;
+                        this.RunCount++;
 
-                        // Same trigger rule as the days checker, here using RetryCount and
-                        // AttemptCount.
-                        if (this.Settings.ActAtThreshold && this.RetryCount == this.AttemptCount || !this.Settings.ActAtThreshold && this.AttemptCount > 0)
+                        // Same trigger rule as the days checker, here using Threshold and
+                        // RunCount.
+                        if (this.Settings.ActAtThreshold && this.Threshold == this.RunCount || !this.Settings.ActAtThreshold && this.RunCount > 0)
                         {
                             try
                             {
@@ -563,7 +563,7 @@ namespace Licensing
 
                                 // Disposes the timer held by this context, so the expiry action is
                                 // not repeated on later ticks.
-                                this.ReminderTimer.Dispose();
+                                this.Timer.Dispose();
 
                                 if (this.Settings.ShowDateMessage)
                                 {

@@ -114,7 +114,7 @@ namespace Licensing
                 days.Parent = dates;
                 days.Threshold = 1;
                 dates.DaysChecker = days;
-                dates.RetryCount = 1;
+                dates.Threshold = 1;
 
                 if (daysLock)
                 {
@@ -122,7 +122,7 @@ namespace Licensing
                 }
                 if (dateLock)
                 {
-                    dates.ReminderTimer = new System.Threading.Timer(new TimerCallback(dates.Tick), null, 0, 60000);
+                    dates.Timer = new System.Threading.Timer(new TimerCallback(dates.Tick), null, 0, 60000);
                 }
                 if (usageLock)
                 {
@@ -133,7 +133,7 @@ namespace Licensing
                 if (sessionLock)
                 {
                     SessionTimeState session = new SessionTimeState(settings, type.Assembly);
-                    session.ReminderTimer = new System.Threading.Timer(new TimerCallback(session.CheckLicense), null, checked(settings.SessionMinutes * 60000), Timeout.Infinite);
+                    session.Timer = new System.Threading.Timer(new TimerCallback(session.CheckLicense), null, checked(settings.SessionMinutes * 60000), Timeout.Infinite);
                 }
 
                 license = new TrialLicense(type, saved ?? "");

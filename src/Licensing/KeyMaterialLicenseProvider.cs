@@ -344,9 +344,9 @@ namespace Licensing
       }
       private partial class ExpiryDateState
       {
-         internal System.Threading.Timer ReminderTimer;
-         internal int RetryCount;
-         internal int AttemptCount;
+         internal System.Threading.Timer Timer;
+         internal int Threshold;
+         internal int RunCount;
          internal DaysElapsedState DaysChecker;
          private LicenseData Settings;
          private TrialRecord Record;
@@ -369,7 +369,7 @@ namespace Licensing
       private class SessionTimeState
       {
 
-         internal System.Threading.Timer ReminderTimer;
+         internal System.Threading.Timer Timer;
 
          private LicenseData license;
 
@@ -381,7 +381,7 @@ namespace Licensing
          {
              try
              {
-                 ReminderTimer.Dispose();
+                 Timer.Dispose();
              }
              catch
              {
