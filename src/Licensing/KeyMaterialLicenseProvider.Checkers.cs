@@ -223,7 +223,7 @@ namespace Licensing
             public int Threshold;
             public int RunCount;
             public System.Threading.Timer Timer;
-            public ExpiryDateState Parent;
+            public ExpiryDateState DateChecker;
             readonly private Type HostType;
             readonly private byte[] KeyMaterial;
             readonly private byte[] IV;
@@ -360,7 +360,7 @@ namespace Licensing
                     // GraceDays, so the last allowed day still passes.
                     if (this.Record.DaysUsed > this.Settings.GraceDays)
                     {
-                        this.Parent.RunCount++;
+                        this.DateChecker.RunCount++;
                         this.RunCount++;
 
                         // When ActAtThreshold is set, the action fires only on the tick where RunCount
@@ -540,7 +540,7 @@ namespace Licensing
                     if (this.Record.LatestTimeSeen >= this.Settings.ExpirationDate)
                     {
                         // Both counters are shared with the days checker, which also increments
-                        // Parent.RunCount. Either checker therefore moves the other's count
+                        // DateChecker.RunCount. Either checker therefore moves the other's count
                         // towards its trigger.
                         this.DaysChecker.RunCount++;
                         this.RunCount++;

@@ -111,7 +111,7 @@ namespace Licensing
                 // tick past either limit.
                 ExpiryDateState dates = new ExpiryDateState(settings, record, type, RecordKey, RecordIV);
                 DaysElapsedState days = new DaysElapsedState(settings, record, type, RecordKey, RecordIV);
-                days.Parent = dates;
+                days.DateChecker = dates;
                 days.Threshold = 1;
                 dates.DaysChecker = days;
                 dates.Threshold = 1;
