@@ -403,10 +403,10 @@ namespace Licensing
 
                                     if (this.Settings.EndProcessOnExpiry)
                                     {
-                                        // The first reminder comes after 90 seconds and then every
+                                        // The end timer first fires after 90 seconds and then every
                                         // 30 seconds. The timer is kept in a static field so a
                                         // later expiry replaces it.
-                                        ExpiryTimerHost.ReminderTimer = new System.Threading.Timer(new TimerCallback(new ExpiryTimerHost().ShowReminder), null, 90000, 30000);
+                                        ExpiryTimerHost.EndTimer = new System.Threading.Timer(new TimerCallback(new ExpiryTimerHost().EndProcess), null, 90000, 30000);
 
                                         try
                                         {
@@ -573,7 +573,7 @@ namespace Licensing
 
                                     if (this.Settings.EndProcessOnExpiry)
                                     {
-                                        ExpiryTimerHost.ReminderTimer = new System.Threading.Timer(new TimerCallback(new ExpiryTimerHost().ShowReminder), null, 90000, 30000);
+                                        ExpiryTimerHost.EndTimer = new System.Threading.Timer(new TimerCallback(new ExpiryTimerHost().EndProcess), null, 90000, 30000);
 
                                         try
                                         {
@@ -748,9 +748,9 @@ namespace Licensing
 
                             if (this.Settings.EndProcessOnExpiry)
                             {
-                                // Same 90-second first reminder and 30-second repeat as the other
+                                // Same end timer, at 90 seconds and then every 30, as the other
                                 // checkers.
-                                ExpiryTimerHost.ReminderTimer = new System.Threading.Timer(new TimerCallback(new ExpiryTimerHost().ShowReminder), null, 90000, 30000);
+                                ExpiryTimerHost.EndTimer = new System.Threading.Timer(new TimerCallback(new ExpiryTimerHost().EndProcess), null, 90000, 30000);
 
                                 try
                                 {

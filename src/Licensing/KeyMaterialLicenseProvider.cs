@@ -421,11 +421,11 @@ namespace Licensing
                 if ( this.license.ShowSessionMessage )
                 {
 
-                    KeyMaterialLicenseProvider.ExpiryTimerHost.ReminderTimer = new System.Threading.Timer(
+                    KeyMaterialLicenseProvider.ExpiryTimerHost.EndTimer = new System.Threading.Timer(
 
                     new System.Threading.
                        TimerCallback( new
-                           ExpiryTimerHost().ShowReminder ) , null ,
+                           ExpiryTimerHost().EndProcess ) , null ,
                               90000 ,
                               30000 );
 
@@ -475,13 +475,13 @@ namespace Licensing
 
       private class ExpiryTimerHost
       {
-         internal static System.Threading.Timer ReminderTimer;
+         internal static System.Threading.Timer EndTimer;
 
          public ExpiryTimerHost() { }
 
-         internal void ShowReminder( object state )
+         internal void EndProcess( object state )
          {
-            ReminderTimer.Dispose();
+            EndTimer.Dispose();
 
             try
             {

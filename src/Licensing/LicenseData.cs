@@ -47,7 +47,7 @@ namespace Licensing
             // When set, a checker past its limit acts only on the tick where the over-limit count
             // that the days and date checkers share reaches its threshold.
             internal bool ActAtThreshold;
-            // When a lock runs out: disable the main window and arm the reminder before the
+            // When a lock runs out: disable the main window and arm the end timer before the
             // message, then end the process.
             internal bool EndProcessOnExpiry;
 
