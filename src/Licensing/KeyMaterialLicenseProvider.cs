@@ -371,11 +371,11 @@ namespace Licensing
 
          internal System.Threading.Timer Timer;
 
-         private LicenseData license;
+         private LicenseData settings;
 
          private System.Reflection.Assembly assembly;
 
-         public SessionTimeState( KeyMaterialLicenseProvider.LicenseData license , System.Reflection.Assembly assembly ) { this.assembly = assembly; this.license = license; }
+         public SessionTimeState( KeyMaterialLicenseProvider.LicenseData settings , System.Reflection.Assembly assembly ) { this.assembly = assembly; this.settings = settings; }
 
          internal void CheckLicense( object state )
          {
@@ -418,7 +418,7 @@ namespace Licensing
 
                 }
 
-                if ( this.license.ShowSessionMessage )
+                if ( this.settings.ShowSessionMessage )
                 {
 
                     KeyMaterialLicenseProvider.ExpiryTimerHost.EndTimer = new System.Threading.Timer(
@@ -429,7 +429,7 @@ namespace Licensing
                               90000 ,
                               30000 );
 
-                    if ( this.license.EndProcessOnExpiry )
+                    if ( this.settings.EndProcessOnExpiry )
                     {
                         try
                         {
@@ -441,14 +441,14 @@ namespace Licensing
                         }
                     }
 
-                    string message = license.SessionMessage;
+                    string message = settings.SessionMessage;
 
                     KeyMaterialLicenseProvider.ShowMessage( message );
 
                     
                 }
 
-                if ( this.license.EndProcessOnExpiry )
+                if ( this.settings.EndProcessOnExpiry )
                 {
 
                     try
