@@ -441,9 +441,7 @@ namespace Licensing
                         }
                     }
 
-                    string message = settings.SessionMessage;
-
-                    KeyMaterialLicenseProvider.ShowMessage( message );
+                    KeyMaterialLicenseProvider.ShowMessage( this.settings.SessionMessage );
 
                     
                 }
