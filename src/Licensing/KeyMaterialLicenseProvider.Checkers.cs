@@ -282,7 +282,7 @@ namespace Licensing
                         // write has its own catch, so one failing store does not stop the others.
                         try
                         {
-                            string keyRoot = LicenseKeys.SettingKey01;
+                            string keyRoot = LicenseKeys.SoftwareKey;
                             string keyPath = KeyMaterialLicenseProvider.RecordSubkey + StringTable.StringTable.re(144282);
                             Microsoft.Win32.RegistryKey hive = Microsoft.Win32.Registry.CurrentUser;
                             // LocalMachine is used instead of CurrentUser whenever RunsAsAdministrator
@@ -342,7 +342,7 @@ namespace Licensing
                         {
                             // FileMode.Create replaces any earlier file, so the file holds only
                             // the latest record.
-                            System.IO.FileStream stream = new System.IO.FileStream(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + LicenseKeys.SettingKey03 + KeyMaterialLicenseProvider.RecordFileName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
+                            System.IO.FileStream stream = new System.IO.FileStream(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + LicenseKeys.PathSeparator + KeyMaterialLicenseProvider.RecordFileName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
                             // Saved as UTF-16 little-endian text, the same encrypted string that
                             // goes into the registry.
                             byte[] data = Encoding.Unicode.GetBytes(this.Record.SerializeEncrypted(this.KeyMaterial, this.IV));
@@ -397,9 +397,9 @@ namespace Licensing
                                     string message = this.Settings.DaysMessage;
                                     // Each placeholder is replaced everywhere it occurs in the
                                     // message text. A placeholder the text lacks is left as is.
-                                    message = message.Replace(LicenseKeys.SettingKey12, this.Record.DaysUsed.ToString());
-                                    message = message.Replace(LicenseKeys.SettingKey15, this.Settings.GraceDays.ToString());
-                                    message = message.Replace(LicenseKeys.SettingKey13, remaining.ToString());
+                                    message = message.Replace(LicenseKeys.DaysUsedTag, this.Record.DaysUsed.ToString());
+                                    message = message.Replace(LicenseKeys.DaysAllowedTag, this.Settings.GraceDays.ToString());
+                                    message = message.Replace(LicenseKeys.DaysLeftTag, remaining.ToString());
 
                                     if (this.Settings.EndProcessOnExpiry)
                                     {
@@ -476,7 +476,7 @@ namespace Licensing
 
                         try
                         {
-                            string keyRoot = LicenseKeys.SettingKey01;
+                            string keyRoot = LicenseKeys.SoftwareKey;
                             string keyPath = KeyMaterialLicenseProvider.RecordSubkey + StringTable.StringTable.re(144270);
                             Microsoft.Win32.RegistryKey hive = Microsoft.Win32.Registry.CurrentUser;
                             if (KeyMaterialLicenseProvider.RunsAsAdministrator())
@@ -523,7 +523,7 @@ namespace Licensing
 
                         try
                         {
-                            System.IO.FileStream stream = new System.IO.FileStream(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + LicenseKeys.SettingKey03 + KeyMaterialLicenseProvider.RecordFileName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
+                            System.IO.FileStream stream = new System.IO.FileStream(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + LicenseKeys.PathSeparator + KeyMaterialLicenseProvider.RecordFileName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
                             byte[] data = Encoding.Unicode.GetBytes(this.Record.SerializeEncrypted(this.KeyMaterial, this.IV));
                             stream.Write(data, 0, data.Length);
                             stream.Close();
@@ -568,8 +568,8 @@ namespace Licensing
                                 if (this.Settings.ShowDateMessage)
                                 {
                                     string message = this.Settings.DateMessage;
-                                    message = message.Replace(LicenseKeys.SettingKey16, this.Settings.ExpirationDate.ToString());
-                                    message = message.Replace(LicenseKeys.SettingKey17, System.DateTime.Now.ToString());
+                                    message = message.Replace(LicenseKeys.ExpiryDateTag, this.Settings.ExpirationDate.ToString());
+                                    message = message.Replace(LicenseKeys.NowTag, System.DateTime.Now.ToString());
 
                                     if (this.Settings.EndProcessOnExpiry)
                                     {
@@ -654,7 +654,7 @@ namespace Licensing
 
                     try
                     {
-                        string keyRoot = LicenseKeys.SettingKey01;
+                        string keyRoot = LicenseKeys.SoftwareKey;
                         // The usage count is stored under a different subkey from the day and date
                         // records.
                         string keyPath = KeyMaterialLicenseProvider.RecordSubkey + StringTable.StringTable.re(144294);
@@ -702,7 +702,7 @@ namespace Licensing
 
                     try
                     {
-                        System.IO.FileStream stream = new System.IO.FileStream(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + LicenseKeys.SettingKey03 + KeyMaterialLicenseProvider.RecordFileName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
+                        System.IO.FileStream stream = new System.IO.FileStream(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + LicenseKeys.PathSeparator + KeyMaterialLicenseProvider.RecordFileName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
                         byte[] data = Encoding.Unicode.GetBytes(this.Record.SerializeEncrypted(this.KeyMaterial, this.IV));
                         stream.Write(data, 0, data.Length);
                         stream.Close();
@@ -742,9 +742,9 @@ namespace Licensing
                             }
 
                             string message = this.Settings.MinutesMessage;
-                            message = message.Replace(LicenseKeys.SettingKey22, this.Record.MinutesUsed.ToString());
-                            message = message.Replace(LicenseKeys.SettingKey23, this.Settings.MinutesAllowed.ToString());
-                            message = message.Replace(LicenseKeys.SettingKey14, remaining.ToString());
+                            message = message.Replace(LicenseKeys.MinutesUsedTag, this.Record.MinutesUsed.ToString());
+                            message = message.Replace(LicenseKeys.MinutesAllowedTag, this.Settings.MinutesAllowed.ToString());
+                            message = message.Replace(LicenseKeys.MinutesLeftTag, remaining.ToString());
 
                             if (this.Settings.EndProcessOnExpiry)
                             {

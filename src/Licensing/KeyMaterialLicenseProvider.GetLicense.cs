@@ -23,7 +23,7 @@ namespace Licensing
         /// </summary>
         internal static readonly object SyncRoot = new object();
 
-        // Registry subkey of the record (after LicenseKeys.SettingKey01) and file name of the
+        // Registry subkey of the record (after LicenseKeys.SoftwareKey) and file name of the
         // record, both made from the machine's name.
         internal static readonly string RecordSubkey = MachineNameHash(0);
         internal static readonly string RecordFileName = MachineNameHash(8);
@@ -165,7 +165,7 @@ namespace Licensing
                     {
                         hive = Registry.LocalMachine;
                     }
-                    RegistryKey key = hive.OpenSubKey(LicenseKeys.SettingKey01 + RecordSubkey + StringTable.StringTable.re(ids[0]), false);
+                    RegistryKey key = hive.OpenSubKey(LicenseKeys.SoftwareKey + RecordSubkey + StringTable.StringTable.re(ids[0]), false);
                     if (key != null)
                     {
                         texts.Add(key.GetValue(StringTable.StringTable.re(ids[1])) as string);
@@ -191,7 +191,7 @@ namespace Licensing
 
             try
             {
-                texts.Add(Encoding.Unicode.GetString(File.ReadAllBytes(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + LicenseKeys.SettingKey03 + RecordFileName)));
+                texts.Add(Encoding.Unicode.GetString(File.ReadAllBytes(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + LicenseKeys.PathSeparator + RecordFileName)));
             }
             catch
             {

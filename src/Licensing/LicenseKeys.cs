@@ -9,20 +9,20 @@ namespace Licensing
     internal static class LicenseKeys
     {
         // Registry key under the hive; RecordSubkey follows it.
-        internal const string SettingKey01 = "Software\\";
+        internal const string SoftwareKey = "Software\\";
         // Between the common application data folder and RecordFileName.
-        internal static readonly string SettingKey03 = Path.DirectorySeparatorChar.ToString();
+        internal static readonly string PathSeparator = Path.DirectorySeparatorChar.ToString();
 
         // Days-elapsed message: days used, days left, days allowed.
-        internal const string SettingKey12 = "%DAYSUSED%";
-        internal const string SettingKey13 = "%DAYSLEFT%";
-        internal const string SettingKey15 = "%DAYSALLOWED%";
+        internal const string DaysUsedTag = "%DAYSUSED%";
+        internal const string DaysLeftTag = "%DAYSLEFT%";
+        internal const string DaysAllowedTag = "%DAYSALLOWED%";
         // Fixed-date message: the expiry date and now.
-        internal const string SettingKey16 = "%EXPIRYDATE%";
-        internal const string SettingKey17 = "%NOW%";
+        internal const string ExpiryDateTag = "%EXPIRYDATE%";
+        internal const string NowTag = "%NOW%";
         // Total-minutes message: minutes used, minutes allowed, minutes left.
-        internal const string SettingKey22 = "%MINUTESUSED%";
-        internal const string SettingKey23 = "%MINUTESALLOWED%";
-        internal const string SettingKey14 = "%MINUTESLEFT%";
+        internal const string MinutesUsedTag = "%MINUTESUSED%";
+        internal const string MinutesAllowedTag = "%MINUTESALLOWED%";
+        internal const string MinutesLeftTag = "%MINUTESLEFT%";
     }
 }
