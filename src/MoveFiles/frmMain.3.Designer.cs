@@ -32,7 +32,7 @@ namespace MELRANEX
             SettingsHolder.Settings.LoadIniFile(ref SettingsHolder.Config);
 
             lblVersion.Text = StringTable.StringTable.Get(29916) + System.Windows.Forms.Application.ProductVersion;
-            if (Licensing2.LicenseChecker.checkLic())
+            if (ProductActivation.LicenseChecker.checkLic())
             {
                 this.Text = StringTable.StringTable.Get(29940);
                 this.IsFree = false;

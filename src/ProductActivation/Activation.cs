@@ -9,7 +9,7 @@ namespace ProductActivation
 
     /// <summary>
     /// Product activation: the machine key, the hash and the encryption of the stored activation
-    /// (read back by Licensing2.LicenseChecker), and the online activation request.
+    /// (read back by LicenseChecker), and the online activation request.
     /// </summary>
     [StandardModule]
     internal sealed class Activation

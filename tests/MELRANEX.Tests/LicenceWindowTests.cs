@@ -47,7 +47,7 @@ namespace MELRANEX.Tests
             Assert.Equal(1, messages);
             Assert.Equal(StringTable.StringTable.GetString(5280), status);
             Assert.True(main.IsFree);
-            Assert.False(Licensing2.LicenseChecker.checkLic());
+            Assert.False(ProductActivation.LicenseChecker.checkLic());
             UI.Close(main);
         }
 

@@ -1,4 +1,4 @@
-namespace Licensing2
+namespace ProductActivation
 {
     internal sealed class LicenseChecker
     {
