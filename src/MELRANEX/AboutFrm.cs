@@ -294,9 +294,9 @@ namespace MELRANEX
 			this.txt1.Text = StringTable.StringTable.Get(3228) + MyProject.MyProject2.Computer.Name + StringTable.StringTable.Get(3260);
 			this.txt1.Text = this.txt1.Text + StringTable.StringTable.Get(3268) + ProductActivation.Activation.GetMachineKey(false) + StringTable.StringTable.Get(3296);
 			// With binary comparison, CompareString treats null as an empty string, so a null or
-			// empty LicensePartTwo adds nothing.
-			if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(ProductActivation.LicenseChecker.LicensePartTwo, string.Empty, false) != 0) {
-				this.txt1.Text = this.txt1.Text + StringTable.StringTable.Get(3304) + ProductActivation.LicenseChecker.LicensePartTwo;
+			// empty ExpiryDate adds nothing.
+			if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(ProductActivation.LicenseChecker.ExpiryDate, string.Empty, false) != 0) {
+				this.txt1.Text = this.txt1.Text + StringTable.StringTable.Get(3304) + ProductActivation.LicenseChecker.ExpiryDate;
 			}
 		}
 

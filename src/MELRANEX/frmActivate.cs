@@ -562,16 +562,16 @@ namespace MELRANEX
                     {
                         if (Operators.CompareString(StringTable.StringTable.GetString(5732), arry[1], false) > 0)
                         {
-                            if (Interaction.MsgBox(StringTable.StringTable.GetString(5752) + Conversions.ToDate(LicenseChecker.LicensePartTwo).ToString(StringTable.StringTable.GetString(5840)) + StringTable.StringTable.GetString(5866), MsgBoxStyle.YesNo, StringTable.StringTable.GetString(6098)) == MsgBoxResult.Yes)
+                            if (Interaction.MsgBox(StringTable.StringTable.GetString(5752) + Conversions.ToDate(LicenseChecker.ExpiryDate).ToString(StringTable.StringTable.GetString(5840)) + StringTable.StringTable.GetString(5866), MsgBoxStyle.YesNo, StringTable.StringTable.GetString(6098)) == MsgBoxResult.Yes)
                             {
                                 System.Diagnostics.Process.Start(StringTable.StringTable.GetString(6130) + txtRefId.Text);
                             }
                             return;
                         }
                         Interaction.MsgBox(StringTable.StringTable.GetString(6260), MsgBoxStyle.OkOnly, StringTable.StringTable.GetString(6348));
-                        LicenseChecker.LicensePartTwo = Conversions.ToString(DateAndTime.DateSerial(Conversions.ToInteger(Strings.Mid(arry[1], 1, 4)), Conversions.ToInteger(Strings.Mid(arry[1], 5, 2)), Conversions.ToInteger(Strings.Mid(arry[1], 7, 2))));
+                        LicenseChecker.ExpiryDate = Conversions.ToString(DateAndTime.DateSerial(Conversions.ToInteger(Strings.Mid(arry[1], 1, 4)), Conversions.ToInteger(Strings.Mid(arry[1], 5, 2)), Conversions.ToInteger(Strings.Mid(arry[1], 7, 2))));
                         string idstrng;
-                        idstrng = StringTable.StringTable.GetString(6372) + txtRefId.Text + StringTable.StringTable.GetString(6386) + Activation.GetMachineKey(false) + StringTable.StringTable.GetString(6392) + LicenseChecker.LicensePartTwo;
+                        idstrng = StringTable.StringTable.GetString(6372) + txtRefId.Text + StringTable.StringTable.GetString(6386) + Activation.GetMachineKey(false) + StringTable.StringTable.GetString(6392) + LicenseChecker.ExpiryDate;
                         idstrng = Activation.GetMD5Hash(idstrng);
                         key = StringTable.StringTable.GetString(6418);
                         value = Activation.Encrypt(idstrng);
@@ -580,7 +580,7 @@ namespace MELRANEX
                         value = Activation.Encrypt(txtRefId.Text);
                         SettingsHolder.Settings.WriteTo(ref SettingsHolder.Config, StringTable.StringTable.GetString(6432), ref key, ref value);
                         key = StringTable.StringTable.GetString(6486);
-                        value = Activation.Encrypt(LicenseChecker.LicensePartTwo);
+                        value = Activation.Encrypt(LicenseChecker.ExpiryDate);
                         SettingsHolder.Settings.WriteTo(ref SettingsHolder.Config, StringTable.StringTable.GetString(6466), ref key, ref value);
                         SettingsHolder.Settings.WriteIniFile(ref SettingsHolder.Config);
                         MyProject2.Forms.MoveFiles.lblActivatePro.Visible = false;
@@ -643,7 +643,7 @@ namespace MELRANEX
                         }
                         if (Operators.CompareString(StringTable.StringTable.GetString(7962), arrLic[3], false) > 0)
                         {
-                            if (Interaction.MsgBox(StringTable.StringTable.GetString(7982) + Conversions.ToDate(LicenseChecker.LicensePartTwo).ToString(StringTable.StringTable.GetString(8070)) + StringTable.StringTable.GetString(8096), MsgBoxStyle.YesNo, StringTable.StringTable.GetString(8328)) == MsgBoxResult.Yes)
+                            if (Interaction.MsgBox(StringTable.StringTable.GetString(7982) + Conversions.ToDate(LicenseChecker.ExpiryDate).ToString(StringTable.StringTable.GetString(8070)) + StringTable.StringTable.GetString(8096), MsgBoxStyle.YesNo, StringTable.StringTable.GetString(8328)) == MsgBoxResult.Yes)
                             {
                                 System.Diagnostics.Process.Start(StringTable.StringTable.GetString(8360) + arrLic[2]);
                             }
@@ -652,9 +652,9 @@ namespace MELRANEX
                         if (arrLic[0] == StringTable.StringTable.GetString(8466) & Activation.GetMachineKey(false) == arrLic[1])
                         {
                             Interaction.MsgBox(StringTable.StringTable.GetString(8478), MsgBoxStyle.OkOnly, StringTable.StringTable.GetString(8566));
-                            LicenseChecker.LicensePartTwo = Conversions.ToString(DateAndTime.DateSerial(Conversions.ToInteger(Strings.Mid(arrLic[3], 1, 4)), Conversions.ToInteger(Strings.Mid(arrLic[3], 5, 2)), Conversions.ToInteger(Strings.Mid(arrLic[3], 7, 2))));
+                            LicenseChecker.ExpiryDate = Conversions.ToString(DateAndTime.DateSerial(Conversions.ToInteger(Strings.Mid(arrLic[3], 1, 4)), Conversions.ToInteger(Strings.Mid(arrLic[3], 5, 2)), Conversions.ToInteger(Strings.Mid(arrLic[3], 7, 2))));
                             string idstrng;
-                            idstrng = StringTable.StringTable.GetString(8590) + arrLic[2] + StringTable.StringTable.GetString(8604) + arrLic[1] + StringTable.StringTable.GetString(8610) + LicenseChecker.LicensePartTwo;
+                            idstrng = StringTable.StringTable.GetString(8590) + arrLic[2] + StringTable.StringTable.GetString(8604) + arrLic[1] + StringTable.StringTable.GetString(8610) + LicenseChecker.ExpiryDate;
                             idstrng = Activation.GetMD5Hash(idstrng);
                             key = StringTable.StringTable.GetString(8636);
                             value = Activation.Encrypt(idstrng);
@@ -663,7 +663,7 @@ namespace MELRANEX
                             value = Activation.Encrypt(arrLic[2]);
                             SettingsHolder.Settings.WriteTo(ref SettingsHolder.Config, StringTable.StringTable.GetString(8650), ref key, ref value);
                             key = StringTable.StringTable.GetString(8704);
-                            value = Activation.Encrypt(LicenseChecker.LicensePartTwo);
+                            value = Activation.Encrypt(LicenseChecker.ExpiryDate);
                             SettingsHolder.Settings.WriteTo(ref SettingsHolder.Config, StringTable.StringTable.GetString(8684), ref key, ref value);
                             SettingsHolder.Settings.WriteIniFile(ref SettingsHolder.Config);
                             MyProject2.Forms.MoveFiles.lblActivatePro.Visible = false;

@@ -145,13 +145,13 @@ namespace MELRANEX
                 {
                     if (Interaction.MsgBox(StringTable.StringTable.GetString(0xcc3a).ToString() + str[2] + StringTable.StringTable.GetString(0xcc56), MsgBoxStyle.YesNo | MsgBoxStyle.Information, StringTable.StringTable.GetString(0xcccc)) == MsgBoxResult.Yes)
                     {
-                        if (Operators.CompareString(ProductActivation.LicenseChecker.LicensePartOne, "", false) != 0)
+                        if (Operators.CompareString(ProductActivation.LicenseChecker.RefId, "", false) != 0)
                         {
-                            if (Operators.CompareString(str[3], Conversions.ToDate(ProductActivation.LicenseChecker.LicensePartTwo).ToString(StringTable.StringTable.GetString(0xccde)), false) > 0)
+                            if (Operators.CompareString(str[3], Conversions.ToDate(ProductActivation.LicenseChecker.ExpiryDate).ToString(StringTable.StringTable.GetString(0xccde)), false) > 0)
                             {
-                                if (Interaction.MsgBox(StringTable.StringTable.GetString(0xccf2).ToString() + Conversions.ToDate(ProductActivation.LicenseChecker.LicensePartTwo).ToString(StringTable.StringTable.GetString(0xcd4a)) + StringTable.StringTable.GetString(0xcd64), MsgBoxStyle.YesNo, StringTable.StringTable.GetString(0xce4c)) == MsgBoxResult.Yes)
+                                if (Interaction.MsgBox(StringTable.StringTable.GetString(0xccf2).ToString() + Conversions.ToDate(ProductActivation.LicenseChecker.ExpiryDate).ToString(StringTable.StringTable.GetString(0xcd4a)) + StringTable.StringTable.GetString(0xcd64), MsgBoxStyle.YesNo, StringTable.StringTable.GetString(0xce4c)) == MsgBoxResult.Yes)
                                 {
-                                    Process.Start(StringTable.StringTable.GetString(0xce6c) + ProductActivation.LicenseChecker.LicensePartOne);
+                                    Process.Start(StringTable.StringTable.GetString(0xce6c) + ProductActivation.LicenseChecker.RefId);
                                 }
                                 return;
                             }

@@ -2,9 +2,9 @@ namespace ProductActivation
 {
     internal sealed class LicenseChecker
     {
-        public static string LicensePartOne = string.Empty;
+        public static string RefId = string.Empty;
 
-        public static string LicensePartTwo = string.Empty;
+        public static string ExpiryDate = string.Empty;
 
         public static bool checkLic()
         {
@@ -13,18 +13,18 @@ namespace ProductActivation
             string text = LicenseChecker.Decrypt(Settings.SettingsHolder.Settings.ReadFrom(ref Settings.SettingsHolder.Config, StringTable.StringTable.GetString(65120), ref key, ref defaultValue));
             key = StringTable.StringTable.GetString(65174);
             defaultValue = "";
-            LicenseChecker.LicensePartOne = LicenseChecker.Decrypt(Settings.SettingsHolder.Settings.ReadFrom(ref Settings.SettingsHolder.Config, StringTable.StringTable.GetString(65154), ref key, ref defaultValue));
+            LicenseChecker.RefId = LicenseChecker.Decrypt(Settings.SettingsHolder.Settings.ReadFrom(ref Settings.SettingsHolder.Config, StringTable.StringTable.GetString(65154), ref key, ref defaultValue));
             key = StringTable.StringTable.GetString(65208);
             defaultValue = "";
-            LicenseChecker.LicensePartTwo = LicenseChecker.Decrypt(Settings.SettingsHolder.Settings.ReadFrom(ref Settings.SettingsHolder.Config, StringTable.StringTable.GetString(65188), ref key, ref defaultValue));
+            LicenseChecker.ExpiryDate = LicenseChecker.Decrypt(Settings.SettingsHolder.Settings.ReadFrom(ref Settings.SettingsHolder.Config, StringTable.StringTable.GetString(65188), ref key, ref defaultValue));
             string[] array = new string[]
             {
                 StringTable.StringTable.GetString(65222),
-                LicenseChecker.LicensePartOne,
+                LicenseChecker.RefId,
                 StringTable.StringTable.GetString(65236),
                 ProductActivation.Activation.GetMachineKey(false),
                 StringTable.StringTable.GetString(65242),
-                LicenseChecker.LicensePartTwo
+                LicenseChecker.ExpiryDate
             };
             string text2 = ProductActivation.Activation.GetMD5Hash(Utilities.NavigationHelper.RemoveNull(string.Concat(array)));
             return Microsoft.VisualBasic.CompilerServices.Operators.CompareString(text, text2, false) == 0;
