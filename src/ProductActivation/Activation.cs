@@ -71,9 +71,9 @@ namespace ProductActivation
         /// The inverse of LicenseChecker.Decrypt: Rijndael 256-bit block, CBC, zero padding, with the
         /// same key and IV ids, as Base64. Empty text gives "", as Decrypt gives "" for "".
         /// </summary>
-        public static string Encrypt(string prm_text_to_encrypt)
+        public static string Encrypt(string plainText)
         {
-            if (string.IsNullOrEmpty(prm_text_to_encrypt))
+            if (string.IsNullOrEmpty(plainText))
             {
                 return string.Empty;
             }
@@ -85,11 +85,11 @@ namespace ProductActivation
             byte[] bytes = Encoding.ASCII.GetBytes(StringTable.StringTable.GetString(65248));
             byte[] rgbIV = Encoding.ASCII.GetBytes(StringTable.StringTable.GetString(65316));
             ICryptoTransform transform = rijndaelManaged.CreateEncryptor(bytes, rgbIV);
-            byte[] plain = Encoding.ASCII.GetBytes(prm_text_to_encrypt);
+            byte[] plain = Encoding.ASCII.GetBytes(plainText);
             System.IO.MemoryStream stream = new System.IO.MemoryStream();
-            CryptoStream stream2 = new CryptoStream(stream, transform, CryptoStreamMode.Write);
-            stream2.Write(plain, 0, plain.Length);
-            stream2.FlushFinalBlock();
+            CryptoStream cryptoStream = new CryptoStream(stream, transform, CryptoStreamMode.Write);
+            cryptoStream.Write(plain, 0, plain.Length);
+            cryptoStream.FlushFinalBlock();
             return Convert.ToBase64String(stream.ToArray());
         }
 

@@ -10,14 +10,14 @@ namespace ProductActivation
         {
             string key = StringTable.StringTable.GetString(65140);
             string defaultValue = "";
-            string text = LicenseChecker.Decrypt(Settings.SettingsHolder.Settings.ReadFrom(ref Settings.SettingsHolder.Config, StringTable.StringTable.GetString(65120), ref key, ref defaultValue));
+            string storedHash = LicenseChecker.Decrypt(Settings.SettingsHolder.Settings.ReadFrom(ref Settings.SettingsHolder.Config, StringTable.StringTable.GetString(65120), ref key, ref defaultValue));
             key = StringTable.StringTable.GetString(65174);
             defaultValue = "";
             LicenseChecker.RefId = LicenseChecker.Decrypt(Settings.SettingsHolder.Settings.ReadFrom(ref Settings.SettingsHolder.Config, StringTable.StringTable.GetString(65154), ref key, ref defaultValue));
             key = StringTable.StringTable.GetString(65208);
             defaultValue = "";
             LicenseChecker.ExpiryDate = LicenseChecker.Decrypt(Settings.SettingsHolder.Settings.ReadFrom(ref Settings.SettingsHolder.Config, StringTable.StringTable.GetString(65188), ref key, ref defaultValue));
-            string[] array = new string[]
+            string[] parts = new string[]
             {
                 StringTable.StringTable.GetString(65222),
                 LicenseChecker.RefId,
@@ -26,17 +26,17 @@ namespace ProductActivation
                 StringTable.StringTable.GetString(65242),
                 LicenseChecker.ExpiryDate
             };
-            string text2 = ProductActivation.Activation.GetMD5Hash(Utilities.NavigationHelper.RemoveNull(string.Concat(array)));
-            return Microsoft.VisualBasic.CompilerServices.Operators.CompareString(text, text2, false) == 0;
+            string expectedHash = ProductActivation.Activation.GetMD5Hash(Utilities.NavigationHelper.RemoveNull(string.Concat(parts)));
+            return Microsoft.VisualBasic.CompilerServices.Operators.CompareString(storedHash, expectedHash, false) == 0;
         }
 
-        private static string Decrypt(string prm_text_to_decrypt)
+        private static string Decrypt(string cipherText)
         {
-            if (string.IsNullOrEmpty(prm_text_to_decrypt))
+            if (string.IsNullOrEmpty(cipherText))
             {
                 return string.Empty;
             }
-            if (Microsoft.VisualBasic.Strings.Len(prm_text_to_decrypt) == 0)
+            if (Microsoft.VisualBasic.Strings.Len(cipherText) == 0)
             {
                 return "";
             }
@@ -48,11 +48,11 @@ namespace ProductActivation
             byte[] bytes = System.Text.Encoding.ASCII.GetBytes(StringTable.StringTable.GetString(65248));
             byte[] rgbIV = System.Text.Encoding.ASCII.GetBytes(StringTable.StringTable.GetString(65316));
             System.Security.Cryptography.ICryptoTransform transform = rijndaelManaged.CreateDecryptor(bytes, rgbIV);
-            byte[] array2 = System.Convert.FromBase64String(prm_text_to_decrypt);
-            byte[] buffer = new byte[checked(array2.Length + 1)];
-            System.IO.MemoryStream stream = new System.IO.MemoryStream(array2);
-            System.Security.Cryptography.CryptoStream stream2 = new System.Security.Cryptography.CryptoStream(stream, transform, System.Security.Cryptography.CryptoStreamMode.Read);
-            stream2.Read(buffer, 0, buffer.Length);
+            byte[] cipher = System.Convert.FromBase64String(cipherText);
+            byte[] buffer = new byte[checked(cipher.Length + 1)];
+            System.IO.MemoryStream stream = new System.IO.MemoryStream(cipher);
+            System.Security.Cryptography.CryptoStream cryptoStream = new System.Security.Cryptography.CryptoStream(stream, transform, System.Security.Cryptography.CryptoStreamMode.Read);
+            cryptoStream.Read(buffer, 0, buffer.Length);
             return System.Text.Encoding.ASCII.GetString(buffer).Replace(StringTable.StringTable.GetString(65384), "");
         }
     }
