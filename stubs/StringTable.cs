@@ -366,7 +366,7 @@ namespace StringTable
             { 144306, "Modulus" }, { 144324, "Exponent" }, { 144344, "P" }, { 144350, "Q" },
             { 144356, "DP" }, { 144364, "DQ" }, { 144372, "InverseQ" }, { 144392, "D" },
 
-            // Product activation and its windows (src/Licensing2, frmActivate, frmActEmail, AboutFrm).
+            // Product activation and its windows (src/ProductActivation, frmActivate, frmActEmail, AboutFrm).
             // WMI query of Activation.GetMachineKey: the class and property names are WMI's.
             { 146020, "SELECT UUID FROM Win32_ComputerSystemProduct" },
             // The e-mail request's line marker is replaced by a line break (frmActivate.cs:620).

@@ -76,35 +76,35 @@ namespace Licensing
                      case 22: IsAutoRenew = ParseFlag( value ); break;
                      case 23: ExpirationDate = ParseDate( value ); break;
                      case 24: IsHardwareBound = ParseFlag( value ); break;
-                     case 25: xItsh5XlE = ParseInt( value ); break;
+                     case 25: SessionMinutes = ParseInt( value ); break;
                      case 26: IsMultiUser = ParseFlag( value ); break;
                      case 27: MaxDevices = ParseInt( value ); break;
                      case 28: RequiresInternet = ParseFlag( value ); break;
-                     case 29: qpNorc7n3 = ParseInt( value ); break;
+                     case 29: MinutesAllowed = ParseInt( value ); break;
                      case 30: IsExportable = ParseFlag( value ); break;
                      case 31: Revision = ParseInt( value ); break;
                      case 32: IsDebugBuild = ParseFlag( value ); break;
-                     case 33: Lupm4lUTU = ParseFlag( value ); break;
+                     case 33: ActAtThreshold = ParseFlag( value ); break;
                      case 34: HasWatermark = ParseFlag( value ); break;
                      case 35: IsHidden = ParseFlag( value ); break;
-                     case 36: MinimizeOnStart = ParseFlag( value ); break;
+                     case 36: EndProcessOnExpiry = ParseFlag( value ); break;
                      case 37: IsOemLicense = ParseFlag( value ); break;
-                     case 38: IsOnlineCheck = ParseFlag( value ); break;
-                     case 39: IsPrepaid = ParseFlag( value ); break;
+                     case 38: ShowDaysMessage = ParseFlag( value ); break;
+                     case 39: ShowDateMessage = ParseFlag( value ); break;
                      case 40: IsReadOnly = ParseFlag( value ); break;
                      case 41: IsLegacy = ParseFlag( value ); break;
                      case 42: IsPartnerLicense = ParseFlag( value ); break;
-                     case 43: IsEducational = ParseFlag( value ); break;
+                     case 43: ShowMinutesMessage = ParseFlag( value ); break;
                      case 44: IsNonProfit = ParseFlag( value ); break;
-                     case 45: ShowReminderMessage = ParseFlag( value ); break;
-                     case 46: LicenseKey2 = DecodeText( value ); break;
-                     case 47: LicenseeEmail = DecodeText( value ); break;
+                     case 45: ShowSessionMessage = ParseFlag( value ); break;
+                     case 46: DaysMessage = DecodeText( value ); break;
+                     case 47: DateMessage = DecodeText( value ); break;
                      case 48: LicenseeAddress = DecodeText( value ); break;
                      case 49: LicenseeCountry = DecodeText( value ); break;
                      case 50: ResellerName = DecodeText( value ); break;
-                     case 51: ResellerId = DecodeText( value ); break;
+                     case 51: MinutesMessage = DecodeText( value ); break;
                      case 52: ActivationUrl = DecodeText( value ); break;
-                     case 53: ReminderMessage = DecodeText( value ); break;
+                     case 53: SessionMessage = DecodeText( value ); break;
                      case 54: MachineId = DecodeText( value ); break;
                      case 55: HostName = DecodeText( value ); break;
                      case 56:
@@ -342,46 +342,46 @@ namespace Licensing
          }
 
       }
-      private partial class ActivationContext
+      private partial class ExpiryDateState
       {
-         internal System.Threading.Timer ReminderTimer;
-         internal int RetryCount;
-         internal int AttemptCount;
+         internal System.Threading.Timer Timer;
+         internal int Threshold;
+         internal int RunCount;
          internal DaysElapsedState DaysChecker;
          private LicenseData Settings;
-         private LicenseData2 Record;
+         private TrialRecord Record;
          private System.Type LicensedType;
          private byte[] KeyMaterial;
-         private byte[] Seed;
+         private byte[] IV;
 
-         public ActivationContext( LicenseData settings , LicenseData2 record , System.Type licensedType , byte[] keyMaterial , byte[] seed )
+         public ExpiryDateState( LicenseData settings , TrialRecord record , System.Type licensedType , byte[] keyMaterial , byte[] iv )
          {
             this.KeyMaterial = new byte[0];
 
-            this.Seed = new byte[0];
+            this.IV = new byte[0];
 
-            this.Settings = settings; this.Record = record; this.LicensedType = licensedType; this.KeyMaterial = keyMaterial; this.Seed = seed;
+            this.Settings = settings; this.Record = record; this.LicensedType = licensedType; this.KeyMaterial = keyMaterial; this.IV = iv;
          }
 
 
 
       }
-      private class LicenseChecker
+      private class SessionTimeState
       {
 
-         internal System.Threading.Timer ReminderTimer;
+         internal System.Threading.Timer Timer;
 
-         private LicenseData license;
+         private LicenseData settings;
 
          private System.Reflection.Assembly assembly;
 
-         public LicenseChecker( KeyMaterialLicenseProvider.LicenseData license , System.Reflection.Assembly assembly ) { this.assembly = assembly; this.license = license; }
+         public SessionTimeState( KeyMaterialLicenseProvider.LicenseData settings , System.Reflection.Assembly assembly ) { this.assembly = assembly; this.settings = settings; }
 
          internal void CheckLicense( object state )
          {
              try
              {
-                 ReminderTimer.Dispose();
+                 Timer.Dispose();
              }
              catch
              {
@@ -393,43 +393,43 @@ namespace Licensing
            {
 
 
-             LicenseRuntime.ServiceLocator.AfY5AKWtZ().krepuDrTH( LicenseCommand.IHandler.CheckExpiry );
+             LicenseRuntime.ServiceLocator.Instance().SetStatus( LicenseCommand.Status.CheckExpiry );
 
 
-                if ( LicenseRuntime.ServiceLocator.AfY5AKWtZ().x5xgAsPLv() == LicenseStatus.MessageEnvelope.Fatal )
+                if ( LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.Level.Fatal )
                 {
 
-                 LicenseRuntime.ServiceLocator.AfY5AKWtZ().ttFSkPuLE
+                 LicenseRuntime.ServiceLocator.Instance().ReportFatal
                  (
-                 LicenseRuntime.ServiceLocator.AfY5AKWtZ().AfY5AKWtZ()
+                 LicenseRuntime.ServiceLocator.Instance().GetStatus()
 
                  );
 
                 }
 
-                if ( LicenseRuntime.ServiceLocator.AfY5AKWtZ().x5xgAsPLv() == LicenseStatus.MessageEnvelope.Warning )
+                if ( LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.Level.Warning )
                 {
 
-                 LicenseRuntime.ServiceLocator.AfY5AKWtZ().WETOOvYKM
+                 LicenseRuntime.ServiceLocator.Instance().ReportWarning
                  (
-                 LicenseRuntime.ServiceLocator.AfY5AKWtZ().AfY5AKWtZ()
+                 LicenseRuntime.ServiceLocator.Instance().GetStatus()
 
                  );
 
                 }
 
-                if ( this.license.ShowReminderMessage )
+                if ( this.settings.ShowSessionMessage )
                 {
 
-                    KeyMaterialLicenseProvider.ExpiryTimerHost.ReminderTimer = new System.Threading.Timer(
+                    KeyMaterialLicenseProvider.ExpiryTimerHost.EndTimer = new System.Threading.Timer(
 
                     new System.Threading.
                        TimerCallback( new
-                           ExpiryTimerHost().ShowReminder ) , null ,
+                           ExpiryTimerHost().EndProcess ) , null ,
                               90000 ,
                               30000 );
 
-                    if ( this.license.MinimizeOnStart )
+                    if ( this.settings.EndProcessOnExpiry )
                     {
                         try
                         {
@@ -441,20 +441,18 @@ namespace Licensing
                         }
                     }
 
-                    string message = license.ReminderMessage;
-
-                    KeyMaterialLicenseProvider.ShowMessage( message );
+                    KeyMaterialLicenseProvider.ShowMessage( this.settings.SessionMessage );
 
                     
                 }
 
-                if ( this.license.MinimizeOnStart )
+                if ( this.settings.EndProcessOnExpiry )
                 {
 
                     try
                     {
 
-                KeyMaterialLicenseProvider.y41Wpiob9( KeyMaterialLicenseProvider.GetCurrentProcess() , 1 );
+                KeyMaterialLicenseProvider.TerminateProcess( KeyMaterialLicenseProvider.GetCurrentProcess() , 1 );
 
                     }
                     catch
@@ -475,17 +473,17 @@ namespace Licensing
 
       private class ExpiryTimerHost
       {
-         internal static System.Threading.Timer ReminderTimer;
+         internal static System.Threading.Timer EndTimer;
 
          public ExpiryTimerHost() { }
 
-         internal void ShowReminder( object state )
+         internal void EndProcess( object state )
          {
-            ReminderTimer.Dispose();
+            EndTimer.Dispose();
 
             try
             {
-                KeyMaterialLicenseProvider.y41Wpiob9( KeyMaterialLicenseProvider.GetCurrentProcess() , 1 );
+                KeyMaterialLicenseProvider.TerminateProcess( KeyMaterialLicenseProvider.GetCurrentProcess() , 1 );
             }
             catch
             {

@@ -46,31 +46,31 @@ namespace Licensing
 
             // When set, a checker past its limit acts only on the tick where the over-limit count
             // that the days and date checkers share reaches its threshold.
-            internal bool Lupm4lUTU;
-            // When a lock runs out: disable the main window and arm the reminder before the
+            internal bool ActAtThreshold;
+            // When a lock runs out: disable the main window and arm the end timer before the
             // message, then end the process.
-            internal bool MinimizeOnStart;
+            internal bool EndProcessOnExpiry;
 
-            // Days-elapsed lock: on when GraceDays is above 0. IsOnlineCheck shows LicenseKey2.
+            // Days-elapsed lock: on when GraceDays is above 0. ShowDaysMessage shows DaysMessage.
             internal int GraceDays;
-            internal bool IsOnlineCheck;
-            internal string LicenseKey2 = "";
+            internal bool ShowDaysMessage;
+            internal string DaysMessage = "";
 
-            // Fixed-date lock: on when ExpirationDate is set. IsPrepaid shows LicenseeEmail.
+            // Fixed-date lock: on when ExpirationDate is set. ShowDateMessage shows DateMessage.
             internal DateTime ExpirationDate;
-            internal bool IsPrepaid;
-            internal string LicenseeEmail = "";
+            internal bool ShowDateMessage;
+            internal string DateMessage = "";
 
-            // Total-minutes lock: on when qpNorc7n3 is above 0. IsEducational shows ResellerId.
-            internal int qpNorc7n3;
-            internal bool IsEducational;
-            internal string ResellerId = "";
+            // Total-minutes lock: on when MinutesAllowed is above 0. ShowMinutesMessage shows MinutesMessage.
+            internal int MinutesAllowed;
+            internal bool ShowMinutesMessage;
+            internal string MinutesMessage = "";
 
-            // Session-minutes lock: on when xItsh5XlE (minutes per session) is above 0.
-            // ShowReminderMessage shows ReminderMessage.
-            internal int xItsh5XlE;
-            internal bool ShowReminderMessage;
-            internal string ReminderMessage = "";
+            // Session-minutes lock: on when SessionMinutes (minutes per session) is above 0.
+            // ShowSessionMessage shows SessionMessage.
+            internal int SessionMinutes;
+            internal bool ShowSessionMessage;
+            internal string SessionMessage = "";
 
             internal int MaxUsers;
             internal int MaxSeats;

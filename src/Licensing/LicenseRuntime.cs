@@ -12,58 +12,58 @@ namespace Licensing
         {
             private static readonly LicenseRuntime Current = new LicenseRuntime();
 
-            internal static LicenseRuntime AfY5AKWtZ()
+            internal static LicenseRuntime Instance()
             {
                 return Current;
             }
         }
 
-        private LicenseCommand.IHandler Status;
+        private LicenseCommand.Status Status;
         private int DaysUsed;
         private int MinutesUsed;
 
         // Sets the status.
-        internal void krepuDrTH(LicenseCommand.IHandler status)
+        internal void SetStatus(LicenseCommand.Status status)
         {
             this.Status = status;
         }
 
         // The status last set.
-        internal LicenseCommand.IHandler AfY5AKWtZ()
+        internal LicenseCommand.Status GetStatus()
         {
             return this.Status;
         }
 
         // Where the current status is reported: an expiry goes to Fatal, anything else to Warning.
-        internal LicenseStatus.MessageEnvelope x5xgAsPLv()
+        internal LicenseStatus.Level Severity()
         {
-            if (this.Status == LicenseCommand.IHandler.Expired)
+            if (this.Status == LicenseCommand.Status.Expired)
             {
-                return LicenseStatus.MessageEnvelope.Fatal;
+                return LicenseStatus.Level.Fatal;
             }
-            return LicenseStatus.MessageEnvelope.Warning;
+            return LicenseStatus.Level.Warning;
         }
 
         // Reports a status as fatal.
-        internal void ttFSkPuLE(LicenseCommand.IHandler status)
+        internal void ReportFatal(LicenseCommand.Status status)
         {
             Trace.TraceError(status.ToString());
         }
 
         // Reports a status as a warning.
-        internal void WETOOvYKM(LicenseCommand.IHandler status)
+        internal void ReportWarning(LicenseCommand.Status status)
         {
             Trace.TraceWarning(status.ToString());
         }
 
         // Days used, as the days checker counted them.
-        internal void qHkZYkaXW(int days)
+        internal void SetDaysUsed(int days)
         {
             this.DaysUsed = days;
         }
 
         // Minutes used, as the usage checker counted them.
-        internal void mv3hmntLG(int minutes)
+        internal void SetMinutesUsed(int minutes)
         {
             this.MinutesUsed = minutes;
         }
@@ -71,7 +71,7 @@ namespace Licensing
 
     internal static class LicenseCommand
     {
-        internal enum IHandler
+        internal enum Status
         {
             None = 0,
             // A checker found its lock run out.
@@ -82,7 +82,7 @@ namespace Licensing
 
     internal static class LicenseStatus
     {
-        internal enum MessageEnvelope
+        internal enum Level
         {
             Fatal = 0,
             Activated = 0,

@@ -39,10 +39,10 @@ namespace MELRANEX.Tests
             return new SettingsContext(Convert.ToBase64String(data));
         }
 
-        private static void WriteRecord(KeyMaterialLicenseProvider.LicenseData2 record)
+        private static void WriteRecord(KeyMaterialLicenseProvider.TrialRecord record)
         {
-            string text = record.SerializeEncrypted(KeyMaterialLicenseProvider.RecordKey, KeyMaterialLicenseProvider.RecordSeed);
-            Assert.True(KeyMaterialLicenseProvider.QOnYk4YSH(Dir, KeyMaterialLicenseProvider.LicenseeName, text) > 0);
+            string text = record.SerializeEncrypted(KeyMaterialLicenseProvider.RecordKey, KeyMaterialLicenseProvider.RecordIV);
+            Assert.True(KeyMaterialLicenseProvider.WriteStream(Dir, KeyMaterialLicenseProvider.RecordFileName, text) > 0);
         }
 
         [Fact]
@@ -57,12 +57,12 @@ namespace MELRANEX.Tests
             Assert.NotNull(new KeyMaterialLicenseProvider().GetLicense(DaysLock(30), typeof(Licensed), null, true));
             try
             {
-                WriteRecord(new KeyMaterialLicenseProvider.LicenseData2 { FormatVersion = 31, ExpiryDate = DateTime.Today, IssueDate = DateTime.Now });
+                WriteRecord(new KeyMaterialLicenseProvider.TrialRecord { DaysUsed = 31, LastDayCounted = DateTime.Today, LatestTimeSeen = DateTime.Now });
                 Assert.Null(new KeyMaterialLicenseProvider().GetLicense(DaysLock(30), typeof(Licensed), null, true));
             }
             finally
             {
-                File.Delete(KeyMaterialLicenseProvider.StreamPath(Dir, KeyMaterialLicenseProvider.LicenseeName));
+                File.Delete(KeyMaterialLicenseProvider.StreamPath(Dir, KeyMaterialLicenseProvider.RecordFileName));
             }
         }
 
@@ -72,13 +72,13 @@ namespace MELRANEX.Tests
             DateTime day = new DateTime(2020, 1, 2), seen = new DateTime(2021, 3, 4, 5, 6, 7);
             try
             {
-                WriteRecord(new KeyMaterialLicenseProvider.LicenseData2 { FormatVersion = 7, ExpiryDate = day, IssueDate = seen, LicenseCount = 12 });
-                KeyMaterialLicenseProvider.LicenseData2 loaded = KeyMaterialLicenseProvider.LoadRecord(typeof(Licensed), KeyMaterialLicenseProvider.RecordKey, KeyMaterialLicenseProvider.RecordSeed);
-                Assert.Equal(new object[] { 7, day, seen, 12 }, new object[] { loaded.FormatVersion, loaded.ExpiryDate, loaded.IssueDate, loaded.LicenseCount });
+                WriteRecord(new KeyMaterialLicenseProvider.TrialRecord { DaysUsed = 7, LastDayCounted = day, LatestTimeSeen = seen, MinutesUsed = 12 });
+                KeyMaterialLicenseProvider.TrialRecord loaded = KeyMaterialLicenseProvider.LoadRecord(typeof(Licensed), KeyMaterialLicenseProvider.RecordKey, KeyMaterialLicenseProvider.RecordIV);
+                Assert.Equal(new object[] { 7, day, seen, 12 }, new object[] { loaded.DaysUsed, loaded.LastDayCounted, loaded.LatestTimeSeen, loaded.MinutesUsed });
             }
             finally
             {
-                File.Delete(KeyMaterialLicenseProvider.StreamPath(Dir, KeyMaterialLicenseProvider.LicenseeName));
+                File.Delete(KeyMaterialLicenseProvider.StreamPath(Dir, KeyMaterialLicenseProvider.RecordFileName));
             }
         }
     }

@@ -23,14 +23,14 @@ namespace Licensing
         /// </summary>
         internal static readonly object SyncRoot = new object();
 
-        // Registry subkey of the record (after LicenseKeys.SettingKey01) and file name of the
+        // Registry subkey of the record (after LicenseKeys.SoftwareKey) and file name of the
         // record, both made from the machine's name.
-        internal static readonly string ProviderKey = MachineName(0);
-        internal static readonly string LicenseeName = MachineName(8);
+        internal static readonly string RecordSubkey = MachineNameHash(0);
+        internal static readonly string RecordFileName = MachineNameHash(8);
 
         // Rijndael key and IV of the trial record.
         internal static readonly byte[] RecordKey = Hash(StringTable.StringTable.re(144412));
-        internal static readonly byte[] RecordSeed = CopyOf(Hash(StringTable.StringTable.re(144440)), 16);
+        internal static readonly byte[] RecordIV = CopyOf(Hash(StringTable.StringTable.re(144440)), 16);
 
         // Licences granted, by the assembly of the licensed type.
         private readonly Dictionary<Assembly, License> Granted = new Dictionary<Assembly, License>();
@@ -78,43 +78,43 @@ namespace Licensing
                     }
                 }
 
-                LicenseData2 record = LoadRecord(type, RecordKey, RecordSeed);
+                TrialRecord record = LoadRecord(type, RecordKey, RecordIV);
                 if (record == null)
                 {
-                    record = new LicenseData2();
-                    record.ExpiryDate = DateTime.Today;
-                    record.IssueDate = DateTime.Now;
+                    record = new TrialRecord();
+                    record.LastDayCounted = DateTime.Today;
+                    record.LatestTimeSeen = DateTime.Now;
                 }
 
                 bool daysLock = settings.GraceDays > 0;
                 bool dateLock = settings.ExpirationDate != DateTime.MinValue;
-                bool usageLock = settings.qpNorc7n3 > 0;
-                bool sessionLock = settings.xItsh5XlE > 0;
+                bool usageLock = settings.MinutesAllowed > 0;
+                bool sessionLock = settings.SessionMinutes > 0;
 
                 // The same limits that the checkers' ticks apply, counting the days since the
                 // record was last saved and the later of now and the latest time seen.
-                if (daysLock && record.FormatVersion + Math.Abs(DateTime.Now.Subtract(record.ExpiryDate).Days) > settings.GraceDays)
+                if (daysLock && record.DaysUsed + Math.Abs(DateTime.Now.Subtract(record.LastDayCounted).Days) > settings.GraceDays)
                 {
                     return null;
                 }
-                if (dateLock && (record.IssueDate >= settings.ExpirationDate || DateTime.Now >= settings.ExpirationDate))
+                if (dateLock && (record.LatestTimeSeen >= settings.ExpirationDate || DateTime.Now >= settings.ExpirationDate))
                 {
                     return null;
                 }
-                if (usageLock && record.LicenseCount >= settings.qpNorc7n3)
+                if (usageLock && record.MinutesUsed >= settings.MinutesAllowed)
                 {
                     return null;
                 }
 
                 // The days and date checkers count each other's over-limit ticks, so both exist
-                // whichever of them is on. A threshold of 1 makes Lupm4lUTU act once, on the first
+                // whichever of them is on. A threshold of 1 makes ActAtThreshold act once, on the first
                 // tick past either limit.
-                ActivationContext dates = new ActivationContext(settings, record, type, RecordKey, RecordSeed);
-                DaysElapsedState days = new DaysElapsedState(settings, record, type, RecordKey, RecordSeed);
-                days.Parent = dates;
+                ExpiryDateState dates = new ExpiryDateState(settings, record, type, RecordKey, RecordIV);
+                DaysElapsedState days = new DaysElapsedState(settings, record, type, RecordKey, RecordIV);
+                days.DateChecker = dates;
                 days.Threshold = 1;
                 dates.DaysChecker = days;
-                dates.RetryCount = 1;
+                dates.Threshold = 1;
 
                 if (daysLock)
                 {
@@ -122,18 +122,18 @@ namespace Licensing
                 }
                 if (dateLock)
                 {
-                    dates.ReminderTimer = new System.Threading.Timer(new TimerCallback(dates.Tick), null, 0, 60000);
+                    dates.Timer = new System.Threading.Timer(new TimerCallback(dates.Tick), null, 0, 60000);
                 }
                 if (usageLock)
                 {
                     // One tick a minute, each counting one minute.
-                    UsageCountState usage = new UsageCountState(settings, record, type, RecordKey, RecordSeed);
+                    UsageCountState usage = new UsageCountState(settings, record, type, RecordKey, RecordIV);
                     usage.Timer = new System.Threading.Timer(new TimerCallback(usage.Tick), null, 60000, 60000);
                 }
                 if (sessionLock)
                 {
-                    LicenseChecker session = new LicenseChecker(settings, type.Assembly);
-                    session.ReminderTimer = new System.Threading.Timer(new TimerCallback(session.CheckLicense), null, checked(settings.xItsh5XlE * 60000), Timeout.Infinite);
+                    SessionTimeState session = new SessionTimeState(settings, type.Assembly);
+                    session.Timer = new System.Threading.Timer(new TimerCallback(session.CheckLicense), null, checked(settings.SessionMinutes * 60000), Timeout.Infinite);
                 }
 
                 license = new TrialLicense(type, saved ?? "");
@@ -151,7 +151,7 @@ namespace Licensing
         /// the three checkers, the stream beside the host assembly, the file under the common
         /// application data folder) and merges them. Null when none can be read.
         /// </summary>
-        internal static LicenseData2 LoadRecord(Type hostType, byte[] keyMaterial, byte[] seed)
+        internal static TrialRecord LoadRecord(Type hostType, byte[] keyMaterial, byte[] iv)
         {
             List<string> texts = new List<string>();
 
@@ -161,11 +161,11 @@ namespace Licensing
                 try
                 {
                     RegistryKey hive = Registry.CurrentUser;
-                    if (QmJgOTNQR())
+                    if (RunsAsAdministrator())
                     {
                         hive = Registry.LocalMachine;
                     }
-                    RegistryKey key = hive.OpenSubKey(LicenseKeys.SettingKey01 + ProviderKey + StringTable.StringTable.re(ids[0]), false);
+                    RegistryKey key = hive.OpenSubKey(LicenseKeys.SoftwareKey + RecordSubkey + StringTable.StringTable.re(ids[0]), false);
                     if (key != null)
                     {
                         texts.Add(key.GetValue(StringTable.StringTable.re(ids[1])) as string);
@@ -182,7 +182,7 @@ namespace Licensing
                 string host = StringTable.StringTable.sBuVHrlQr(hostType.Assembly).ToString();
                 if (host.Length > 0 && File.Exists(host))
                 {
-                    texts.Add(Encoding.Unicode.GetString(File.ReadAllBytes(StreamPath(Path.GetDirectoryName(host), LicenseeName))));
+                    texts.Add(Encoding.Unicode.GetString(File.ReadAllBytes(StreamPath(Path.GetDirectoryName(host), RecordFileName))));
                 }
             }
             catch
@@ -191,16 +191,16 @@ namespace Licensing
 
             try
             {
-                texts.Add(Encoding.Unicode.GetString(File.ReadAllBytes(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + LicenseKeys.SettingKey03 + LicenseeName)));
+                texts.Add(Encoding.Unicode.GetString(File.ReadAllBytes(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + LicenseKeys.PathSeparator + RecordFileName)));
             }
             catch
             {
             }
 
-            LicenseData2 record = null;
+            TrialRecord record = null;
             foreach (string text in texts)
             {
-                LicenseData2 stored = text == null ? null : LicenseData2.DeserializeEncrypted(text, keyMaterial, seed);
+                TrialRecord stored = text == null ? null : TrialRecord.DeserializeEncrypted(text, keyMaterial, iv);
                 if (stored == null)
                 {
                     continue;
@@ -225,7 +225,7 @@ namespace Licensing
         /// Whether the record lives under HKEY_LOCAL_MACHINE (the process runs as an
         /// administrator) rather than HKEY_CURRENT_USER.
         /// </summary>
-        internal static bool QmJgOTNQR()
+        internal static bool RunsAsAdministrator()
         {
             try
             {
@@ -242,7 +242,7 @@ namespace Licensing
         /// the alternate data stream name of the folder dir. Returns the bytes written, 0 on any
         /// failure.
         /// </summary>
-        internal static int QOnYk4YSH(string dir, string name, string data)
+        internal static int WriteStream(string dir, string name, string data)
         {
             try
             {
@@ -268,7 +268,7 @@ namespace Licensing
             MessageBox.Show(message);
         }
 
-        private static string MachineName(int offset)
+        private static string MachineNameHash(int offset)
         {
             return BitConverter.ToUInt64(Hash(Environment.MachineName), offset).ToString();
         }
@@ -297,7 +297,7 @@ namespace Licensing
         internal static extern IntPtr GetCurrentProcess();
 
         [DllImport("kernel32.dll", EntryPoint = "TerminateProcess")]
-        internal static extern bool y41Wpiob9(IntPtr hProcess, uint uExitCode);
+        internal static extern bool TerminateProcess(IntPtr hProcess, uint uExitCode);
 
         #endregion
 

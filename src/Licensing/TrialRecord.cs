@@ -10,25 +10,25 @@ namespace Licensing
         /// The trial record that the checkers keep: days and minutes used and the dates they were
         /// counted from. It is stored encrypted in the registry and in two files.
         /// </summary>
-        internal class LicenseData2
+        internal class TrialRecord
         {
             // Days used.
-            internal int FormatVersion;
-            // Midnight of the last day counted into FormatVersion.
-            internal DateTime ExpiryDate;
+            internal int DaysUsed;
+            // Midnight of the last day counted into DaysUsed.
+            internal DateTime LastDayCounted;
             // The latest time seen; it never moves back.
-            internal DateTime IssueDate;
+            internal DateTime LatestTimeSeen;
             // Minutes used.
-            internal int LicenseCount;
+            internal int MinutesUsed;
 
             internal string SerializeEncrypted(byte[] key, byte[] iv)
             {
                 MemoryStream stream = new MemoryStream();
                 BinaryWriter writer = new BinaryWriter(stream);
-                writer.Write(this.FormatVersion);
-                writer.Write(this.ExpiryDate.Ticks);
-                writer.Write(this.IssueDate.Ticks);
-                writer.Write(this.LicenseCount);
+                writer.Write(this.DaysUsed);
+                writer.Write(this.LastDayCounted.Ticks);
+                writer.Write(this.LatestTimeSeen.Ticks);
+                writer.Write(this.MinutesUsed);
                 writer.Close();
 
                 byte[] data = stream.ToArray();
@@ -39,7 +39,7 @@ namespace Licensing
             /// <summary>
             /// Reads what SerializeEncrypted wrote. Returns null when the text can't be read.
             /// </summary>
-            internal static LicenseData2 DeserializeEncrypted(string text, byte[] key, byte[] iv)
+            internal static TrialRecord DeserializeEncrypted(string text, byte[] key, byte[] iv)
             {
                 try
                 {
@@ -48,11 +48,11 @@ namespace Licensing
                     byte[] data = rijndael.CreateDecryptor(key, iv).TransformFinalBlock(cipher, 0, cipher.Length);
 
                     BinaryReader reader = new BinaryReader(new MemoryStream(data));
-                    LicenseData2 record = new LicenseData2();
-                    record.FormatVersion = reader.ReadInt32();
-                    record.ExpiryDate = new DateTime(reader.ReadInt64());
-                    record.IssueDate = new DateTime(reader.ReadInt64());
-                    record.LicenseCount = reader.ReadInt32();
+                    TrialRecord record = new TrialRecord();
+                    record.DaysUsed = reader.ReadInt32();
+                    record.LastDayCounted = new DateTime(reader.ReadInt64());
+                    record.LatestTimeSeen = new DateTime(reader.ReadInt64());
+                    record.MinutesUsed = reader.ReadInt32();
                     reader.Close();
                     return record;
                 }
@@ -66,17 +66,17 @@ namespace Licensing
             /// Takes the furthest value of each field, so a store that was reset or deleted does not
             /// give back used time.
             /// </summary>
-            internal void Merge(LicenseData2 other)
+            internal void Merge(TrialRecord other)
             {
-                this.FormatVersion = Math.Max(this.FormatVersion, other.FormatVersion);
-                this.LicenseCount = Math.Max(this.LicenseCount, other.LicenseCount);
-                if (other.ExpiryDate > this.ExpiryDate)
+                this.DaysUsed = Math.Max(this.DaysUsed, other.DaysUsed);
+                this.MinutesUsed = Math.Max(this.MinutesUsed, other.MinutesUsed);
+                if (other.LastDayCounted > this.LastDayCounted)
                 {
-                    this.ExpiryDate = other.ExpiryDate;
+                    this.LastDayCounted = other.LastDayCounted;
                 }
-                if (other.IssueDate > this.IssueDate)
+                if (other.LatestTimeSeen > this.LatestTimeSeen)
                 {
-                    this.IssueDate = other.IssueDate;
+                    this.LatestTimeSeen = other.LatestTimeSeen;
                 }
             }
         }

@@ -127,14 +127,14 @@ namespace Licensing
                             {
                                 string name = reader.Name;
 
-                                if (SapajYpZy(reader, name, StringTable.StringTable.re(144306), ref Modulus)) continue;
-                                if (SapajYpZy(reader, name, StringTable.StringTable.re(144324), ref Exponent)) continue;
-                                if (SapajYpZy(reader, name, StringTable.StringTable.re(144344), ref PrimeP)) continue;
-                                if (SapajYpZy(reader, name, StringTable.StringTable.re(144350), ref PrimeQ)) continue;
-                                if (SapajYpZy(reader, name, StringTable.StringTable.re(144356), ref ExponentP)) continue;
-                                if (SapajYpZy(reader, name, StringTable.StringTable.re(144364), ref ExponentQ)) continue;
-                                if (SapajYpZy(reader, name, StringTable.StringTable.re(144372), ref Coefficient)) continue;
-                                if (SapajYpZy(reader, name, StringTable.StringTable.re(144392), ref PrivateExponent)) continue;
+                                if (ReadComponent(reader, name, StringTable.StringTable.re(144306), ref Modulus)) continue;
+                                if (ReadComponent(reader, name, StringTable.StringTable.re(144324), ref Exponent)) continue;
+                                if (ReadComponent(reader, name, StringTable.StringTable.re(144344), ref PrimeP)) continue;
+                                if (ReadComponent(reader, name, StringTable.StringTable.re(144350), ref PrimeQ)) continue;
+                                if (ReadComponent(reader, name, StringTable.StringTable.re(144356), ref ExponentP)) continue;
+                                if (ReadComponent(reader, name, StringTable.StringTable.re(144364), ref ExponentQ)) continue;
+                                if (ReadComponent(reader, name, StringTable.StringTable.re(144372), ref Coefficient)) continue;
+                                if (ReadComponent(reader, name, StringTable.StringTable.re(144392), ref PrivateExponent)) continue;
 
                                 // An element that matches no known component name has its text
                                 // read and thrown away.
@@ -219,14 +219,14 @@ namespace Licensing
         class DaysElapsedState
         {
             readonly private LicenseData Settings;
-            readonly private LicenseData2 Record;
+            readonly private TrialRecord Record;
             public int Threshold;
             public int RunCount;
             public System.Threading.Timer Timer;
-            public ActivationContext Parent;
+            public ExpiryDateState DateChecker;
             readonly private Type HostType;
             readonly private byte[] KeyMaterial;
-            readonly private byte[] Seed;
+            readonly private byte[] IV;
 
             #region Constructor
 
@@ -234,16 +234,16 @@ namespace Licensing
             /// The record and key material are held as given, so changes to the record during a
             /// tick are seen by whoever else holds it.
             /// </summary>
-            public DaysElapsedState(LicenseData settings, LicenseData2 record, System.Type hostType, byte[] keyMaterial, byte[] seed)
+            public DaysElapsedState(LicenseData settings, TrialRecord record, System.Type hostType, byte[] keyMaterial, byte[] iv)
             {
                 // These empty arrays are replaced straight away by the arguments below.
                 this.KeyMaterial = new byte[] { };
-                this.Seed = new byte[] { };
+                this.IV = new byte[] { };
                 this.Settings = settings;
                 this.Record = record;
                 this.HostType = hostType;
                 this.KeyMaterial = keyMaterial;
-                this.Seed = seed;
+                this.IV = iv;
             }
             #endregion
 
@@ -257,22 +257,22 @@ namespace Licensing
                     // licence record and writes the stored copies.
                     System.Threading.Monitor.Enter(KeyMaterialLicenseProvider.SyncRoot);
 
-                    int previousDays = this.Record.FormatVersion;
+                    int previousDays = this.Record.DaysUsed;
 
-                    // The test holds whenever the whole-day gap between now and ExpiryDate is
-                    // non-zero, since previousDays was just read from FormatVersion. Math.Abs
+                    // The test holds whenever the whole-day gap between now and LastDayCounted is
+                    // non-zero, since previousDays was just read from DaysUsed. Math.Abs
                     // makes a clock set backwards add days just as a clock moving forward does.
-                    if (previousDays != this.Record.FormatVersion + Math.Abs(DateTime.Now.Subtract(this.Record.ExpiryDate).Days))
+                    if (previousDays != this.Record.DaysUsed + Math.Abs(DateTime.Now.Subtract(this.Record.LastDayCounted).Days))
                     {
                         // Adds the gap to the running day total. For example, a total of 3 with
-                        // ExpiryDate two days ago becomes 5.
-                        this.Record.FormatVersion += Math.Abs(DateTime.Now.Subtract(this.Record.ExpiryDate).Days);
+                        // LastDayCounted two days ago becomes 5.
+                        this.Record.DaysUsed += Math.Abs(DateTime.Now.Subtract(this.Record.LastDayCounted).Days);
 
                         // Resets the reference point to midnight today, so later ticks on the same
                         // day find a zero gap and neither add days nor save again.
-                        this.Record.ExpiryDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
+                        this.Record.LastDayCounted = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
 
-                        LicenseRuntime.ServiceLocator.AfY5AKWtZ().qHkZYkaXW(this.Record.FormatVersion);
+                        LicenseRuntime.ServiceLocator.Instance().SetDaysUsed(this.Record.DaysUsed);
 
 
                         #region Save Data
@@ -282,13 +282,13 @@ namespace Licensing
                         // write has its own catch, so one failing store does not stop the others.
                         try
                         {
-                            string keyRoot = LicenseKeys.SettingKey01;
-                            string keyPath = KeyMaterialLicenseProvider.ProviderKey + StringTable.StringTable.re(144282);
+                            string keyRoot = LicenseKeys.SoftwareKey;
+                            string keyPath = KeyMaterialLicenseProvider.RecordSubkey + StringTable.StringTable.re(144282);
                             Microsoft.Win32.RegistryKey hive = Microsoft.Win32.Registry.CurrentUser;
-                            // LocalMachine is used instead of CurrentUser whenever QmJgOTNQR
+                            // LocalMachine is used instead of CurrentUser whenever RunsAsAdministrator
                             // returns true. The hive is chosen again before each open, so all
                             // three steps agree.
-                            if (KeyMaterialLicenseProvider.QmJgOTNQR())
+                            if (KeyMaterialLicenseProvider.RunsAsAdministrator())
                             {
                                 hive = Microsoft.Win32.Registry.LocalMachine;
                             }
@@ -299,7 +299,7 @@ namespace Licensing
                             if (key == null)
                             {
                                 hive = Microsoft.Win32.Registry.CurrentUser;
-                                if (KeyMaterialLicenseProvider.QmJgOTNQR())
+                                if (KeyMaterialLicenseProvider.RunsAsAdministrator())
                                 {
                                     hive = Microsoft.Win32.Registry.LocalMachine;
                                 }
@@ -307,7 +307,7 @@ namespace Licensing
                             }
 
                             hive = Microsoft.Win32.Registry.CurrentUser;
-                            if (KeyMaterialLicenseProvider.QmJgOTNQR())
+                            if (KeyMaterialLicenseProvider.RunsAsAdministrator())
                             {
                                 hive = Microsoft.Win32.Registry.LocalMachine;
                             }
@@ -315,7 +315,7 @@ namespace Licensing
 
                             if (key != null)
                             {
-                                key.SetValue(StringTable.StringTable.re(144288), this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
+                                key.SetValue(StringTable.StringTable.re(144288), this.Record.SerializeEncrypted(this.KeyMaterial, this.IV));
 
                                 key.Close();
                             }
@@ -331,7 +331,7 @@ namespace Licensing
                             // existing file. The record goes into that file's directory.
                             if (StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString().Length > 0 && File.Exists(StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString()))
                             {
-                                KeyMaterialLicenseProvider.QOnYk4YSH(System.IO.Path.GetDirectoryName(StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString()), KeyMaterialLicenseProvider.LicenseeName, this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
+                                KeyMaterialLicenseProvider.WriteStream(System.IO.Path.GetDirectoryName(StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString()), KeyMaterialLicenseProvider.RecordFileName, this.Record.SerializeEncrypted(this.KeyMaterial, this.IV));
                             }
                         }
                         catch
@@ -342,10 +342,10 @@ namespace Licensing
                         {
                             // FileMode.Create replaces any earlier file, so the file holds only
                             // the latest record.
-                            System.IO.FileStream stream = new System.IO.FileStream(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + LicenseKeys.SettingKey03 + KeyMaterialLicenseProvider.LicenseeName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
+                            System.IO.FileStream stream = new System.IO.FileStream(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + LicenseKeys.PathSeparator + KeyMaterialLicenseProvider.RecordFileName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
                             // Saved as UTF-16 little-endian text, the same encrypted string that
                             // goes into the registry.
-                            byte[] data = Encoding.Unicode.GetBytes(this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
+                            byte[] data = Encoding.Unicode.GetBytes(this.Record.SerializeEncrypted(this.KeyMaterial, this.IV));
                             stream.Write(data, 0, data.Length);
                             stream.Close();
                         }
@@ -358,55 +358,55 @@ namespace Licensing
 
                     // The grace period runs out only once the day total is strictly greater than
                     // GraceDays, so the last allowed day still passes.
-                    if (this.Record.FormatVersion > this.Settings.GraceDays)
+                    if (this.Record.DaysUsed > this.Settings.GraceDays)
                     {
-                        this.Parent.AttemptCount++;
+                        this.DateChecker.RunCount++;
                         this.RunCount++;
 
-                        // When Lupm4lUTU is set, the action fires only on the tick where RunCount
+                        // When ActAtThreshold is set, the action fires only on the tick where RunCount
                         // equals Threshold exactly. Otherwise it fires on the first tick over the
                         // limit, as long as RunCount started at zero or more.
-                        if (this.Settings.Lupm4lUTU && this.Threshold == this.RunCount || !this.Settings.Lupm4lUTU && this.RunCount > 0)
+                        if (this.Settings.ActAtThreshold && this.Threshold == this.RunCount || !this.Settings.ActAtThreshold && this.RunCount > 0)
                         {
                             try
                             {
-                                LicenseRuntime.ServiceLocator.AfY5AKWtZ().krepuDrTH(LicenseCommand.IHandler.Expired);
-                                if (LicenseRuntime.ServiceLocator.AfY5AKWtZ().x5xgAsPLv() == LicenseStatus.MessageEnvelope.Activated)
+                                LicenseRuntime.ServiceLocator.Instance().SetStatus(LicenseCommand.Status.Expired);
+                                if (LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.Level.Activated)
                                 {
-                                    LicenseRuntime.ServiceLocator.AfY5AKWtZ().ttFSkPuLE(LicenseRuntime.ServiceLocator.AfY5AKWtZ().AfY5AKWtZ());
+                                    LicenseRuntime.ServiceLocator.Instance().ReportFatal(LicenseRuntime.ServiceLocator.Instance().GetStatus());
                                 }
-                                if (LicenseRuntime.ServiceLocator.AfY5AKWtZ().x5xgAsPLv() == LicenseStatus.MessageEnvelope.Trial)
+                                if (LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.Level.Trial)
                                 {
-                                    LicenseRuntime.ServiceLocator.AfY5AKWtZ().WETOOvYKM(LicenseRuntime.ServiceLocator.AfY5AKWtZ().AfY5AKWtZ());
+                                    LicenseRuntime.ServiceLocator.Instance().ReportWarning(LicenseRuntime.ServiceLocator.Instance().GetStatus());
                                 }
 
                                 // Stops further ticks from this checker, so the expiry action runs
                                 // only once per timer.
                                 this.Timer.Dispose();
 
-                                if (this.Settings.IsOnlineCheck)
+                                if (this.Settings.ShowDaysMessage)
                                 {
                                     // Clamped so the message never shows a negative figure. A
                                     // limit of 30 with 32 days used shows 0.
-                                    int remaining = this.Settings.GraceDays - this.Record.FormatVersion;
+                                    int remaining = this.Settings.GraceDays - this.Record.DaysUsed;
                                     if (remaining < 0)
                                     {
                                         remaining = 0;
                                     }
 
-                                    string message = this.Settings.LicenseKey2;
+                                    string message = this.Settings.DaysMessage;
                                     // Each placeholder is replaced everywhere it occurs in the
                                     // message text. A placeholder the text lacks is left as is.
-                                    message = message.Replace(LicenseKeys.SettingKey12, this.Record.FormatVersion.ToString());
-                                    message = message.Replace(LicenseKeys.SettingKey15, this.Settings.GraceDays.ToString());
-                                    message = message.Replace(LicenseKeys.SettingKey13, remaining.ToString());
+                                    message = message.Replace(LicenseKeys.DaysUsedTag, this.Record.DaysUsed.ToString());
+                                    message = message.Replace(LicenseKeys.DaysAllowedTag, this.Settings.GraceDays.ToString());
+                                    message = message.Replace(LicenseKeys.DaysLeftTag, remaining.ToString());
 
-                                    if (this.Settings.MinimizeOnStart)
+                                    if (this.Settings.EndProcessOnExpiry)
                                     {
-                                        // The first reminder comes after 90 seconds and then every
+                                        // The end timer first fires after 90 seconds and then every
                                         // 30 seconds. The timer is kept in a static field so a
                                         // later expiry replaces it.
-                                        ExpiryTimerHost.ReminderTimer = new System.Threading.Timer(new TimerCallback(new ExpiryTimerHost().ShowReminder), null, 90000, 30000);
+                                        ExpiryTimerHost.EndTimer = new System.Threading.Timer(new TimerCallback(new ExpiryTimerHost().EndProcess), null, 90000, 30000);
 
                                         try
                                         {
@@ -422,11 +422,11 @@ namespace Licensing
 
                                     KeyMaterialLicenseProvider.ShowMessage(message);
                                 }
-                                if (this.Settings.MinimizeOnStart)
+                                if (this.Settings.EndProcessOnExpiry)
                                 {
                                     try
                                     {
-                                        KeyMaterialLicenseProvider.y41Wpiob9(KeyMaterialLicenseProvider.GetCurrentProcess(), 1);
+                                        KeyMaterialLicenseProvider.TerminateProcess(KeyMaterialLicenseProvider.GetCurrentProcess(), 1);
                                     }
                                     catch
                                     {
@@ -455,7 +455,7 @@ namespace Licensing
             #endregion
         }
 
-        partial class ActivationContext
+        partial class ExpiryDateState
         {
             #region Methods
 
@@ -465,21 +465,21 @@ namespace Licensing
                 {
                     System.Threading.Monitor.Enter(KeyMaterialLicenseProvider.SyncRoot);
 
-                    // IssueDate only ever moves forward. If the clock is set earlier than the
+                    // LatestTimeSeen only ever moves forward. If the clock is set earlier than the
                     // stored time, the stored value is kept, and the expiry test below still uses
                     // the later time.
-                    if (System.DateTime.Compare(System.DateTime.Now, this.Record.IssueDate) >= 0)
+                    if (System.DateTime.Compare(System.DateTime.Now, this.Record.LatestTimeSeen) >= 0)
                     {
-                        this.Record.IssueDate = System.DateTime.Now;
+                        this.Record.LatestTimeSeen = System.DateTime.Now;
 
                         #region Save Data
 
                         try
                         {
-                            string keyRoot = LicenseKeys.SettingKey01;
-                            string keyPath = KeyMaterialLicenseProvider.ProviderKey + StringTable.StringTable.re(144270);
+                            string keyRoot = LicenseKeys.SoftwareKey;
+                            string keyPath = KeyMaterialLicenseProvider.RecordSubkey + StringTable.StringTable.re(144270);
                             Microsoft.Win32.RegistryKey hive = Microsoft.Win32.Registry.CurrentUser;
-                            if (KeyMaterialLicenseProvider.QmJgOTNQR())
+                            if (KeyMaterialLicenseProvider.RunsAsAdministrator())
                             {
                                 hive = Microsoft.Win32.Registry.LocalMachine;
                             }
@@ -488,7 +488,7 @@ namespace Licensing
                             if (key == null)
                             {
                                 hive = Microsoft.Win32.Registry.CurrentUser;
-                                if (KeyMaterialLicenseProvider.QmJgOTNQR())
+                                if (KeyMaterialLicenseProvider.RunsAsAdministrator())
                                 {
                                     hive = Microsoft.Win32.Registry.LocalMachine;
                                 }
@@ -496,7 +496,7 @@ namespace Licensing
                             }
 
                             hive = Microsoft.Win32.Registry.CurrentUser;
-                            if (KeyMaterialLicenseProvider.QmJgOTNQR())
+                            if (KeyMaterialLicenseProvider.RunsAsAdministrator())
                             {
                                 hive = Microsoft.Win32.Registry.LocalMachine;
                             }
@@ -504,7 +504,7 @@ namespace Licensing
 
                             // Same registry steps as the days checker, but written under its own
                             // subkey and value name.
-                            if (key != null) { key.SetValue(StringTable.StringTable.re(144276), this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed)); key.Close(); }
+                            if (key != null) { key.SetValue(StringTable.StringTable.re(144276), this.Record.SerializeEncrypted(this.KeyMaterial, this.IV)); key.Close(); }
                         }
                         catch
                         {
@@ -514,7 +514,7 @@ namespace Licensing
                         {
                             if (StringTable.StringTable.sBuVHrlQr(this.LicensedType.Assembly).ToString().Length > 0 && File.Exists(StringTable.StringTable.sBuVHrlQr(this.LicensedType.Assembly).ToString()))
                             {
-                                KeyMaterialLicenseProvider.QOnYk4YSH(System.IO.Path.GetDirectoryName(StringTable.StringTable.sBuVHrlQr(this.LicensedType.Assembly).ToString()), KeyMaterialLicenseProvider.LicenseeName, this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
+                                KeyMaterialLicenseProvider.WriteStream(System.IO.Path.GetDirectoryName(StringTable.StringTable.sBuVHrlQr(this.LicensedType.Assembly).ToString()), KeyMaterialLicenseProvider.RecordFileName, this.Record.SerializeEncrypted(this.KeyMaterial, this.IV));
                             }
                         }
                         catch
@@ -523,8 +523,8 @@ namespace Licensing
 
                         try
                         {
-                            System.IO.FileStream stream = new System.IO.FileStream(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + LicenseKeys.SettingKey03 + KeyMaterialLicenseProvider.LicenseeName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
-                            byte[] data = Encoding.Unicode.GetBytes(this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
+                            System.IO.FileStream stream = new System.IO.FileStream(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + LicenseKeys.PathSeparator + KeyMaterialLicenseProvider.RecordFileName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
+                            byte[] data = Encoding.Unicode.GetBytes(this.Record.SerializeEncrypted(this.KeyMaterial, this.IV));
                             stream.Write(data, 0, data.Length);
                             stream.Close();
                         }
@@ -535,45 +535,45 @@ namespace Licensing
                         #endregion
                     }
 
-                    // Compares against the stored IssueDate, not DateTime.Now, so putting the
+                    // Compares against the stored LatestTimeSeen, not DateTime.Now, so putting the
                     // clock back does not undo an expiry already reached.
-                    if (this.Record.IssueDate >= this.Settings.ExpirationDate)
+                    if (this.Record.LatestTimeSeen >= this.Settings.ExpirationDate)
                     {
                         // Both counters are shared with the days checker, which also increments
-                        // Parent.AttemptCount. Either checker therefore moves the other's count
+                        // DateChecker.RunCount. Either checker therefore moves the other's count
                         // towards its trigger.
                         this.DaysChecker.RunCount++;
-                        this.AttemptCount++;
+                        this.RunCount++;
 
-                        // Same trigger rule as the days checker, here using RetryCount and
-                        // AttemptCount.
-                        if (this.Settings.Lupm4lUTU && this.RetryCount == this.AttemptCount || !this.Settings.Lupm4lUTU && this.AttemptCount > 0)
+                        // Same trigger rule as the days checker, here using Threshold and
+                        // RunCount.
+                        if (this.Settings.ActAtThreshold && this.Threshold == this.RunCount || !this.Settings.ActAtThreshold && this.RunCount > 0)
                         {
                             try
                             {
-                                LicenseRuntime.ServiceLocator.AfY5AKWtZ().krepuDrTH(LicenseCommand.IHandler.Expired);
-                                if (LicenseRuntime.ServiceLocator.AfY5AKWtZ().x5xgAsPLv() == LicenseStatus.MessageEnvelope.Activated)
+                                LicenseRuntime.ServiceLocator.Instance().SetStatus(LicenseCommand.Status.Expired);
+                                if (LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.Level.Activated)
                                 {
-                                    LicenseRuntime.ServiceLocator.AfY5AKWtZ().ttFSkPuLE(LicenseRuntime.ServiceLocator.AfY5AKWtZ().AfY5AKWtZ());
+                                    LicenseRuntime.ServiceLocator.Instance().ReportFatal(LicenseRuntime.ServiceLocator.Instance().GetStatus());
                                 }
-                                if (LicenseRuntime.ServiceLocator.AfY5AKWtZ().x5xgAsPLv() == LicenseStatus.MessageEnvelope.Trial)
+                                if (LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.Level.Trial)
                                 {
-                                    LicenseRuntime.ServiceLocator.AfY5AKWtZ().WETOOvYKM(LicenseRuntime.ServiceLocator.AfY5AKWtZ().AfY5AKWtZ());
+                                    LicenseRuntime.ServiceLocator.Instance().ReportWarning(LicenseRuntime.ServiceLocator.Instance().GetStatus());
                                 }
 
                                 // Disposes the timer held by this context, so the expiry action is
                                 // not repeated on later ticks.
-                                this.ReminderTimer.Dispose();
+                                this.Timer.Dispose();
 
-                                if (this.Settings.IsPrepaid)
+                                if (this.Settings.ShowDateMessage)
                                 {
-                                    string message = this.Settings.LicenseeEmail;
-                                    message = message.Replace(LicenseKeys.SettingKey16, this.Settings.ExpirationDate.ToString());
-                                    message = message.Replace(LicenseKeys.SettingKey17, System.DateTime.Now.ToString());
+                                    string message = this.Settings.DateMessage;
+                                    message = message.Replace(LicenseKeys.ExpiryDateTag, this.Settings.ExpirationDate.ToString());
+                                    message = message.Replace(LicenseKeys.NowTag, System.DateTime.Now.ToString());
 
-                                    if (this.Settings.MinimizeOnStart)
+                                    if (this.Settings.EndProcessOnExpiry)
                                     {
-                                        ExpiryTimerHost.ReminderTimer = new System.Threading.Timer(new TimerCallback(new ExpiryTimerHost().ShowReminder), null, 90000, 30000);
+                                        ExpiryTimerHost.EndTimer = new System.Threading.Timer(new TimerCallback(new ExpiryTimerHost().EndProcess), null, 90000, 30000);
 
                                         try
                                         {
@@ -586,11 +586,11 @@ namespace Licensing
 
                                     KeyMaterialLicenseProvider.ShowMessage(message);
                                 }
-                                if (this.Settings.MinimizeOnStart)
+                                if (this.Settings.EndProcessOnExpiry)
                                 {
                                     try
                                     {
-                                        KeyMaterialLicenseProvider.y41Wpiob9(KeyMaterialLicenseProvider.GetCurrentProcess(), 1);
+                                        KeyMaterialLicenseProvider.TerminateProcess(KeyMaterialLicenseProvider.GetCurrentProcess(), 1);
                                     }
                                     catch
                                     {
@@ -617,22 +617,22 @@ namespace Licensing
         {
             public System.Threading.Timer Timer;
             readonly private LicenseData Settings;
-            readonly private LicenseData2 Record;
+            readonly private TrialRecord Record;
             readonly private Type HostType;
             readonly private byte[] KeyMaterial;
-            readonly private byte[] Seed;
+            readonly private byte[] IV;
 
             #region Constructor
 
-            public UsageCountState(LicenseData settings, LicenseData2 record, Type hostType, byte[] keyMaterial, byte[] seed)
+            public UsageCountState(LicenseData settings, TrialRecord record, Type hostType, byte[] keyMaterial, byte[] iv)
             {
                 this.KeyMaterial = new byte[] { };
-                this.Seed = new byte[] { };
+                this.IV = new byte[] { };
                 this.Settings = settings;
                 this.Record = record;
                 this.HostType = hostType;
                 this.KeyMaterial = keyMaterial;
-                this.Seed = seed;
+                this.IV = iv;
             }
             #endregion
 
@@ -646,20 +646,20 @@ namespace Licensing
 
                     // The count is raised and saved on every tick before the limit is checked, so
                     // the tick that reaches the limit is also stored.
-                    this.Record.LicenseCount++;
+                    this.Record.MinutesUsed++;
 
-                    LicenseRuntime.ServiceLocator.AfY5AKWtZ().mv3hmntLG(this.Record.LicenseCount);
+                    LicenseRuntime.ServiceLocator.Instance().SetMinutesUsed(this.Record.MinutesUsed);
 
                     #region Save Data
 
                     try
                     {
-                        string keyRoot = LicenseKeys.SettingKey01;
+                        string keyRoot = LicenseKeys.SoftwareKey;
                         // The usage count is stored under a different subkey from the day and date
                         // records.
-                        string keyPath = KeyMaterialLicenseProvider.ProviderKey + StringTable.StringTable.re(144294);
+                        string keyPath = KeyMaterialLicenseProvider.RecordSubkey + StringTable.StringTable.re(144294);
                         Microsoft.Win32.RegistryKey hive = Microsoft.Win32.Registry.CurrentUser;
-                        if (KeyMaterialLicenseProvider.QmJgOTNQR())
+                        if (KeyMaterialLicenseProvider.RunsAsAdministrator())
                         {
                             hive = Microsoft.Win32.Registry.LocalMachine;
                         }
@@ -668,7 +668,7 @@ namespace Licensing
                         if (key == null)
                         {
                             hive = Microsoft.Win32.Registry.CurrentUser;
-                            if (KeyMaterialLicenseProvider.QmJgOTNQR())
+                            if (KeyMaterialLicenseProvider.RunsAsAdministrator())
                             {
                                 hive = Microsoft.Win32.Registry.LocalMachine;
                             }
@@ -676,13 +676,13 @@ namespace Licensing
                         }
 
                         hive = Microsoft.Win32.Registry.CurrentUser;
-                        if (KeyMaterialLicenseProvider.QmJgOTNQR())
+                        if (KeyMaterialLicenseProvider.RunsAsAdministrator())
                         {
                             hive = Microsoft.Win32.Registry.LocalMachine;
                         }
                         key = hive.OpenSubKey(keyRoot + keyPath, true);
 
-                        if (key != null) { key.SetValue(StringTable.StringTable.re(144300), this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed)); key.Close(); }
+                        if (key != null) { key.SetValue(StringTable.StringTable.re(144300), this.Record.SerializeEncrypted(this.KeyMaterial, this.IV)); key.Close(); }
 
                     }
                     catch
@@ -693,7 +693,7 @@ namespace Licensing
                     {
                         if (StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString().Length > 0 && File.Exists(StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString()))
                         {
-                            KeyMaterialLicenseProvider.QOnYk4YSH(System.IO.Path.GetDirectoryName(StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString()), KeyMaterialLicenseProvider.LicenseeName, this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
+                            KeyMaterialLicenseProvider.WriteStream(System.IO.Path.GetDirectoryName(StringTable.StringTable.sBuVHrlQr(this.HostType.Assembly).ToString()), KeyMaterialLicenseProvider.RecordFileName, this.Record.SerializeEncrypted(this.KeyMaterial, this.IV));
                         }
                     }
                     catch
@@ -702,8 +702,8 @@ namespace Licensing
 
                     try
                     {
-                        System.IO.FileStream stream = new System.IO.FileStream(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + LicenseKeys.SettingKey03 + KeyMaterialLicenseProvider.LicenseeName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
-                        byte[] data = Encoding.Unicode.GetBytes(this.Record.SerializeEncrypted(this.KeyMaterial, this.Seed));
+                        System.IO.FileStream stream = new System.IO.FileStream(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + LicenseKeys.PathSeparator + KeyMaterialLicenseProvider.RecordFileName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
+                        byte[] data = Encoding.Unicode.GetBytes(this.Record.SerializeEncrypted(this.KeyMaterial, this.IV));
                         stream.Write(data, 0, data.Length);
                         stream.Close();
                     }
@@ -715,42 +715,42 @@ namespace Licensing
 
                     // Reaching the limit counts, not only passing it. With a limit of 10, the tick
                     // that takes the count to 10 expires the licence.
-                    if (this.Record.LicenseCount >= this.Settings.qpNorc7n3)
+                    if (this.Record.MinutesUsed >= this.Settings.MinutesAllowed)
                     {
-                        LicenseRuntime.ServiceLocator.AfY5AKWtZ().krepuDrTH(LicenseCommand.IHandler.Expired);
-                        if (LicenseRuntime.ServiceLocator.AfY5AKWtZ().x5xgAsPLv() == LicenseStatus.MessageEnvelope.Activated)
+                        LicenseRuntime.ServiceLocator.Instance().SetStatus(LicenseCommand.Status.Expired);
+                        if (LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.Level.Activated)
                         {
-                            LicenseRuntime.ServiceLocator.AfY5AKWtZ().ttFSkPuLE(LicenseRuntime.ServiceLocator.AfY5AKWtZ().AfY5AKWtZ());
+                            LicenseRuntime.ServiceLocator.Instance().ReportFatal(LicenseRuntime.ServiceLocator.Instance().GetStatus());
                         }
-                        if (LicenseRuntime.ServiceLocator.AfY5AKWtZ().x5xgAsPLv() == LicenseStatus.MessageEnvelope.Trial)
+                        if (LicenseRuntime.ServiceLocator.Instance().Severity() == LicenseStatus.Level.Trial)
                         {
-                            LicenseRuntime.ServiceLocator.AfY5AKWtZ().WETOOvYKM(LicenseRuntime.ServiceLocator.AfY5AKWtZ().AfY5AKWtZ());
+                            LicenseRuntime.ServiceLocator.Instance().ReportWarning(LicenseRuntime.ServiceLocator.Instance().GetStatus());
                         }
 
                         this.Timer.Dispose();
 
-                        // The usage-limit message is shown only when IsEducational is set.
-                        // Minimising still depends only on MinimizeOnStart.
-                        if (this.Settings.IsEducational)
+                        // The usage-limit message is shown only when ShowMinutesMessage is set.
+                        // Minimising still depends only on EndProcessOnExpiry.
+                        if (this.Settings.ShowMinutesMessage)
                         {
                             // Clamped at zero because the count can already be past the limit. A
                             // limit of 10 with a count of 12 shows 0.
-                            int remaining = this.Settings.qpNorc7n3 - this.Record.LicenseCount;
+                            int remaining = this.Settings.MinutesAllowed - this.Record.MinutesUsed;
                             if (remaining < 0)
                             {
                                 remaining = 0;
                             }
 
-                            string message = this.Settings.ResellerId;
-                            message = message.Replace(LicenseKeys.SettingKey22, this.Record.LicenseCount.ToString());
-                            message = message.Replace(LicenseKeys.SettingKey23, this.Settings.qpNorc7n3.ToString());
-                            message = message.Replace(LicenseKeys.SettingKey14, remaining.ToString());
+                            string message = this.Settings.MinutesMessage;
+                            message = message.Replace(LicenseKeys.MinutesUsedTag, this.Record.MinutesUsed.ToString());
+                            message = message.Replace(LicenseKeys.MinutesAllowedTag, this.Settings.MinutesAllowed.ToString());
+                            message = message.Replace(LicenseKeys.MinutesLeftTag, remaining.ToString());
 
-                            if (this.Settings.MinimizeOnStart)
+                            if (this.Settings.EndProcessOnExpiry)
                             {
-                                // Same 90-second first reminder and 30-second repeat as the other
+                                // Same end timer, at 90 seconds and then every 30, as the other
                                 // checkers.
-                                ExpiryTimerHost.ReminderTimer = new System.Threading.Timer(new TimerCallback(new ExpiryTimerHost().ShowReminder), null, 90000, 30000);
+                                ExpiryTimerHost.EndTimer = new System.Threading.Timer(new TimerCallback(new ExpiryTimerHost().EndProcess), null, 90000, 30000);
 
                                 try
                                 {
@@ -763,13 +763,13 @@ namespace Licensing
 
                             KeyMaterialLicenseProvider.ShowMessage(message);
                         }
-                        if (this.Settings.MinimizeOnStart)
+                        if (this.Settings.EndProcessOnExpiry)
                         {
                             try
                             {
-                                // Runs whenever MinimizeOnStart is set, whether or not the message
+                                // Runs whenever EndProcessOnExpiry is set, whether or not the message
                                 // was shown.
-                                KeyMaterialLicenseProvider.y41Wpiob9(KeyMaterialLicenseProvider.GetCurrentProcess(), 1);
+                                KeyMaterialLicenseProvider.TerminateProcess(KeyMaterialLicenseProvider.GetCurrentProcess(), 1);
                             }
                             catch
                             {
