@@ -17,30 +17,20 @@ namespace MELRANEX
                 string[] newLines;
                 int d;
                 int i;
-                int i0;
 
                 // The caret's line, counted from the text: EM_LINEFROMCHAR has no answer off Windows.
                 int caretLine = txt_lpaths.Text.Substring(0, txt_lpaths.SelectionStart).Split('\n').Length - 1;
                 lines = txt_lpaths.Lines;
                 keptLines = new System.Collections.ArrayList();
                 txt_lpaths.Clear();
+                for (i = 0; i <= lines.Length - 1; i++)
                 {
-                    i = 0;
-                    int to = lines.Length - 1;
-                    for (i0 = i; i0 <= to; i0++)
-                    {
-                        i = i0;
-                        if (i != caretLine)
-                            keptLines.Add(lines[i]);
-                    }
+                    if (i != caretLine)
+                        keptLines.Add(lines[i]);
                 }
-                newLines = new string[(keptLines.Count - 1) + 1];
-                {
-                    d = 0;
-                    int to2 = keptLines.Count - 1;
-                    for (d = d; d <= to2; d++)
-                        newLines[d] = Conversions.ToString(keptLines[d]);
-                }
+                newLines = new string[keptLines.Count];
+                for (d = 0; d <= keptLines.Count - 1; d++)
+                    newLines[d] = Conversions.ToString(keptLines[d]);
                 txt_lpaths.Lines = newLines;
                 txt_lpaths.SelectionStart = txt_lpaths.Text.Length;
             }
@@ -286,11 +276,8 @@ namespace MELRANEX
         private void mNone_Click(object sender, EventArgs e)
         {
             int i;
-            {
-                int to = DupesDb.Rows.Count - 1;
-                for (i = 0; i <= to; i++)
-                    DupesDb.Rows[i][StringTable.StringTable.GetString(42444)] = false;
-            }
+            for (i = 0; i <= DupesDb.Rows.Count - 1; i++)
+                DupesDb.Rows[i][StringTable.StringTable.GetString(42444)] = false;
             CalcMarked();
         }
         private void mInvert_Click(object sender, EventArgs e)
@@ -300,12 +287,9 @@ namespace MELRANEX
                 if (FreeActionMsg())
                     return;
                 int i;
-                {
-                    int to = DupesDb.Rows.Count - 1;
-                    for (i = 0; i <= to; i++)
-                        if (Operators.ConditionalCompareObjectNotEqual(DupesDb.Rows[i][StringTable.StringTable.GetString(42458)], 3, false))
-                            DupesDb.Rows[i][StringTable.StringTable.GetString(42480)] = !Conversions.ToBoolean(DupesDb.Rows[i][StringTable.StringTable.GetString(42494)]);
-                }
+                for (i = 0; i <= DupesDb.Rows.Count - 1; i++)
+                    if (Operators.ConditionalCompareObjectNotEqual(DupesDb.Rows[i][StringTable.StringTable.GetString(42458)], 3, false))
+                        DupesDb.Rows[i][StringTable.StringTable.GetString(42480)] = !Conversions.ToBoolean(DupesDb.Rows[i][StringTable.StringTable.GetString(42494)]);
                 CalcMarked();
             }
         }

@@ -190,11 +190,11 @@ namespace MELRANEX
 		{
 			if (e.Data.GetDataPresent(System.Windows.Forms.DataFormats.FileDrop))
 			{
-				string[] xx = (string[]) e.Data.GetData(System.Windows.Forms.DataFormats.FileDrop, false);
+				string[] paths = (string[]) e.Data.GetData(System.Windows.Forms.DataFormats.FileDrop, false);
 				
-				foreach (string x in xx)
+				foreach (string path in paths)
 				{
-					AddPath(x);
+					AddPath(path);
 				}
 			}
 		}

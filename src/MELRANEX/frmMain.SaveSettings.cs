@@ -77,22 +77,20 @@ namespace MELRANEX
                 // Each item adds its first column, a separator, its second column and a
                 // terminator. Two items give four pieces plus four separators, and an empty list
                 // stores an empty string.
-                string s = "";
-                int loopTo = lst_Exclude.Items.Count - 1;
-                for (int i = 0; i <= loopTo; i++)
-                    s = s + lst_Exclude.Items[i].Text + StringTable.StringTable.re(29060) + lst_Exclude.Items[i].SubItems[1].Text + StringTable.StringTable.re(29066);
-                WriteSetting(StringTable.StringTable.re(29072), StringTable.StringTable.re(29096), s);
+                string exclusions = "";
+                for (int i = 0; i <= lst_Exclude.Items.Count - 1; i++)
+                    exclusions = exclusions + lst_Exclude.Items[i].Text + StringTable.StringTable.re(29060) + lst_Exclude.Items[i].SubItems[1].Text + StringTable.StringTable.re(29066);
+                WriteSetting(StringTable.StringTable.re(29072), StringTable.StringTable.re(29096), exclusions);
             }
             catch (Exception)
             {
             }
             // This loop has no try. Every item is followed by the separator, so three folders
             // store three trailing separators.
-            string a = string.Empty;
-            int loopTo1 = lst_pDir.Items.Count - 1;
-            for (int i = 0; i <= loopTo1; i++)
-                a = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(a, lst_pDir.Items[i]), StringTable.StringTable.re(29114)));
-            WriteSetting(StringTable.StringTable.re(29120), StringTable.StringTable.re(29144), a);
+            string protectedDirs = string.Empty;
+            for (int i = 0; i <= lst_pDir.Items.Count - 1; i++)
+                protectedDirs = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(protectedDirs, lst_pDir.Items[i]), StringTable.StringTable.re(29114)));
+            WriteSetting(StringTable.StringTable.re(29120), StringTable.StringTable.re(29144), protectedDirs);
             // As with the options above, if no language item is checked, nothing is written for
             // it.
             if (mEnglish.Checked)

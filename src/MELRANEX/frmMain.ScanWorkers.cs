@@ -296,10 +296,10 @@ namespace MELRANEX
                 {
                     try
                     {
-                        var dI = new System.IO.DirectoryInfo(Conversions.ToString(p));
+                        var dir = new System.IO.DirectoryInfo(Conversions.ToString(p));
                         // A missing folder is logged as an error row and skipped, and the
                         // remaining folders are still scanned.
-                        if (!dI.Exists)
+                        if (!dir.Exists)
                         {
                             dtrRow = ErrorDb.NewRow();
                             dtrRow[StringTable.StringTable.re(32642)] = DateAndTime.Now;
