@@ -382,21 +382,21 @@ namespace MELRANEX
             // example, "00:01:05.1234567" becomes "00:01:05".
             lblTime.Text = scanEndTime.Subtract(scanStartTime).ToString().Substring(0, scanEndTime.Subtract(scanStartTime).ToString().LastIndexOf(':') + 3);
             lblTotFilesScan.Text = vLangMsg[33] + StringTable.StringTable.re(33050) + Conversions.ToString(ActiveEngine.FilesLookedAt());
-            string str = string.Empty;
+            string sortOrder = string.Empty;
             if (opt_b.Checked)
             {
-                str = StringTable.StringTable.re(33056);
+                sortOrder = StringTable.StringTable.re(33056);
                 if (chk_bfn.Checked)
                 {
-                    str = str + StringTable.StringTable.re(33068);
+                    sortOrder = sortOrder + StringTable.StringTable.re(33068);
                 }
                 if (chk_bExt.Checked)
                 {
-                    str = str + StringTable.StringTable.re(33090);
+                    sortOrder = sortOrder + StringTable.StringTable.re(33090);
                 }
                 if (chk_bdt.Checked)
                 {
-                    str = str + StringTable.StringTable.re(33102);
+                    sortOrder = sortOrder + StringTable.StringTable.re(33102);
                 }
                 EnableActions = true;
             }
@@ -404,37 +404,37 @@ namespace MELRANEX
             {
                 if (chk_sfn.Checked)
                 {
-                    str = StringTable.StringTable.re(33124);
+                    sortOrder = StringTable.StringTable.re(33124);
                 }
                 if (chk_sExt.Checked)
                 {
-                    // Sort keys are joined with a separator only when str already has a key, so
+                    // Sort keys are joined with a separator only when sortOrder already has a key, so
                     // the first key gets no leading separator.
-                    str = Conversions.ToString(Operators.AddObject(str, Operators.ConcatenateObject(Interaction.IIf(str.Length > 0, StringTable.StringTable.re(33144), ""), StringTable.StringTable.re(33150))));
+                    sortOrder = Conversions.ToString(Operators.AddObject(sortOrder, Operators.ConcatenateObject(Interaction.IIf(sortOrder.Length > 0, StringTable.StringTable.re(33144), ""), StringTable.StringTable.re(33150))));
                 }
                 if (chk_sfs.Checked)
                 {
-                    str = Conversions.ToString(Operators.AddObject(str, Operators.ConcatenateObject(Interaction.IIf(str.Length > 0, StringTable.StringTable.re(33160), ""), StringTable.StringTable.re(33166))));
+                    sortOrder = Conversions.ToString(Operators.AddObject(sortOrder, Operators.ConcatenateObject(Interaction.IIf(sortOrder.Length > 0, StringTable.StringTable.re(33160), ""), StringTable.StringTable.re(33166))));
                 }
                 if (chk_sdt.Checked)
                 {
-                    str = Conversions.ToString(Operators.AddObject(str, Operators.ConcatenateObject(Interaction.IIf(str.Length > 0, StringTable.StringTable.re(33178), ""), StringTable.StringTable.re(33184))));
+                    sortOrder = Conversions.ToString(Operators.AddObject(sortOrder, Operators.ConcatenateObject(Interaction.IIf(sortOrder.Length > 0, StringTable.StringTable.re(33178), ""), StringTable.StringTable.re(33184))));
                 }
                 EnableActions = true;
             }
             else if (opt_music.Checked)
             {
-                str = StringTable.StringTable.re(33204);
+                sortOrder = StringTable.StringTable.re(33204);
                 EnableActions = false;
             }
             else if (opt_nonduplicates.Checked)
             {
-                str = StringTable.StringTable.re(33250);
+                sortOrder = StringTable.StringTable.re(33250);
                 EnableActions = false;
             }
-            // An empty filter selects all rows, and str only sets the sort order. If no mode
-            // option is checked, str stays empty and the rows are unsorted.
-            var rows = FilesDb.Select("", str);
+            // An empty filter selects all rows, and sortOrder only orders them. If no mode
+            // option is checked, sortOrder stays empty and the rows are unsorted.
+            var rows = FilesDb.Select("", sortOrder);
             BackgroundWorker2.RunWorkerAsync(rows);
             // The progress bar maximum is the total number of rows passed to the matcher, not the
             // number of duplicates found.
