@@ -90,7 +90,7 @@ namespace StringTable
             2, 4, 6, 8, 10, 12, 14, 16, 18, 20, 22,
             // Product activation, its pages and windows (new ids).
             146000, 146010, 146020, 146030, 146040, 146050, 146060, 146070, 146080, 146090, 146100,
-            // Scan (issue 6, new ids): error types of an unreadable file and of unreadable music tags.
+            // Scan: error types of an unreadable file and of unreadable music tags.
             146600, 146610,
             // Language texts: key and default ids that Translate hands to ReadLanguageText.
             43896, 43906, 43920, 43930, 43944, 43954, 43982, 43992, 44022, 44032, 44062, 44072, 44090, 44100,
@@ -375,13 +375,13 @@ namespace StringTable
             // "label|pattern"; both parts are the id's own placeholder.
             { 3622, "S3622|S3622" }, { 7610, "S7610|S7610" },
 
-            // Scan, search modes and results (issue 6).
+            // Scan, search modes and results.
 
-            // Marking and actions on marked files (issue 7).
+            // Marking and actions on marked files.
 
-            // Export, sessions and the update check (issue 8).
+            // Export, sessions and the update check.
 
-            // Start, settings and the main window's menus (issue 4).
+            // Start, settings and the main window's menus.
 
             // Main window, its tables and the other windows.
             // Tab page Names from the designer (MELRANEX/frmMain.Designer.cs), shown, hidden, selected and looked up by name.
